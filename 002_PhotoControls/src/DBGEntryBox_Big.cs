@@ -1,0 +1,21 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PhotoControls {
+    public partial class DBGEntryBox_Big : DBGEntryBox {
+        /// <summary>
+        /// The base constructor already created textBox1 and pbPerimeter; this call only resizes
+        /// and moves them.
+        /// </summary>
+        public DBGEntryBox_Big() {
+            InitializeComponent();
+        }
+
+        protected override void DBGEntryBox_Load(object sender, EventArgs e) {
+            pbPerimeter.Image = m_imgField;
+            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_big.png");
+            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_big_blue.png");
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PhotoControls
+{
+    public partial class DBGEntryBox_High : PhotoControls.DBGEntryBox
+    {
+        public DBGEntryBox_High()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loads the panther_3high pair in place of the base pair, which this control never loads.
+        /// </summary>
+        protected override void DBGEntryBox_Load(object sender, EventArgs e)
+        {
+            pbPerimeter.Image = m_imgField;
+            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_3high.png");
+            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_3high_blue.png");
+        }
+
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PhotoControls {
+    public partial class DBGEntryBox_Long : DBGEntryBox {
+        /// <summary>
+        /// The base constructor already created textBox1 and pbPerimeter; this call only resizes
+        /// and moves them.
+        /// </summary>
+        public DBGEntryBox_Long() {
+            InitializeComponent();
+        }
+
+        protected override void DBGEntryBox_Load(object sender, EventArgs e) {
+            pbPerimeter.Image = m_imgField;
+            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_wide.png");
+            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_wide_blue.png");
+        }
+    }
+}
