@@ -209,7 +209,7 @@ namespace PhotoHelpers
 
         /// <summary>
         /// Returns the given icon if the file exists. Otherwise it picks a default relative path:
-        /// Group for THUMB_GROUPALL, Bucket for others, .png when the OS major version is 6 or
+        /// Group for Bucket_Group, Bucket for others, .png when the OS major version is 6 or
         /// above, else .jpg.
         /// </summary>
         static public string GetBucketIconImage(string strIconLocation, enumThumbType enumNodeType, int iOSMajor)
@@ -225,7 +225,7 @@ namespace PhotoHelpers
                 string strType;
                 string strExt;
 
-                if (enumNodeType == enumThumbType.THUMB_GROUPALL)
+                if (enumNodeType == enumThumbType.Bucket_Group)
                     strType = "BucketIcons\\Group_Default";
                 else
                     strType = "BucketIcons\\Bucket_Default";
@@ -302,7 +302,7 @@ namespace PhotoHelpers
             { 
                 ti = (ThumbInfo)lvi.Tag;
 
-                if (ti.m_enumType == enumThumbType.THUMB_IMAGE)
+                if (ti.m_enumType == enumThumbType.Image)
                     iCnt++;
             }
             return iCnt;

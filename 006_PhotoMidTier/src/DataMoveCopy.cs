@@ -78,7 +78,7 @@ namespace PhotoMidTier
 			string								strSrcFileFolder	= "";
 			string								strSrcFilename		= "";
 			string								strDestPathname		= "";
-			// The overwrite choice is kept across rows. Once OverWriteAll is chosen, no more
+			// The overwrite choice is kept across rows. Once YesToAll is chosen, no more
 			// prompts appear; NoToAll or Cancel ends the whole call.
 			enumOverrideChoice					enmRetVal			= enumOverrideChoice.NoToAll;
 			PhotoHelpers.PhotoInfo				srcPhotoInfo		= new PhotoHelpers.PhotoInfo();    
@@ -128,7 +128,7 @@ namespace PhotoMidTier
 								destPhotoInfo.strFullPath = strDestPathname;
 
 								bRecExits = m_dataAccess.ImgRecordExists(ref destPhotoInfo);
-								if (bRecExits && (enmRetVal != enumOverrideChoice.OverWriteAll))
+								if (bRecExits && (enmRetVal != enumOverrideChoice.YesToAll))
 								{
 									ObjectExists	frm	= new ObjectExists("Data Exists", "Data Record Exists for " +  strDestPathname);
 									frm.ShowDialog();
@@ -136,8 +136,8 @@ namespace PhotoMidTier
 								}
 								
 								// Runs when there is no record to clash with, or when the user
-								// chose Yes or OverWriteAll; a plain No skips just this file.
-								if (!bRecExits || (enmRetVal == enumOverrideChoice.OverWriteAll || enmRetVal == enumOverrideChoice.Yes))
+								// chose Yes or YesToAll; a plain No skips just this file.
+								if (!bRecExits || (enmRetVal == enumOverrideChoice.YesToAll || enmRetVal == enumOverrideChoice.Yes))
 								{						
 									srcPhotoInfo.iImgId	= Convert.ToInt32(rowView["img_id"]);
 									if (enumFileDataOperation == FileDataOperation.Move)

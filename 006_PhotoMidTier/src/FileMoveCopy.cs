@@ -93,8 +93,8 @@ namespace PhotoMidTier
             string strTarget = "";
             // The overwrite choice runs across all rows of this call. OC_No_All still prompts on
             // the first clash; flattening starts at Yes_All, so clashes overwrite without asking.
-            enumOverrideChoice enumChoice = enumOverrideChoice.OC_No_All;
-            if (bFlatten) enumChoice = enumOverrideChoice.OC_Yes_All;
+            enumOverrideChoice enumChoice = enumOverrideChoice.NoToAll;
+            if (bFlatten) enumChoice = enumOverrideChoice.YesToAll;
             foreach (DataRowView dataRow in dataRowView)
             {
                 bFolder = Convert.ToBoolean(dataRow["is_a_folder"]);
@@ -106,7 +106,7 @@ namespace PhotoMidTier
                         // Rows whose file is already gone are skipped without notice.
                         if (!FileUtils.FileExists(strSource)) continue;
                         // bug fix 8.28.06 -> handle deleted files. 
-                        if (enumFileDataOperation == FileDataOperation.enumDelete)
+                        if (enumFileDataOperation == FileDataOperation.Delete)
                         {
                             try
                             {
@@ -142,7 +142,7 @@ namespace PhotoMidTier
                             // Under Yes_All the check is skipped, so bFileExists stays false and
                             // the target is overwritten.
                             bool bFileExists = false;
-                            if (enumChoice != enumOverrideChoice.OC_Yes_All)
+                            if (enumChoice != enumOverrideChoice.YesToAll)
                             {
                                 bFileExists = FileUtils.FileExists(strTarget);
                             }
@@ -155,10 +155,10 @@ namespace PhotoMidTier
                                 enumChoice = copyOverride.Choice;
                             }
                             if (bFileExists == false ||
-                                enumChoice == enumOverrideChoice.OC_Yes_All ||
-                                enumChoice == enumOverrideChoice.OC_Yes)
+                                enumChoice == enumOverrideChoice.YesToAll ||
+                                enumChoice == enumOverrideChoice.Yes)
                             {
-                                if (enumFileDataOperation == FileDataOperation.enumCut)
+                                if (enumFileDataOperation == FileDataOperation.Move)
                                 {
                                     // File.Move throws when the target exists, so an agreed
                                     // overwrite removes it first.
@@ -173,13 +173,13 @@ namespace PhotoMidTier
                                 // strip read-only attributes
                                 File.SetAttributes(strTarget, FileAttributes.Archive | FileAttributes.Normal);
                             }
-                            else if (enumChoice == enumOverrideChoice.OC_No_All ||
-                                enumChoice == enumOverrideChoice.OC_Cancel)
+                            else if (enumChoice == enumOverrideChoice.NoToAll ||
+                                enumChoice == enumOverrideChoice.Cancel)
                             {
                                 // No to All and Cancel stop the whole call, leaving later rows
                                 // untouched; only Cancel sets CancelledByUser. Plain No just skips
                                 // this file.
-                                if (enumChoice == enumOverrideChoice.OC_Cancel) m_bCancelledByUser = true;
+                                if (enumChoice == enumOverrideChoice.Cancel) m_bCancelledByUser = true;
                                 return;
                             }
                         }
@@ -195,7 +195,7 @@ namespace PhotoMidTier
                 else
                 {
                     // create any folders, if not a delete.
-                    if (enumFileDataOperation != PhotoHelpers.FileDataOperation.enumDelete)
+                    if (enumFileDataOperation != PhotoHelpers.FileDataOperation.Delete)
                     {
                         // Folder rows are recreated only when a source folder is given, as from
                         // CopyFolders; top-level calls pass "".
@@ -238,7 +238,7 @@ namespace PhotoMidTier
                         if (FileUtils.FileExists(file.FullName))
                         {
                             strFilename = FileUtils.StripPath(file.FullName);
-                            if (enumFileDataOperation == FileDataOperation.enumCut)
+                            if (enumFileDataOperation == FileDataOperation.Move)
                                 File.Move(file.FullName, FileUtils.EnsureBackslash(strDestDirectory) + strFilename);
                             else
                                 File.Copy(file.FullName, FileUtils.EnsureBackslash(strDestDirectory) + strFilename, true);
@@ -258,7 +258,7 @@ namespace PhotoMidTier
                     // throws IOException if the folder still holds files, and only
                     // UnauthorizedAccessException is caught here.
                     RecursiveCopyToFlatFolder(di.FullName, strTargetPath);
-                    if (enumFileDataOperation == FileDataOperation.enumCut)
+                    if (enumFileDataOperation == FileDataOperation.Move)
                     {
                         DirectoryInfo dirSrc = new DirectoryInfo(di.FullName);
                         dirSrc.Delete();

@@ -132,7 +132,7 @@ namespace PhotoMidTier
 		/// Starts as OC_No_All, so closing the window without pressing a button reads as "no to
 		/// all".
 		/// </summary>
-		private PhotoHelpers.enumOverrideChoice m_enumChoice = PhotoHelpers.enumOverrideChoice.OC_No_All;
+		private PhotoHelpers.enumOverrideChoice m_enumChoice = PhotoHelpers.enumOverrideChoice.NoToAll;
 		/// <summary>
 		/// Shown modally. strTitle becomes the caption and strMessage the first label; read Choice
 		/// after ShowDialog returns.
@@ -153,27 +153,27 @@ namespace PhotoMidTier
 		/// </summary>
 		private void btnYes_Click(object sender, System.EventArgs e)
 		{
-			m_enumChoice = PhotoHelpers.enumOverrideChoice.OC_Yes;
+			m_enumChoice = PhotoHelpers.enumOverrideChoice.Yes;
 			this.Close();
 		}
 		private void btnYesAll_Click(object sender, System.EventArgs e)
 		{
-			m_enumChoice = PhotoHelpers.enumOverrideChoice.OC_Yes_All;
+			m_enumChoice = PhotoHelpers.enumOverrideChoice.YesToAll;
 			this.Close();
 		}
 		private void btnNo_Click(object sender, System.EventArgs e)
 		{
-			m_enumChoice = PhotoHelpers.enumOverrideChoice.OC_No;
+			m_enumChoice = PhotoHelpers.enumOverrideChoice.No;
 			this.Close();
 		}
 		private void btnNoAll_Click(object sender, System.EventArgs e)
 		{
-			m_enumChoice = PhotoHelpers.enumOverrideChoice.OC_No_All;
+			m_enumChoice = PhotoHelpers.enumOverrideChoice.NoToAll;
 			this.Close();
 		}
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			m_enumChoice = PhotoHelpers.enumOverrideChoice.OC_Cancel;
+			m_enumChoice = PhotoHelpers.enumOverrideChoice.Cancel;
 			this.Close();
 		}
 	}

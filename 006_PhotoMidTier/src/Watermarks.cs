@@ -188,12 +188,12 @@ namespace PhotoMidTier
 			switch (enumWmPos)
 			{
 				case BoxLocation.TopLeft:
-				case BoxLocation.MiddleLeft:
+				case BoxLocation.CenterLeft:
 				case BoxLocation.BottomLeft:
 					iXPosImg = 10;
 					break;
 				case BoxLocation.TopCenter:
-				case BoxLocation.MiddleCenter:
+				case BoxLocation.Center:
 				case BoxLocation.BottomCenter:
 					iXPosImg = phWidth/2 - wmWidth/2;
 					break;

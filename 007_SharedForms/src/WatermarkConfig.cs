@@ -160,28 +160,28 @@ namespace SharedForms
                 ConfigSettings.SETTINGS_WM_TEXT_POS, 
                 ConfigSettings.DEF_WM_TEXT_POS) )
 			{
-				case BoxLocation.TOP_LEFT:
+				case BoxLocation.TopLeft:
 					btnTextTopLeft.BackColor		= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.TOP_CENTER:
+				case BoxLocation.TopCenter:
 					btnTextTopCenter.BackColor		= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.TOP_RIGHT:
+				case BoxLocation.TopRight:
 					btnTextTopRight.BackColor		= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.MID_LEFT:
+				case BoxLocation.CenterLeft:
 					btnTextCenterLeft.BackColor		= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.MID_CENTER:
+				case BoxLocation.Center:
 					btnTextCenter.BackColor			= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.MID_RIGHT:
+				case BoxLocation.CenterRight:
 					btnTextCenterRight.BackColor	= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.BOTTOM_LEFT:
+				case BoxLocation.BottomLeft:
 					btnTextBottomLeft.BackColor		= System.Drawing.SystemColors.ControlText;
 					break;
-				case BoxLocation.BOTTOM_CENTER:
+				case BoxLocation.BottomCenter:
 					btnTextBottomCenter.BackColor	= System.Drawing.SystemColors.ControlText;
 					break;
 				default:
@@ -210,23 +210,23 @@ namespace SharedForms
 			// The first highlighted button wins. If none is highlighted, the result is
 			// BOTTOM_RIGHT.
 			if(btnTextTopLeft.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.TOP_LEFT;
+				iRetVal = BoxLocation.TopLeft;
 			else if(btnTextTopCenter.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.TOP_CENTER;
+				iRetVal = BoxLocation.TopCenter;
 			else if(btnTextTopRight.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.TOP_RIGHT;
+				iRetVal = BoxLocation.TopRight;
 			else if(btnTextCenterLeft.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.MID_LEFT;
+				iRetVal = BoxLocation.CenterLeft;
 			else if(btnTextCenter.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.MID_CENTER;
+				iRetVal = BoxLocation.Center;
 			else if(btnTextCenterRight.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.MID_RIGHT;
+				iRetVal = BoxLocation.CenterRight;
 			else if(btnTextBottomLeft.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.BOTTOM_LEFT;
+				iRetVal = BoxLocation.BottomLeft;
 			else if(btnTextBottomCenter.BackColor == System.Drawing.SystemColors.ControlText)
-				iRetVal = BoxLocation.BOTTOM_CENTER;
+				iRetVal = BoxLocation.BottomCenter;
 			else
-				iRetVal = BoxLocation.BOTTOM_RIGHT;
+				iRetVal = BoxLocation.BottomRight;
   
 			return (int) iRetVal;
 		}
@@ -242,28 +242,28 @@ namespace SharedForms
                 ConfigSettings.SETTINGS_WM_IMG_POS, 
                 ConfigSettings.DEF_WM_IMG_POS) )
 			{
-				case BoxLocation.TOP_LEFT:
+				case BoxLocation.TopLeft:
 					rbImgTopLeft.Checked			= true;
 					break;
-				case BoxLocation.TOP_CENTER:
+				case BoxLocation.TopCenter:
 					rbImgTopCenter.Checked			= true;
 					break;
-				case BoxLocation.TOP_RIGHT:
+				case BoxLocation.TopRight:
 					rbImgTopRight.Checked			= true;
 					break;
-				case BoxLocation.MID_LEFT:
+				case BoxLocation.CenterLeft:
 					rbImgCenterLeft.Checked			= true;
 					break;
-				case BoxLocation.MID_CENTER:
+				case BoxLocation.Center:
 					rbImgCenter.Checked				= true;
 					break;
-				case BoxLocation.MID_RIGHT:
+				case BoxLocation.CenterRight:
 					rbImgCenterRight.Checked		= true;
 					break;
-				case BoxLocation.BOTTOM_LEFT:
+				case BoxLocation.BottomLeft:
 					rbImgBottomLeft.Checked			= true;
 					break;
-				case BoxLocation.BOTTOM_CENTER:
+				case BoxLocation.BottomCenter:
 					rbImgBottomCenter.Checked		= true;
 					break;
 				default:
@@ -278,23 +278,23 @@ namespace SharedForms
 			
 			// The first checked button wins. If none is checked, the result is BOTTOM_RIGHT.
 			if(rbImgTopLeft.Checked)
-				iRetVal = BoxLocation.TOP_LEFT;
+				iRetVal = BoxLocation.TopLeft;
 			else if(rbImgTopCenter.Checked)
-				iRetVal = BoxLocation.TOP_CENTER;
+				iRetVal = BoxLocation.TopCenter;
 			else if(rbImgTopRight.Checked)
-				iRetVal = BoxLocation.TOP_RIGHT;
+				iRetVal = BoxLocation.TopRight;
 			else if(rbImgCenterLeft.Checked)
-				iRetVal = BoxLocation.MID_LEFT;
+				iRetVal = BoxLocation.CenterLeft;
 			else if(rbImgCenter.Checked)
-				iRetVal = BoxLocation.MID_CENTER;
+				iRetVal = BoxLocation.Center;
 			else if(rbImgCenterRight.Checked)
-				iRetVal = BoxLocation.MID_RIGHT;
+				iRetVal = BoxLocation.CenterRight;
 			else if(rbImgBottomLeft.Checked)
-				iRetVal = BoxLocation.BOTTOM_LEFT;
+				iRetVal = BoxLocation.BottomLeft;
 			else if(rbImgBottomCenter.Checked)
-				iRetVal = BoxLocation.BOTTOM_CENTER;
+				iRetVal = BoxLocation.BottomCenter;
 			else
-				iRetVal = BoxLocation.BOTTOM_RIGHT;
+				iRetVal = BoxLocation.BottomRight;
 
 			return (int) iRetVal;
 		}

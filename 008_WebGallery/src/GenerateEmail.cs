@@ -289,9 +289,9 @@ namespace WebGallery
 					// Originals go into the attachments subfolder only when advanced options are
 					// on, originals are included, and they are not sent as JPEG. The copy below
 					// always fills the main folder.
-					fileObj.CopySelectedFiles(m_dataRows, m_strTempEmailFolder + m_strAttachFolder, true, PhotoHelpers.FileDataOperation.FileDataOperation_Normal);
+					fileObj.CopySelectedFiles(m_dataRows, m_strTempEmailFolder + m_strAttachFolder, true, PhotoHelpers.FileDataOperation.Copy);
 				}
-				fileObj.CopySelectedFiles( m_dataRows, m_strTempEmailFolder, true, PhotoHelpers.FileDataOperation.FileDataOperation_Normal );
+				fileObj.CopySelectedFiles( m_dataRows, m_strTempEmailFolder, true, PhotoHelpers.FileDataOperation.Copy );
 				cbCopyingImages.Enabled = false;
 				Update();
 				Application.DoEvents();
