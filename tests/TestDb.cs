@@ -1,0 +1,65 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using MySql.Data.MySqlClient;
+using PhotoDataAccess;
+
+namespace Tests
+{
+	/// <summary>
+	/// The run's catalogue: the settings file points at the local test account, the test
+	/// database is dropped and made again by the program's own first-run code, once a run.
+	/// </summary>
+	public static class TestDb
+	{
+		public const string DB_NAME = "photodb_test";
+		private static bool s_bReady = false;
+		private static object s_lock = new object();
+
+		public static void Init()
+		{
+			lock ( s_lock )
+			{
+				if ( s_bReady )
+					return;
+				PhotoGlobals.Settings.SetValue( "DBHostName", "127.0.0.1" );
+				PhotoGlobals.Settings.SetValue( "DBUserId", "photodb" );
+				PhotoGlobals.Settings.SetValue( "DBPassword", "photodb" );
+				PhotoGlobals.Settings.SetValue( "DatabaseName", DB_NAME );
+				DBUtils.SetConnectionInfo( "127.0.0.1", "photodb", "photodb", DB_NAME );
+
+				MySqlConnection conn = DBUtils.GetSqlConnection( true, false );
+				new MySqlCommand( "DROP DATABASE IF EXISTS " + DB_NAME, conn ).ExecuteNonQuery();
+				conn.Close();
+				PhotoDB.Program.CreateDatabase();
+				s_bReady = true;
+			}
+		}
+
+		/// <summary>
+		/// A new empty folder under the system's temp folder.
+		/// </summary>
+		public static string NewFolder( string strName )
+		{
+			string strFolder = Path.Combine( Path.GetTempPath(), "photodb_tests", strName + "_" + Guid.NewGuid().ToString( "N" ).Substring( 0, 8 ) );
+			Directory.CreateDirectory( strFolder );
+			return strFolder;
+		}
+
+		/// <summary>
+		/// Writes a JPEG of the given size and colour.
+		/// </summary>
+		public static string WriteJpeg( string strFolder, string strName, int iWidth, int iHeight, Color color )
+		{
+			string strPath = Path.Combine( strFolder, strName );
+			using ( Bitmap bmp = new Bitmap( iWidth, iHeight ) )
+			{
+				using ( Graphics g = Graphics.FromImage( bmp ) )
+					g.Clear( color );
+				bmp.Save( strPath, ImageFormat.Jpeg );
+			}
+			return strPath;
+		}
+	}
+}
