@@ -21,6 +21,31 @@ namespace Tests
 			return form;
 		}
 
+		/// <summary>
+		/// Runs act while answering each modal window it opens (a message box, a dialog) with
+		/// answer, which sets the window's controls or DialogResult.
+		/// </summary>
+		public static void WithDialogs( Action act, Action<Form> answer )
+		{
+			Timer timer = new Timer();
+			timer.Interval = 200;
+			timer.Tick += delegate
+			{
+				foreach ( Form f in Application.OpenForms )
+				{
+					if ( f.Modal && f.Visible )
+					{
+						answer( f );
+						break;
+					}
+				}
+			};
+			timer.Start();
+			try { act(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			Application.DoEvents();
+		}
+
 		public static T Get<T>( object obj, string strName )
 		{
 			return (T)obj.GetType().GetField( strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public ).GetValue( obj );

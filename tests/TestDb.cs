@@ -13,7 +13,7 @@ namespace Tests
 	/// </summary>
 	public static class TestDb
 	{
-		public const string DB_NAME = "photodb_test";
+		public static string DB_NAME = Environment.GetEnvironmentVariable( "PHOTODB_TEST_DB" ) ?? "photodb_test";
 		private static bool s_bReady = false;
 		private static object s_lock = new object();
 
