@@ -118,6 +118,9 @@ namespace PhotoMidTier
     {
       // Cleared first so a result from the previous file cannot leak into this one.
       strMsg = "";
+      // The steps below take paths apart at backslashes; a path the system gave with '/' is put
+      // in that form first.
+      strFN = strFN.Replace('/', '\\');
       try 
       {
         //--------------------------
