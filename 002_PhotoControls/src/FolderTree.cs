@@ -192,7 +192,7 @@ namespace PhotoControls {
                         img_loc = Convert.ToString(row["img_loc"]);
 
                         //Check to see if there is a parent node for this image entry 
-                        if ( ( prevNode != null && PhotoHelpers.GeneralHelpers.GetCharCount( img_loc, '\\' ) != PhotoHelpers.GeneralHelpers.GetCharCount(prevNode.Text, '\\') )
+                        if ( ( prevNode != null && PhotoHelpers.GeneralHelpers.GetCharCount( img_loc, System.IO.Path.DirectorySeparatorChar ) != PhotoHelpers.GeneralHelpers.GetCharCount(prevNode.Text, System.IO.Path.DirectorySeparatorChar) )
                             || m_foundParentNode == null ) {
 
                             this.m_bParentFolderFound = false;
@@ -268,10 +268,10 @@ namespace PhotoControls {
             foreach (TreeNode node in startNode.Nodes) {
                 //Trim string of any slashes and snag the last folder and reset the text
                 node.ToolTipText = node.Text;
-                // With no backslash, LastIndexOf gives -1 and nothing is removed. C:\Photos\Trips
+                // With no separator, LastIndexOf gives -1 and nothing is removed. C:\Photos\Trips
                 // becomes Trips, with the full path kept in ToolTipText. A second pass would
                 // overwrite that tooltip with the short name.
-                node.Text = node.Text.Remove(0, node.Text.LastIndexOf('\\') + 1);
+                node.Text = node.Text.Remove(0, node.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 if (node.Nodes.Count > 0) {
                     CleanupPaths(node);
             }

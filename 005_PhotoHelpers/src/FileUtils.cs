@@ -5,7 +5,7 @@ namespace PhotoHelpers
 {
 	/// <summary>
 	/// Path and file helpers. Paths are taken apart at either separator, '\' or '/', so Windows
-	/// paths and those the system hands back work alike; joins add a backslash.
+	/// paths and those the system hands back work alike; joins add the system's separator.
 	/// </summary>
 	public class FileUtils
 	{
@@ -15,7 +15,7 @@ namespace PhotoHelpers
 		{
 			if ( strPath.Length > 0 && strPath.LastIndexOfAny( m_chSeparators ) == strPath.Length - 1 )
 				return strPath;
-			return strPath + "\\";
+			return strPath + Path.DirectorySeparatorChar;
 		}
 
 		public static string RemoveBackslash( string strPath )

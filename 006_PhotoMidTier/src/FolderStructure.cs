@@ -76,14 +76,14 @@ namespace PhotoMidTier
                     {
                         // Skips paths already in the table. This depends on FolderDataView.Init
                         // having loaded the table, or it throws on null.
-                        int iCheck = m_folderDataView.m_folderDataView.Table.Select("img_loc = '" + SqlHelper.FieldCheck(fileInfo.DirectoryName + "\\" + fileInfo.Name) + "'").Length;
+                        int iCheck = m_folderDataView.m_folderDataView.Table.Select("img_loc = '" + SqlHelper.FieldCheck(FileUtils.EnsureBackslash(fileInfo.DirectoryName) + fileInfo.Name) + "'").Length;
                         if (iCheck == 1)
                             continue;
 
                         m_iNewFilesFound++;
  
                         photoInfo = new PhotoInfo();
-                        photoInfo.strFullPath = fileInfo.DirectoryName + "\\" + fileInfo.Name;
+                        photoInfo.strFullPath = FileUtils.EnsureBackslash(fileInfo.DirectoryName) + fileInfo.Name;
                         photoInfo.bIsAFolder = false;
                         Globals.g_tbOnlineDropStatus.AppendText("X");
 
