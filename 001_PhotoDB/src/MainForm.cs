@@ -378,6 +378,7 @@ namespace PhotoDB
 			tabctrlTreeViews.SelectedIndex = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_ViewTabSelected, ConfigSettings.DEF_ViewTabSelected );
 			splitThumbs.Panel2Collapsed = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_ShowBucketView, ConfigSettings.DEF_Buckets_ShowBucketView ) == 0;
 			splitThumbs.SplitterDistance = Math.Max( splitThumbs.Panel1MinSize, splitThumbs.Height - m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, ConfigSettings.DEF_Buckets_BucketViewHeight ) );
+			ShowQuickViewCardsState( m_configSettings.GetBoolColumn( ConfigSettings.SETTINGS_ShowQuickViewCards, ConfigSettings.DEF_ShowQuickViewCards ) );
 
 			UpdateCounts();
 		}

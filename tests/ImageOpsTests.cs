@@ -1,0 +1,274 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using MySql.Data.MySqlClient;
+using PhotoDataAccess;
+using PhotoHelpers;
+using PhotoMidTier;
+using PhotoDB;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The thumbnails' image operations, on images the test writes and catalogues as the program
+	/// does: copy and move with data, data only, delete, Data View, Edit Multiple, Similar
+	/// Images, wallpaper.
+	/// </summary>
+	public class ImageOpsTests
+	{
+		private static DataAccess s_dataAccess = new DataAccess();
+
+		/// <summary>
+		/// The main window with strFolder catalogued and its thumbnails shown.
+		/// </summary>
+		private static MainForm OpenOn( string strFolder )
+		{
+			MainForm form = FormDriver.Open();
+			new FileMgmt().AddOnlineRootFolder( strFolder );
+			FolderDataView.Instance().Init();
+			FolderDataView.Instance().ClearDataFilter();
+			FolderDataView.Instance().SetFolderFilter( strFolder, false, false );
+			FormDriver.Call( form, "ShowThumbnails" );
+			return form;
+		}
+
+		private static void Select( MainForm form, params string[] astrNames )
+		{
+			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items )
+				lvi.Selected = Array.IndexOf( astrNames, lvi.Text ) != -1;
+		}
+
+		private static string[] Shown( MainForm form )
+		{
+			ListView lv = FormDriver.Get<ListView>( form, "m_lvThumbnails" );
+			string[] astr = new string[lv.Items.Count];
+			for ( int i = 0; i < astr.Length; i++ )
+				astr[i] = lv.Items[i].Text;
+			Array.Sort( astr );
+			return astr;
+		}
+
+		/// <summary>
+		/// Runs a menu handler, picking strFolder in the folder dialog it opens.
+		/// </summary>
+		private static void ToFolder( MainForm form, string strHandler, string strFolder )
+		{
+			FormDriver.WithDialogs( () => FormDriver.Call( form, strHandler, null, EventArgs.Empty ), f =>
+			{
+				FieldInfo fi = f.GetType().GetField( "owner", BindingFlags.Instance | BindingFlags.NonPublic );
+				( (FolderBrowserDialog)fi.GetValue( f ) ).SelectedPath = strFolder;
+				f.DialogResult = DialogResult.OK;
+			} );
+		}
+
+		private static PhotoInfo Data( string strPath )
+		{
+			PhotoInfo pi = new PhotoInfo();
+			pi.iImgId = s_dataAccess.RetrieveImgId( strPath );
+			s_dataAccess.RetrieveImageData( ref pi );
+			return pi;
+		}
+
+		private static void SetTitle( string strPath, string strTitle, string strSubject )
+		{
+			PhotoInfo pi = Data( strPath );
+			pi.strTitle = strTitle;
+			pi.strSubject = strSubject;
+			s_dataAccess.UpdateImageData( pi );
+		}
+
+		private static int Count( string strSql )
+		{
+			return s_dataAccess.GenericRetrieveIntKey( strSql );
+		}
+
+		[Fact]
+		public void CopyAndMoveTakeFilesWithTheirData()
+		{
+			string strSrc = TestDb.NewFolder( "src" );
+			string strDest = TestDb.NewFolder( "dest" );
+			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			string strB = TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Blue );
+			MainForm form = OpenOn( strSrc );
+			SetTitle( strA, "Copied title", "" );
+			int iIdB = s_dataAccess.RetrieveImgId( strB );
+
+			Select( form, "a.jpg" );
+			ToFolder( form, "mnuCopy_Click", strDest );
+			Assert.True( File.Exists( strA ) );
+			Assert.True( File.Exists( Path.Combine( strDest, "a.jpg" ) ) );
+			Assert.Equal( "Copied title", Data( Path.Combine( strDest, "a.jpg" ) ).strTitle );
+			Assert.Equal( "Copied title", Data( strA ).strTitle );
+
+			Select( form, "b.jpg" );
+			ToFolder( form, "mnuMove_Click", strDest );
+			Assert.False( File.Exists( strB ) );
+			Assert.True( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
+			Assert.Equal( iIdB, s_dataAccess.RetrieveImgId( Path.Combine( strDest, "b.jpg" ) ) );
+			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strB ) );
+			Assert.Equal( new string[] { "a.jpg" }, Shown( form ) );
+			form.Close();
+		}
+
+		/// <summary>
+		/// Data only: onto a.jpg, which exists in the target (its file kept), not onto b.jpg,
+		/// which does not.
+		/// </summary>
+		[Fact]
+		public void CopyDataOnlyGoesOntoFilesThatExist()
+		{
+			string strSrc = TestDb.NewFolder( "src" );
+			string strDest = TestDb.NewFolder( "dest" );
+			TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Red );
+			string strDestA = TestDb.WriteJpeg( strDest, "a.jpg", 80, 60, Color.Green );
+			long lSize = new FileInfo( strDestA ).Length;
+			MainForm form = OpenOn( strSrc );
+			SetTitle( Path.Combine( strSrc, "a.jpg" ), "Data only", "" );
+
+			Select( form, "a.jpg", "b.jpg" );
+			ToFolder( form, "mnuCopyData_Click", strDest );
+			Assert.Equal( "Data only", Data( strDestA ).strTitle );
+			Assert.Equal( lSize, new FileInfo( strDestA ).Length );
+			Assert.False( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
+			Assert.Equal( -1, s_dataAccess.RetrieveImgId( Path.Combine( strDest, "b.jpg" ) ) );
+			form.Close();
+		}
+
+		/// <summary>
+		/// No keeps everything; Yes removes the image's file, record and bucket link, and the
+		/// selected folder with its contents.
+		/// </summary>
+		[Fact]
+		public void DeleteAfterConfirmationRemovesFilesRowsAndEmptiedFolders()
+		{
+			string strSrc = TestDb.NewFolder( "del" );
+			string strSub = Path.Combine( strSrc, "sub" );
+			Directory.CreateDirectory( strSub );
+			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			string strC = TestDb.WriteJpeg( strSub, "c.jpg", 40, 30, Color.Red );
+			MainForm form = OpenOn( strSrc );
+			int iIdA = s_dataAccess.RetrieveImgId( strA );
+			new DataAccess_Buckets().AddImgToBucket( 1, iIdA );
+
+			Select( form, "a.jpg", "sub" );
+			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuDelete_Click", null, EventArgs.Empty ), f => f.DialogResult = DialogResult.No );
+			Assert.True( File.Exists( strA ) );
+			Assert.NotEqual( -1, s_dataAccess.RetrieveImgId( strC ) );
+
+			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuDelete_Click", null, EventArgs.Empty ), f => f.DialogResult = DialogResult.Yes );
+			Assert.False( File.Exists( strA ) );
+			Assert.False( Directory.Exists( strSub ) );
+			Assert.True( Directory.Exists( strSrc ) );
+			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strA ) );
+			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strC ) );
+			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strSub ) );
+			Assert.Equal( 0, Count( "select count(*) from bucketimages where img_id = " + iIdA ) );
+			Assert.Empty( Shown( form ) );
+			form.Close();
+		}
+
+		[Fact]
+		public void DataViewCountsAViewAndSavesDataAndAnAgencyRow()
+		{
+			string strSrc = TestDb.NewFolder( "dv" );
+			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			MainForm form = OpenOn( strSrc );
+			int iId = s_dataAccess.RetrieveImgId( strA );
+			int iAgency = Convert.ToInt32( s_dataAccess.GenericAddRowWithNewKey( "insert into agency (agency_name) values ('Stock')" ) );
+			int iStatus = Convert.ToInt32( s_dataAccess.GenericAddRowWithNewKey( "insert into agencystatusdesc (status_desc) values ('Sold')" ) );
+
+			Select( form, "a.jpg" );
+			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditData_Click", null, EventArgs.Empty ), f =>
+			{
+				FormDriver.Get<DataFieldsPanel>( f, "m_fields" ).m_tbTitle.Text = "Harbour";
+				FormDriver.Get<DataTable>( f, "m_dtAgency" ).Rows.Add( iAgency, iStatus, new DateTime( 2024, 5, 1 ), 3, 12.5 );
+				FormDriver.Get<Button>( f, "btnSave" ).PerformClick();
+			} );
+			Assert.Equal( 1, ImageLog.RetrieveViewCnt( iId ) );
+			Assert.Equal( "Harbour", Data( strA ).strTitle );
+			Assert.Equal( "Harbour", FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "img_id = " + iId )[0]["title"] );
+			Assert.Equal( 3, Count( "select ttl_qty from agencyimages where img_id = " + iId + " and agency_id = " + iAgency + " and curr_status = " + iStatus ) );
+			Assert.Single( FolderDataView.Instance().m_aii.m_fullDataSet.Tables["AgencyImages"].Select( "img_id = " + iId ) );
+			form.Close();
+		}
+
+		[Fact]
+		public void EditMultipleAppendsToEverySelectedImage()
+		{
+			string strSrc = TestDb.NewFolder( "em" );
+			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			string strB = TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Red );
+			MainForm form = OpenOn( strSrc );
+			SetTitle( strA, "One", "" );
+
+			Select( form, "a.jpg", "b.jpg" );
+			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditMultipleItems_Click", null, EventArgs.Empty ), f =>
+			{
+				DataFieldsPanel fields = FormDriver.Get<DataFieldsPanel>( f, "m_fields" );
+				fields.m_tbTitle.Text = "Trip";
+				fields.m_tbKeywords.Text = "sea";
+				f.DialogResult = DialogResult.OK;
+			} );
+			Assert.Equal( "One;Trip", Data( strA ).strTitle );
+			Assert.Equal( "Trip", Data( strB ).strTitle );
+			Assert.Equal( "sea", Data( strB ).strKeywords );
+			form.Close();
+		}
+
+		/// <summary>
+		/// Images sharing the selected image's data, across the catalogue, not the others.
+		/// </summary>
+		[Fact]
+		public void SimilarImagesNarrowsToMatchingData()
+		{
+			string strSubject = "Subj" + Guid.NewGuid().ToString( "N" );
+			string strSrc = TestDb.NewFolder( "sim" );
+			string strOther = TestDb.NewFolder( "sim2" );
+			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			string strB = TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Red );
+			string strD = TestDb.WriteJpeg( strOther, "d.jpg", 40, 30, Color.Red );
+			MainForm form = OpenOn( strSrc );
+			new FileMgmt().AddOnlineRootFolder( strOther );
+			SetTitle( strA, "", strSubject );
+			SetTitle( strD, "", strSubject );
+			SetTitle( strB, "", "Forest" );
+			FolderDataView.Instance().Init();
+			FolderDataView.Instance().SetFolderFilter( strSrc, false, false );
+			FormDriver.Call( form, "ShowThumbnails" );
+
+			Select( form, "a.jpg" );
+			FormDriver.Call( form, "menuCascade_Click", null, EventArgs.Empty );
+			Assert.Equal( new string[] { "a.jpg", "d.jpg" }, Shown( form ) );
+			FolderDataView.Instance().ClearDataFilter();
+			form.Close();
+		}
+
+		/// <summary>
+		/// The desktop stand-in gets the BMP Wallpaper.Set writes, with the style in the registry.
+		/// </summary>
+		[Fact]
+		public void SetWallpaperHandsTheDesktopABmp()
+		{
+			string strSrc = TestDb.NewFolder( "wp" );
+			TestDb.WriteJpeg( strSrc, "a.jpg", 64, 48, Color.Red );
+			string strRecord = Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "desktop_wallpaper.txt" );
+			File.Delete( strRecord );
+			MainForm form = OpenOn( strSrc );
+
+			Select( form, "a.jpg" );
+			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuSetWallpaper_Click", null, EventArgs.Empty ), f => FormDriver.Get<Button>( f, "btnOk" ).PerformClick() );
+			string strBmp = File.ReadAllText( strRecord ).Trim();
+			Assert.Equal( "BM", new string( new BinaryReader( File.OpenRead( strBmp ) ).ReadChars( 2 ) ) );
+			using ( Bitmap bmp = new Bitmap( strBmp ) )
+				Assert.Equal( new Size( 64, 48 ), bmp.Size );
+			Assert.Equal( "2", Registry.CurrentUser.OpenSubKey( "Control Panel\\Desktop" ).GetValue( "WallpaperStyle" ) );
+			form.Close();
+		}
+	}
+}
