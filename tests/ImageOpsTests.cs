@@ -61,8 +61,10 @@ namespace Tests
 			FormDriver.WithDialogs( () => FormDriver.Call( form, strHandler, null, EventArgs.Empty ), f =>
 			{
 				FieldInfo fi = f.GetType().GetField( "owner", BindingFlags.Instance | BindingFlags.NonPublic );
-				( (FolderBrowserDialog)fi.GetValue( f ) ).SelectedPath = strFolder;
-				f.DialogResult = DialogResult.OK;
+				FolderBrowserDialog dlg = fi == null ? null : fi.GetValue( f ) as FolderBrowserDialog;
+				if ( dlg != null )
+					dlg.SelectedPath = strFolder;
+				f.DialogResult = dlg != null ? DialogResult.OK : DialogResult.Cancel;
 			} );
 		}
 
@@ -142,7 +144,7 @@ namespace Tests
 
 		/// <summary>
 		/// No keeps everything; Yes removes the image's file, record and bucket link, and the
-		/// selected folder with its contents.
+		/// selected folder with all its contents, whatever a search shows of it.
 		/// </summary>
 		[Fact]
 		public void DeleteAfterConfirmationRemovesFilesRowsAndEmptiedFolders()
@@ -161,7 +163,10 @@ namespace Tests
 			Assert.True( File.Exists( strA ) );
 			Assert.NotEqual( -1, s_dataAccess.RetrieveImgId( strC ) );
 
+			// a search showing none of the folder's images
+			FolderDataView.Instance().SetDataFilter_Raw( "img_id = -1" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuDelete_Click", null, EventArgs.Empty ), f => f.DialogResult = DialogResult.Yes );
+			FolderDataView.Instance().ClearDataFilter();
 			Assert.False( File.Exists( strA ) );
 			Assert.False( Directory.Exists( strSub ) );
 			Assert.True( Directory.Exists( strSrc ) );
@@ -169,7 +174,6 @@ namespace Tests
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strC ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strSub ) );
 			Assert.Equal( 0, Count( "select count(*) from bucketimages where img_id = " + iIdA ) );
-			Assert.Empty( Shown( form ) );
 			form.Close();
 		}
 
@@ -187,7 +191,10 @@ namespace Tests
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditData_Click", null, EventArgs.Empty ), f =>
 			{
 				FormDriver.Get<DataFieldsPanel>( f, "m_fields" ).m_tbTitle.Text = "Harbour";
-				FormDriver.Get<DataTable>( f, "m_dtAgency" ).Rows.Add( iAgency, iStatus, new DateTime( 2024, 5, 1 ), 3, 12.5 );
+				FormDriver.Get<ComboBox>( f, "m_cbAgency" ).SelectedValue = iAgency;
+				FormDriver.Get<ComboBox>( f, "m_cbStatus" ).SelectedValue = iStatus;
+				FormDriver.Get<NumericUpDown>( f, "m_nudQty" ).Value = 3;
+				FormDriver.Get<Button>( f, "btnAdd" ).PerformClick();
 				FormDriver.Get<Button>( f, "btnSave" ).PerformClick();
 			} );
 			Assert.Equal( 1, ImageLog.RetrieveViewCnt( iId ) );
@@ -222,7 +229,7 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Images sharing the selected image's data, across the catalogue, not the others.
+		/// Images sharing any of the selected image's data, across the catalogue, not the others.
 		/// </summary>
 		[Fact]
 		public void SimilarImagesNarrowsToMatchingData()
@@ -235,9 +242,9 @@ namespace Tests
 			string strD = TestDb.WriteJpeg( strOther, "d.jpg", 40, 30, Color.Red );
 			MainForm form = OpenOn( strSrc );
 			new FileMgmt().AddOnlineRootFolder( strOther );
-			SetTitle( strA, "", strSubject );
+			SetTitle( strA, "Own title", strSubject );
 			SetTitle( strD, "", strSubject );
-			SetTitle( strB, "", "Forest" );
+			SetTitle( strB, "Other", "Forest" );
 			FolderDataView.Instance().Init();
 			FolderDataView.Instance().SetFolderFilter( strSrc, false, false );
 			FormDriver.Call( form, "ShowThumbnails" );

@@ -74,7 +74,8 @@ namespace PhotoDB
 		/// <summary>
 		/// The selected images and folders to a folder the user picks: with bFiles the files (and
 		/// the folder structure) first, then the data; without, the data only, onto the files
-		/// that exist there. A move of files clears the folders it emptied.
+		/// that exist there. A move of files clears the folders it emptied. A folder goes whole,
+		/// whatever a search shows of it.
 		/// </summary>
 		private void CopyMoveSelected( FileDataOperation enumOperation, bool bFiles )
 		{
@@ -89,6 +90,8 @@ namespace PhotoDB
 				return;
 
 			Cursor.Current = Cursors.WaitCursor;
+			string strDataFilter = m_folderDataView.GetCurrDataFilter();
+			m_folderDataView.ClearDataFilter();
 			FileMoveCopy fileMoveCopy = new FileMoveCopy();
 			if ( bFiles )
 				fileMoveCopy.CopySelectedFiles( rows, dlg.SelectedPath, false, enumOperation );
@@ -99,12 +102,12 @@ namespace PhotoDB
 				if ( bFiles && enumOperation == FileDataOperation.Move )
 					new DeleteFilesAndData().CleanupEmptyFolders( rows, false );
 			}
-			RefreshCatalogView();
+			RefreshCatalogView( strDataFilter );
 		}
 
 		/// <summary>
 		/// After a confirmation: the selected images' files and records (with their bucket
-		/// links), the selected folders' contents, and the folders that leaves empty.
+		/// links), the selected folders' whole contents, and the folders that leaves empty.
 		/// </summary>
 		private void menuDelete_Click(object sender, EventArgs e)
 		{
@@ -115,18 +118,21 @@ namespace PhotoDB
 				return;
 
 			Cursor.Current = Cursors.WaitCursor;
+			string strDataFilter = m_folderDataView.GetCurrDataFilter();
+			m_folderDataView.ClearDataFilter();
 			new FileMoveCopy().CopySelectedFiles( rows, "", false, FileDataOperation.Delete );
 			new DataMoveCopy().CopySelectedFilesData( rows, "", false, FileDataOperation.Delete, true );
 			new DeleteFilesAndData().CleanupEmptyFolders( rows, false );
-			RefreshCatalogView();
+			RefreshCatalogView( strDataFilter );
 		}
 
 		/// <summary>
-		/// The data view and the folder tree read again from the database, the current filters
-		/// kept, and the thumbnails and counts shown again.
+		/// The data view and the folder tree read again from the database, the folder filter kept
+		/// and the data filter put back, and the thumbnails and counts shown again.
 		/// </summary>
-		private void RefreshCatalogView()
+		private void RefreshCatalogView( string strDataFilter )
 		{
+			m_folderDataView.RestoreDataFilter( strDataFilter );
 			string strFolderFilter = m_folderDataView.GetCurrFolderFilter();
 			m_folderDataView.Init();
 			tvFolderTree.Init();
@@ -146,8 +152,8 @@ namespace PhotoDB
 		}
 
 		/// <summary>
-		/// Selects the tree node of the selected image's folder, which shows that folder's
-		/// thumbnails, and selects the image among them.
+		/// Selects the tree node of the selected image's folder, which shows all that folder's
+		/// thumbnails (a search is cleared), and selects the image among them.
 		/// </summary>
 		private void GoToFolder( ListView lv )
 		{
@@ -158,6 +164,7 @@ namespace PhotoDB
 			if ( node == null )
 				return;
 
+			m_folderDataView.ClearDataFilter();
 			// cleared first, so selecting the node shows it again even when it was selected
 			tvFolderTree.SelectedNode = null;
 			tvFolderTree.SelectedNode = node;
@@ -279,7 +286,7 @@ namespace PhotoDB
 
 		/// <summary>
 		/// Similar Images: the thumbnails narrowed to the catalogue's images whose data matches
-		/// the selected image's six text fields, as a data search on them (ANY or ALL as set).
+		/// any of the selected image's six text fields, as a data search on them.
 		/// </summary>
 		private void ShowSimilarImages( ListView lv )
 		{
@@ -294,8 +301,11 @@ namespace PhotoDB
 			pi.strNotes = Convert.ToString( rows[0]["notes"] );
 			pi.strDescription = Convert.ToString( rows[0]["description"] );
 
+			bool bAndVsOr = SettingsNonPersistent.AndVsOrFilter;
+			SettingsNonPersistent.AndVsOrFilter = false;
 			m_folderDataView.SetFlattenedFilter( "" );
 			m_folderDataView.SetDataFilter( pi, false );
+			SettingsNonPersistent.AndVsOrFilter = bAndVsOr;
 			ShowThumbnails();
 			UpdateCounts();
 		}
