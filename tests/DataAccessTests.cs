@@ -114,7 +114,7 @@ namespace Tests
 			DataAccess_LogicalViews views = new DataAccess_LogicalViews();
 			Assert.Single( views.RetrieveSingleExifColumn( "camera_model" ).Cast<object>(), o => SettingsTests.EXIF_MODEL.Equals( o ) );
 			Assert.Contains( "20070307", views.RetrieveAllDistinctYYYYMMDD().Cast<DataRowView>().Select( drv => Convert.ToString( drv["theDate"] ) ) );
-			Assert.True( views.RetrieveDateCount( "200703" ) >= 2 );
+			Assert.True( views.RetrieveDateCount( "200703" ) >= 2 && views.RetrieveDateCount( "1999" ) == 0 );
 		}
 
 		/// <summary>
