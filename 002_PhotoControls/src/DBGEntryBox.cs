@@ -37,8 +37,8 @@ namespace PhotoControls {
         /// the frame. Subclasses override this without calling it.
         /// </summary>
         protected virtual void DBGEntryBox_Load(object sender, EventArgs e) {
-             m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther.png");
-             m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_blue.png");
+             m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther.png").Replace('\\', '/'));
+             m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_blue.png").Replace('\\', '/'));
             pbPerimeter.Image = m_imgField;
 
         }

@@ -14,8 +14,8 @@ namespace PhotoControls {
 
         protected override void DBGEntryBox_Load(object sender, EventArgs e) {
             pbPerimeter.Image = m_imgField;
-            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_big.png");
-            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_big_blue.png");
+            m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_big.png").Replace('\\', '/'));
+            m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_big_blue.png").Replace('\\', '/'));
         }
     }
 }

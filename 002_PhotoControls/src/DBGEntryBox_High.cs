@@ -17,8 +17,8 @@ namespace PhotoControls
         protected override void DBGEntryBox_Load(object sender, EventArgs e)
         {
             pbPerimeter.Image = m_imgField;
-            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_3high.png");
-            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_3high_blue.png");
+            m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_3high.png").Replace('\\', '/'));
+            m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_3high_blue.png").Replace('\\', '/'));
         }
 
     }

@@ -14,8 +14,8 @@ namespace PhotoControls {
 
         protected override void DBGEntryBox_Load(object sender, EventArgs e) {
             pbPerimeter.Image = m_imgField;
-            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_wide.png");
-            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_wide_blue.png");
+            m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_wide.png").Replace('\\', '/'));
+            m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_wide_blue.png").Replace('\\', '/'));
         }
     }
 }

@@ -17,8 +17,8 @@ namespace PhotoControls
         protected override void DBGEntryBox_Load(object sender, EventArgs e)
         {
             pbPerimeter.Image = m_imgField;
-            m_imgField = Image.FromFile(strStartupPath + "\\buttons\\panther_short.png");
-            m_imgFieldFocus = Image.FromFile(strStartupPath + "\\buttons\\panther_short_blue.png");
+            m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_short.png").Replace('\\', '/'));
+            m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_short_blue.png").Replace('\\', '/'));
         }
 
     }

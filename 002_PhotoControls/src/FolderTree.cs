@@ -286,12 +286,12 @@ namespace PhotoControls {
             // Major version 6 and above load PNG icons and older systems load JPEG. Both sets are
             // registered under the same two keys.
             if (m_appInfo.OSMajor >= 6) {//vista..7
-                imgs.Images.Add(m_strClosedOnlineImgKey, Image.FromFile(PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderBlank_24.png"));
-                imgs.Images.Add(m_strClosedOfflineImgKey, Image.FromFile(PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderOffline_24.png"));
+                imgs.Images.Add(m_strClosedOnlineImgKey, Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderBlank_24.png").Replace('\\', '/')));
+                imgs.Images.Add(m_strClosedOfflineImgKey, Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderOffline_24.png").Replace('\\', '/')));
 
             } else {
-                imgs.Images.Add(m_strClosedOnlineImgKey, Image.FromFile(PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderBlank_24.jpg"));
-                imgs.Images.Add(m_strClosedOfflineImgKey, Image.FromFile(PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderOffline_24.jpg"));
+                imgs.Images.Add(m_strClosedOnlineImgKey, Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderBlank_24.jpg").Replace('\\', '/')));
+                imgs.Images.Add(m_strClosedOfflineImgKey, Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderOffline_24.jpg").Replace('\\', '/')));
             }
             this.ImageList = imgs;
         }

@@ -208,7 +208,7 @@ namespace PhotoHelpers
         }
 
         /// <summary>
-        /// Returns the given icon if the file exists. Otherwise it picks a default relative path:
+        /// Returns the given icon if the file exists. Otherwise it picks a default in the install folder:
         /// Group for Bucket_Group, Bucket for others, .png when the OS major version is 6 or
         /// above, else .jpg.
         /// </summary>
@@ -235,7 +235,7 @@ namespace PhotoHelpers
                 else
                     strExt = ".jpg";
 
-                strRetVal = strType + strExt;
+                strRetVal = (SettingsNonPersistent.StartupFolder + "\\" + strType + strExt).Replace('\\', '/');
             }
             return strRetVal;
         }

@@ -112,7 +112,7 @@ namespace PhotoMidTier
 
 			// The image is loaded here even when no file was found, in which case the fallback
 			// image is used; this makes sure imageWm is always set.
-			imageWm	= System.Drawing.Image.FromFile(strWmFilename);
+			imageWm	= System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
 			int		iWmWidth	= imageWm.Width;
 			int		iWmHeight	= imageWm.Height;
 

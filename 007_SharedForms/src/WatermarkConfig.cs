@@ -57,7 +57,7 @@ namespace SharedForms
 		/// disposed here.
 		/// </summary>
 		private System.Drawing.Image m_imagePreview = 
-            System.Drawing.Image.FromFile(Settings.InstallFolder + "\\Misc Imgs\\WatermarkSample.jpg");
+            System.Drawing.Image.FromFile((Settings.InstallFolder + "\\Misc Imgs\\WatermarkSample.jpg").Replace('\\', '/'));
 
 		/// <summary>
 		/// Snapshot of the settings as loaded. RestoreToConfig writes these back.
@@ -89,8 +89,8 @@ namespace SharedForms
         private void WatermarkConfig_Load(object sender, System.EventArgs e)
         {
             // This image is disposed by the first ApplyToSample call, which replaces it.
-            pictureBoxPreview.Image = System.Drawing.Image.FromFile(Settings.InstallFolder + 
-                "\\Misc Imgs\\WatermarkSample.jpg");
+            pictureBoxPreview.Image = System.Drawing.Image.FromFile((Settings.InstallFolder + 
+                "\\Misc Imgs\\WatermarkSample.jpg").Replace('\\', '/'));
             
             // text watermark
             cbText.Checked = m_bTextIncluded = m_configSettings.GetBoolColumn(
