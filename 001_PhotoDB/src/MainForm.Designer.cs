@@ -813,6 +813,7 @@ namespace PhotoDB {
 			this.tabctrlSearch.Controls.Add(this.tabAgency);
 			this.tabctrlSearch.Font = new System.Drawing.Font("Comic Sans MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.tabctrlSearch.HotTrack = true;
+			this.tabctrlSearch.ImageList = this.imageSearchTabs;
 			this.tabctrlSearch.Location = new System.Drawing.Point(1, 28);
 			this.tabctrlSearch.Name = "tabctrlSearch";
 			this.tabctrlSearch.SelectedIndex = 0;
@@ -1817,6 +1818,7 @@ namespace PhotoDB {
 			this.tabctrlTreeViews.Controls.Add(this.tabPageLogicalViews);
 			this.tabctrlTreeViews.Controls.Add(this.tabPageBuckets);
 			this.tabctrlTreeViews.HotTrack = true;
+			this.tabctrlTreeViews.ImageList = this.imglistViewTabs;
 			this.tabctrlTreeViews.Location = new System.Drawing.Point(1, 27);
 			this.tabctrlTreeViews.Name = "tabctrlTreeViews";
 			this.tabctrlTreeViews.SelectedIndex = 0;

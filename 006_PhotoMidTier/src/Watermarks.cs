@@ -62,8 +62,10 @@ namespace PhotoMidTier
 			// put the new image in a draggable bitmap
 			Bitmap	bitmapNewImage	= new Bitmap(iImgWidth, 	iImgHeight, PixelFormat.Format24bppRgb);
 			// The base image's DPI is kept so that font sizes and the redraw stay at the same
-			// physical scale.
-			bitmapNewImage.SetResolution(imageBase.HorizontalResolution, imageBase.VerticalResolution);
+			// physical scale. A JPEG without a density reads as 0 DPI under libgdiplus, which
+			// SetResolution refuses; the new bitmap's own 96 DPI is kept then.
+			if (imageBase.HorizontalResolution > 0)
+				bitmapNewImage.SetResolution(imageBase.HorizontalResolution, imageBase.VerticalResolution);
 			Graphics graphicsNewImage		= Graphics.FromImage(bitmapNewImage);
 
 			if (!bUserWantsText)
@@ -118,7 +120,8 @@ namespace PhotoMidTier
 
 			// create new bitmap and graphics
 			Bitmap		bitmapFinalImage	= new Bitmap(bitmapNewImage);
-			bitmapFinalImage.SetResolution(imageBase.HorizontalResolution, imageBase.VerticalResolution);
+			if (imageBase.HorizontalResolution > 0)
+				bitmapFinalImage.SetResolution(imageBase.HorizontalResolution, imageBase.VerticalResolution);
 			Graphics	graphicsFinalImage	= Graphics.FromImage(bitmapFinalImage);
 			
 			// remap green 255, 0, 255 				(255,0, 255) DOES NOT WORK TOO BRIGHT, BUT (0, 255, 0) DOES
