@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -51,15 +50,12 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Writes title, author, subject and keywords of the image at strPath; returns its id.
+		/// Writes title, subject and keywords of the image at strPath; returns its id.
 		/// </summary>
-		int SetData( string strPath, string strTitle, string strAuthor, string strSubject, string strKeywords )
+		int SetData( string strPath, string strTitle, string strSubject = "", string strKeywords = "" )
 		{
-			PhotoInfo pi = new PhotoInfo();
-			pi.iImgId = m_da.RetrieveImgId( strPath );
-			m_da.RetrieveImageData( ref pi );
+			PhotoInfo pi = Data( strPath );
 			pi.strTitle = strTitle;
-			pi.strAuthor = strAuthor;
 			pi.strSubject = strSubject;
 			pi.strKeywords = strKeywords;
 			m_da.UpdateImageData( pi );
@@ -124,18 +120,22 @@ namespace Tests
 
 		/// <summary>
 		/// Four images with data, the view narrowed to them: a (harbour sunset; boat water),
-		/// b (mountain; snow water), c (subject sunset; boat), d (no data).
+		/// b (mountain; snow water), c (city, subject sunset; boat), d (no data).
 		/// </summary>
 		void SearchFolder()
 		{
 			m_strSearchRoot = Catalogue( "search", "a.jpg", "b.jpg", "c.jpg", "d.jpg" );
-			string strDir = FileUtils.EnsureBackslash( m_strSearchRoot );
-			SetData( strDir + "a.jpg", "harbour sunset", "", "", "boat water" );
-			SetData( strDir + "b.jpg", "mountain", "ann", "", "snow water" );
-			SetData( strDir + "c.jpg", "city", "", "sunset", "boat" );
+			SetData( In( "a.jpg" ), "harbour sunset", "", "boat water" );
+			SetData( In( "b.jpg" ), "mountain", "", "snow water" );
+			SetData( In( "c.jpg" ), "city", "sunset", "boat" );
 			m_fdv.Init();
 			m_fdv.SetFlattenedFilter( m_strSearchRoot );
 			SettingsNonPersistent.AndVsOrFilter = true;
+		}
+
+		string In( string strName )
+		{
+			return Path.Combine( m_strSearchRoot, strName );
 		}
 
 		string Find( PhotoInfo pi, bool bWithin )
@@ -195,10 +195,9 @@ namespace Tests
 		public void SearchByViewCount()
 		{
 			SearchFolder();
-			string strDir = FileUtils.EnsureBackslash( m_strSearchRoot );
 			for ( int i = 0; i < 3; i++ )
-				ImageLog.IncrementViewLog( m_da.RetrieveImgId( strDir + "b.jpg" ) );
-			ImageLog.IncrementViewLog( m_da.RetrieveImgId( strDir + "c.jpg" ) );
+				ImageLog.IncrementViewLog( m_da.RetrieveImgId( In( "b.jpg" ) ) );
+			ImageLog.IncrementViewLog( m_da.RetrieveImgId( In( "c.jpg" ) ) );
 			m_fdv.Init();
 			m_fdv.SetFlattenedFilter( m_strSearchRoot );
 			PhotoInfo pi = new PhotoInfo();
@@ -216,13 +215,12 @@ namespace Tests
 		public void SearchByAgency_AgencyStatusAndSales()
 		{
 			SearchFolder();
-			string strDir = FileUtils.EnsureBackslash( m_strSearchRoot );
 			int iAgency = Sql( "insert into agency (agency_name) values ('Lib agency')" );
 			int iOther = Sql( "insert into agency (agency_name) values ('Lib other')" );
 			string strRow = "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, @p3, @p4)";
-			Sql( strRow, m_da.RetrieveImgId( strDir + "a.jpg" ), iAgency, 1, 2, 40 );
-			Sql( strRow, m_da.RetrieveImgId( strDir + "b.jpg" ), iAgency, 2, 5, 300 );
-			Sql( strRow, m_da.RetrieveImgId( strDir + "c.jpg" ), iOther, 1, 1, 10 );
+			Sql( strRow, m_da.RetrieveImgId( In( "a.jpg" ) ), iAgency, 1, 2, 40 );
+			Sql( strRow, m_da.RetrieveImgId( In( "b.jpg" ) ), iAgency, 2, 5, 300 );
+			Sql( strRow, m_da.RetrieveImgId( In( "c.jpg" ) ), iOther, 1, 1, 10 );
 			m_fdv.Init();
 			m_fdv.SetFlattenedFilter( m_strSearchRoot );
 
@@ -264,8 +262,8 @@ namespace Tests
 		{
 			string strRoot = Catalogue( "copysrc", "a.jpg", "trip/b.jpg", "trip/day/c.jpg" );
 			string strA = Path.Combine( strRoot, "a.jpg" ), strTrip = Path.Combine( strRoot, "trip" );
-			SetData( strA, "alpha", "", "", "" );
-			SetData( Path.Combine( strTrip, "day", "c.jpg" ), "gamma", "", "", "" );
+			SetData( strA, "alpha" );
+			SetData( Path.Combine( strTrip, "day", "c.jpg" ), "gamma" );
 			m_fdv.Init();
 			string strDest = TestDb.NewFolder( "copydest" );
 
@@ -284,7 +282,7 @@ namespace Tests
 		{
 			string strRoot = Catalogue( "movesrc", "a.jpg", "trip/b.jpg" );
 			string strA = Path.Combine( strRoot, "a.jpg" ), strB = Path.Combine( strRoot, "trip", "b.jpg" );
-			int iA = SetData( strA, "alpha", "", "", "" );
+			int iA = SetData( strA, "alpha" );
 			int iB = m_da.RetrieveImgId( strB );
 			m_fdv.Init();
 			string strDest = TestDb.NewFolder( "movedest" );
@@ -303,7 +301,7 @@ namespace Tests
 		{
 			string strRoot = Catalogue( "flatsrc", "trip/b.jpg", "trip/day/c.jpg" );
 			string strC = Path.Combine( strRoot, "trip", "day", "c.jpg" );
-			SetData( strC, "gamma", "", "", "" );
+			SetData( strC, "gamma" );
 			m_fdv.Init();
 			string strDest = TestDb.NewFolder( "flatdest" );
 			DataRowView[] rows = Rows( Path.Combine( strRoot, "trip" ) );
@@ -313,7 +311,7 @@ namespace Tests
 			Assert.True( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
 
 			// the data is there now: each clash asks; No keeps the copy's data, Yes overwrites it
-			SetData( strC, "gamma2", "", "", "" );
+			SetData( strC, "gamma2" );
 			m_fdv.Init();
 			foreach ( string strAnswer in new string[] { "btnNo", "btnYes" } )
 			{
@@ -370,7 +368,7 @@ namespace Tests
 			string strRoot = Catalogue( "append", "a.jpg", "b.jpg" );
 			string strA = Path.Combine( strRoot, "a.jpg" ), strB = Path.Combine( strRoot, "b.jpg" );
 			ArrayList alIds = new ArrayList();
-			alIds.Add( SetData( strA, "alpha", "", "", "boat" ) );
+			alIds.Add( SetData( strA, "alpha", "", "boat" ) );
 			alIds.Add( m_da.RetrieveImgId( strB ) );
 			m_fdv.Init();
 			PhotoInfo piNew = new PhotoInfo();
@@ -501,7 +499,7 @@ namespace Tests
 
 			TreeNode node = Child( tree.Nodes[0], strRoot );
 			Assert.Equal( Path.GetFileName( strRoot ), node.Text );
-			Assert.Equal( "deep", Child( node.Nodes[0], Path.Combine( strRoot, "sub", "deep" ) ).Text );
+			Assert.Equal( "deep", Child( Child( node, Path.Combine( strRoot, "sub" ) ), Path.Combine( strRoot, "sub", "deep" ) ).Text );
 			Assert.Equal( Path.GetFileName( strOff ), Child( tree.Nodes[1], strOff ).Text );
 		}
 
