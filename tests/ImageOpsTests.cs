@@ -229,10 +229,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Images sharing any of the selected image's data, across the catalogue, not the others.
+		/// Similar Images: images sharing any of the selected image's data, across the catalogue,
+		/// not the others; then Go to Folder: the tree at the image's folder, all of it shown.
 		/// </summary>
 		[Fact]
-		public void SimilarImagesNarrowsToMatchingData()
+		public void SimilarImagesNarrowsToMatchingDataAndGoToFolderShowsItsFolder()
 		{
 			string strSubject = "Subj" + Guid.NewGuid().ToString( "N" );
 			string strSrc = TestDb.NewFolder( "sim" );
@@ -240,6 +241,7 @@ namespace Tests
 			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
 			string strB = TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Red );
 			string strD = TestDb.WriteJpeg( strOther, "d.jpg", 40, 30, Color.Red );
+			TestDb.WriteJpeg( strOther, "e.jpg", 40, 30, Color.Red );
 			MainForm form = OpenOn( strSrc );
 			new FileMgmt().AddOnlineRootFolder( strOther );
 			SetTitle( strA, "Own title", strSubject );
@@ -252,7 +254,41 @@ namespace Tests
 			Select( form, "a.jpg" );
 			FormDriver.Call( form, "menuCascade_Click", null, EventArgs.Empty );
 			Assert.Equal( new string[] { "a.jpg", "d.jpg" }, Shown( form ) );
-			FolderDataView.Instance().ClearDataFilter();
+
+			FormDriver.Get<PhotoControls.FolderTree>( form, "tvFolderTree" ).Init();
+			Select( form, "d.jpg" );
+			FormDriver.Call( form, "mnuGoToFolder_Click", null, EventArgs.Empty );
+			Assert.Equal( strOther, FormDriver.Get<PhotoControls.FolderTree>( form, "tvFolderTree" ).SelectedNode.ToolTipText );
+			Assert.Equal( new string[] { "d.jpg", "e.jpg" }, Shown( form ) );
+			form.Close();
+		}
+
+		/// <summary>
+		/// A hovered thumbnail shows its card while the cards are on; the toolbar button turns
+		/// them off.
+		/// </summary>
+		[Fact]
+		public void QuickViewCardShowsOnHoverUntilToggledOff()
+		{
+			string strSrc = TestDb.NewFolder( "qv" );
+			TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
+			MainForm form = OpenOn( strSrc );
+			ConfigSettings.Instance().SetColumnValue( ConfigSettings.SETTINGS_ShowQuickViewCards, 1 );
+			ListView lv = FormDriver.Get<ListView>( form, "m_lvThumbnails" );
+			Control card = FormDriver.Get<Control>( form, "m_polyimageCard" );
+			// the pointer away from the thumbnails first: leaving them puts the card away
+			Cursor.Position = Point.Empty;
+			Application.DoEvents();
+
+			FormDriver.Call( form, "m_lvThumbnails_ItemMouseHover", lv, new ListViewItemMouseHoverEventArgs( lv.Items[0] ) );
+			Assert.True( card.Visible );
+			Assert.Contains( "a.jpg", FormDriver.Get<Label>( form, "m_labelCard" ).Text );
+
+			FormDriver.Call( form, "cardsToolStripButton_Click", null, EventArgs.Empty );
+			Assert.False( card.Visible );
+			Assert.False( ConfigSettings.Instance().GetBoolColumn( ConfigSettings.SETTINGS_ShowQuickViewCards, 1 ) );
+			FormDriver.Call( form, "m_lvThumbnails_ItemMouseHover", lv, new ListViewItemMouseHoverEventArgs( lv.Items[0] ) );
+			Assert.False( card.Visible );
 			form.Close();
 		}
 
