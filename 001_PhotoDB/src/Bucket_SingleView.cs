@@ -49,7 +49,7 @@ namespace PhotoDB
 
         private void Bucket_SingleView_Load(object sender, EventArgs e)
         {
-            this.BackgroundImage = (Image)Image.FromFile(PhotoGlobals.Settings.InstallFolder + "\\buttons\\QuickView_Background-noborder.jpg");
+            this.BackgroundImage = (Image)Image.FromFile(PhotoGlobals.Settings.InstallFolder + "\\buttons\\QuickView_Background-noborder.jpg".Replace('\\', '/'));
             menuOpenBucket.Text = "&Open " + WndColl.MainForm.m_strBucketUIName;
             LoadFormData();
         }
@@ -67,7 +67,7 @@ namespace PhotoDB
                 this.Text = ds[0]["name"].ToString();
                 string strIconLocation = ds[0]["icon_location"].ToString();
 
-                pictureBox1.Image = Image.FromFile(PhotoHelpers.GeneralHelpers.GetBucketIconImage(strIconLocation, PhotoHelpers.enumThumbType.Bucket, m_appInfo.OSMajor));
+                pictureBox1.Image = MainForm.LoadBucketIcon(strIconLocation, PhotoHelpers.enumThumbType.Bucket);
 
                 m_iCurrOpacity = m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_BucketSingleView_Opacity, ConfigSettings.DEF_BucketSingleView_Opacity);
                 // Converts the percent to the 0.0 to 1.0 range Form.Opacity uses. For example, 40

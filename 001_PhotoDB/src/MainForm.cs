@@ -372,6 +372,7 @@ namespace PhotoDB
 			m_folderDataView.Init();
 			tvFolderTree.AddOnAndOfflineNodes();
 			tvFolderTree.Init();
+			InitBuckets();
 
 			splitContainer_LeftSide.SplitterDistance = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_LeftSide_SplitterDistance, ConfigSettings.DEF_LeftSide_SplitterDistance );
 			tabctrlSearch.SelectedIndex = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_SearchTabSelected, ConfigSettings.DEF_SearchTabSelected );
