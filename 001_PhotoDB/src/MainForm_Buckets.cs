@@ -30,10 +30,8 @@ namespace PhotoDB
 		private void InitBuckets()
 		{
 			foreach ( ToolStripItem item in new ToolStripItem[] { contextBucketsAdd, contextBucketsDelete, contextBucketsOpen, bucketOperationsToolStripMenuItem, menuImgBck_NewBucket, menuImgBck_DeleteFromBucket, menuImgBck_OpenDndWnd, btnShowBucketWnd } )
-			{
 				item.Text = item.Text.Replace( "Bucket", m_strBucketUIName );
-				item.ToolTipText = item.ToolTipText.Replace( "Bucket", m_strBucketUIName );
-			}
+			btnShowBucketWnd.ToolTipText = btnShowBucketWnd.ToolTipText.Replace( "Bucket", m_strBucketUIName );
 			tabPageBuckets.Text = tabPageBuckets.Text.Replace( "Bucket", m_strBucketUIName );
 			LoadBucketTree( enumThumbType.Image, -1 );
 			DisplayGroup( -1 );
@@ -152,8 +150,7 @@ namespace PhotoDB
 			}
 			lvBuckets.EndUpdate();
 
-			DataView dvGrp = m_dataAccessBuckets.GetGroupData( iGrpId );
-			m_labelBucketbarName.Text = bAllGroups ? "Groups" : dvGrp.Count > 0 ? Convert.ToString( dvGrp[0]["name"] ) : "";
+			m_labelBucketbarName.Text = bAllGroups ? "Groups" : Convert.ToString( m_dataAccessBuckets.GetGroupData( iGrpId )[0]["name"] );
 			m_labelBucketImgCount.Text = dv.Count + ( bAllGroups ? " groups" : " " + m_strBucketUIName + "s" );
 			m_iDisplayedBucketId = -1;
 			m_iDisplayedGroupId = iGrpId;
