@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using PhotoHelpers;
 using PhotoDataAccess;
@@ -38,18 +37,11 @@ namespace PhotoDB
 		}
 
 		/// <summary>
-		/// The icon of a group or bucket (its own, else the default under BucketIcons), the
-		/// default path taken from the install folder.
+		/// The icon of a group or bucket (its own, else the default under BucketIcons) into imgs.
 		/// </summary>
-		public static Image LoadBucketIcon( string strIconLocation, enumThumbType enumType )
-		{
-			string strIcon = GeneralHelpers.GetBucketIconImage( strIconLocation, enumType, AppInfo.Instance().OSMajor ).Replace( '\\', '/' );
-			return Image.FromFile( Path.Combine( PhotoGlobals.Settings.InstallFolder, strIcon ) );
-		}
-
 		private int AddBucketIcon( ImageList imgs, string strIconLocation, enumThumbType enumType )
 		{
-			imgs.Images.Add( LoadBucketIcon( strIconLocation, enumType ) );
+			imgs.Images.Add( Image.FromFile( GeneralHelpers.GetBucketIconImage( strIconLocation, enumType, m_appInfo.OSMajor ) ) );
 			return imgs.Images.Count - 1;
 		}
 
