@@ -209,11 +209,12 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The toolbar button hides and shows the bucket view and keeps the choice; a bucket's
-		/// image dragged back onto the thumbnails leaves the bucket.
+		/// The bucket view takes a drop, goes up to the group and back; the toolbar button hides
+		/// and shows it and keeps the choice; an image dragged back onto the thumbnails leaves the
+		/// bucket.
 		/// </summary>
 		[Fact]
-		public void BucketViewToggle_Kept_DragBackToThumbsRemoves()
+		public void BucketView_DropUpAndBack_Toggle_DragBackToThumbsRemoves()
 		{
 			string[] astrImgs;
 			MainForm form = Open( out astrImgs );
@@ -225,8 +226,18 @@ namespace Tests
 				Edit( form, "contextGroupAdd_Click", "G" );
 				Edit( form, "contextBucketsAdd_Click", "B" );
 				int iBucketId = IdOf( tv.SelectedNode );
-				DropOnNode( form, new string[] { astrImgs[0] }, tv.SelectedNode );
-				Assert.False( split.Panel2Collapsed );
+				DragEventArgs e = new DragEventArgs( new DataObject( DataFormats.FileDrop, new string[] { astrImgs[0] } ), 0, 0, 0, DragDropEffects.All, DragDropEffects.None );
+				FormDriver.Call( form, "lvBuckets_DragEnter", lvBuckets, e );
+				Assert.Equal( DragDropEffects.Copy, e.Effect );
+				FormDriver.Call( form, "lvBuckets_DragDrop", lvBuckets, e );
+				Assert.Equal( 1, lvBuckets.Items.Count );
+
+				// Up shows the group's buckets; a double-click on one opens it again.
+				FormDriver.Call( form, "btnBucketUp_Click", null, EventArgs.Empty );
+				Assert.Equal( enumThumbType.Bucket, ( (ThumbInfo)lvBuckets.Items[0].Tag ).m_enumType );
+				lvBuckets.Items[0].Selected = true;
+				FormDriver.Call( form, "lvBuckets_DoubleClick", null, EventArgs.Empty );
+				Assert.Equal( enumThumbType.Image, ( (ThumbInfo)lvBuckets.Items[0].Tag ).m_enumType );
 
 				FormDriver.Call( form, "btnShowBucketWnd_Click", null, EventArgs.Empty );
 				Assert.True( split.Panel2Collapsed );
@@ -237,7 +248,6 @@ namespace Tests
 
 				lvBuckets.Items[0].Selected = true;
 				form.m_enumDNDSourceSpecific = MainForm.DNDSourceSpecific.BucketThumbs_Image;
-				DragEventArgs e = new DragEventArgs( new DataObject( DataFormats.FileDrop, new string[] { astrImgs[0] } ), 0, 0, 0, DragDropEffects.All, DragDropEffects.None );
 				FormDriver.Call( form, "m_lvThumbnails_DragEnter", null, e );
 				Assert.Equal( DragDropEffects.Move, e.Effect );
 				FormDriver.Call( form, "m_lvThumbnails_DragDrop", null, e );

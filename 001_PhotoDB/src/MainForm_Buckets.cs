@@ -369,17 +369,27 @@ namespace PhotoDB
 			}
 		}
 
+		private void SelectBucketNodeAt( Point pt )
+		{
+			if ( tvBucketTree.GetNodeAt( pt ) != null )
+				tvBucketTree.SelectedNode = tvBucketTree.GetNodeAt( pt );
+		}
+
 		/// <summary>
 		/// A right click selects the node under it, for the context menu.
 		/// </summary>
 		private void tvBucketTree_MouseUp(object sender, MouseEventArgs e)
 		{
-			if ( e.Button == MouseButtons.Right && tvBucketTree.GetNodeAt( e.X, e.Y ) != null )
-				tvBucketTree.SelectedNode = tvBucketTree.GetNodeAt( e.X, e.Y );
+			if ( e.Button == MouseButtons.Right )
+				SelectBucketNodeAt( e.Location );
 		}
 
+		/// <summary>
+		/// The node under the mouse is selected here too: Mono opens the menu before MouseUp.
+		/// </summary>
 		private void contextMenuStrip_Buckets_Opening(object sender, CancelEventArgs e)
 		{
+			SelectBucketNodeAt( tvBucketTree.PointToClient( Cursor.Position ) );
 			ThumbInfo ti = GetSelectedBucketNodeInfo();
 			contextBucketsAdd.Enabled = ti != null;
 			contextBucketsDelete.Enabled = ti != null;
