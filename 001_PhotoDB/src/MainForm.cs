@@ -434,6 +434,7 @@ namespace PhotoDB
 
 			m_lvThumbnails.BeginUpdate();
 			m_lvThumbnails.Items.Clear();
+			m_lvThumbnails.Groups.Clear();
 			m_lvThumbnails.LargeImageList = imgs;
 			foreach ( DataRowView row in m_folderDataView.m_folderDataView )
 				m_lvThumbnails.Items.Add( MakeThumbItem( row, imgs ) );
