@@ -1,0 +1,264 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using PhotoControls;
+using PhotoDataAccess;
+using PhotoDB;
+using PhotoHelpers;
+using PhotoMidTier;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The search tabs and the logical views, on a folder of three images catalogued as a drop on
+	/// the Online node does: a "Beach day" (SrchCamA, ISO 100, flash, 15 Mar 1999, agency X), b
+	/// "Mountain" (SrchCamB, ISO 400, 1/320 s, 2 Jan 1998, viewed 50 times), c "Beach night" (no
+	/// camera data, agencies X and Y).
+	/// </summary>
+	public class SearchTests
+	{
+		private static string s_strFolder = null;
+
+		private static MainForm Open()
+		{
+			MainForm form = FormDriver.Open();
+			if ( s_strFolder != null )
+				return form;
+			s_strFolder = TestDb.NewFolder( "search" );
+			foreach ( string strName in new[] { "a.jpg", "b.jpg", "c.jpg" } )
+				TestDb.WriteJpeg( s_strFolder, strName, 64, 48, Color.Teal );
+			new FileMgmt().AddOnlineRootFolder( s_strFolder );
+
+			int iA = SetData( "a.jpg", "Beach day", "Ann" ), iB = SetData( "b.jpg", "Mountain", "Bob" ), iC = SetData( "c.jpg", "Beach night", "Bob" );
+			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, flash_fired = 1, date_taken = @p3 where img_id = @p0", iA, "SrchCamA", 100, new DateTime( 1999, 3, 15 ) );
+			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1998, 1, 2 ) );
+			Sql( "update imagelog set view_cnt = 50 where img_id = @p0", iB );
+			long lX = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyX" ), lY = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyY" );
+			long lStatus = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchAccepted" );
+			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 3, 30)", iA, lX, lStatus );
+			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lX, lStatus );
+			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lY, lStatus );
+			FolderDataView.Instance().Init();
+			return form;
+		}
+
+		private static int SetData( string strName, string strTitle, string strAuthor )
+		{
+			PhotoInfo pi = new PhotoInfo();
+			pi.iImgId = new DataAccess().RetrieveImgId( Path.Combine( s_strFolder, strName ) );
+			pi.strTitle = strTitle;
+			pi.strAuthor = strAuthor;
+			Assert.True( new DataAccess().UpdateImageData( pi ) );
+			return pi.iImgId;
+		}
+
+		private static long Sql( string strSql, params object[] aoParams )
+		{
+			MySqlConnection conn = DBUtils.GetSqlConnection( true );
+			MySqlCommand cmd = new MySqlCommand( strSql, conn );
+			for ( int i = 0; i < aoParams.Length; i++ )
+				cmd.Parameters.AddWithValue( "@p" + i, aoParams[i] );
+			cmd.ExecuteNonQuery();
+			conn.Close();
+			return cmd.LastInsertedId;
+		}
+
+		/// <summary>
+		/// The names of this folder's images among the thumbnails, e.g. "a c".
+		/// </summary>
+		private static string Shown( MainForm form )
+		{
+			return string.Join( " ", FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items.Cast<ListViewItem>()
+				.Select( lvi => ( (ThumbInfo)lvi.Tag ).m_strImgLoc ).Where( s => s.StartsWith( s_strFolder + Path.DirectorySeparatorChar ) )
+				.Select( s => Path.GetFileNameWithoutExtension( s ) ).OrderBy( s => s ) );
+		}
+
+		/// <summary>
+		/// Calls the handler as a click does, and gives what the thumbnails show then.
+		/// </summary>
+		private static string Click( MainForm form, string strHandler )
+		{
+			FormDriver.Call( form, strHandler, null, EventArgs.Empty );
+			return Shown( form );
+		}
+
+		private static void Type( MainForm form, string strBox, string strText )
+		{
+			FormDriver.Get<DBGEntryBox>( form, strBox ).Text = strText;
+		}
+
+		private static void Range( MainForm form, string strBoxes, string strLow, string strHigh )
+		{
+			Type( form, "m_tb" + strBoxes + "Low", strLow );
+			Type( form, "m_tb" + strBoxes + "High", strHigh );
+		}
+
+		private static TreeNode Node( TreeNodeCollection nodes, string strStart )
+		{
+			return nodes.Cast<TreeNode>().First( n => n.Text.StartsWith( strStart ) );
+		}
+
+		[Fact]
+		public void DataTab_TitleGlobalAndOrSearches_ClearFilterAndText()
+		{
+			MainForm form = Open();
+			Type( form, "tbTitle", "Beach" );
+			Assert.Equal( "a c", Click( form, "btnSetFilter_Click" ) );
+			Assert.Equal( " > Filter is SET <", FormDriver.Get<GroupBox>( form, "gbFilterInfo" ).Text );
+
+			// ALL (the default) and ANY between fields
+			Type( form, "tbAuthor", "Bob" );
+			Assert.Equal( "c", Click( form, "btnSetFilter_Click" ) );
+			FormDriver.Get<RadioButton>( form, "rbOrFilter" ).Checked = true;
+			Assert.Equal( "a b c", Click( form, "btnSetFilter_Click" ) );
+
+			// The global text wins over the fields; AND and OR within it
+			Type( form, "tbGlobalText", "Beach AND night" );
+			Assert.Equal( "c", Click( form, "btnSetFilter_Click" ) );
+			Type( form, "tbGlobalText", "Mountain OR day" );
+			Assert.Equal( "a b", Click( form, "btnSetFilter_Click" ) );
+
+			Click( form, "btnClearText_Click" );
+			Assert.All( new[] { "tbTitle", "tbAuthor", "tbGlobalText" }, s => Assert.Equal( "", FormDriver.Get<DBGEntryBox>( form, s ).Text ) );
+			Click( form, "btnClearFilter_Click" );
+			Assert.Equal( " > Filter is NOT SET <", FormDriver.Get<GroupBox>( form, "gbFilterInfo" ).Text );
+			Assert.Equal( "", Shown( form ) );
+			Assert.Contains( FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items.Cast<ListViewItem>(), lvi => ( (ThumbInfo)lvi.Tag ).m_strImgLoc == s_strFolder );
+			form.Dispose();
+		}
+
+		[Fact]
+		public void DataTab_RefusedQuery_ShowsQueryFailureDlgAndChangesNothing()
+		{
+			MainForm form = Open();
+			Type( form, "tbTitle", "Mountain" );
+			Click( form, "btnSetFilter_Click" );
+			string strFilter = FolderDataView.Instance().GetCurrDataFilter();
+
+			foreach ( string strQuery in new[] { "AND Beach", "Beach OR", "Beach (day)" } )
+			{
+				Type( form, "tbTitle", strQuery );
+				string strDlg = "";
+				FormDriver.WithDialogs( () => Click( form, "btnSetFilter_Click" ), f => { strDlg = f.GetType().Name; f.Close(); } );
+				Assert.Equal( "QueryFailureDlg", strDlg );
+				Assert.Equal( strFilter, FolderDataView.Instance().GetCurrDataFilter() );
+				Assert.Equal( "b", Shown( form ) );
+			}
+			form.Dispose();
+		}
+
+		[Fact]
+		public void ViewTab_MoreOrFewerViewsThan()
+		{
+			MainForm form = Open();
+			FormDriver.Get<NumericUpDown>( form, "nudTimes" ).Value = 3;
+			Assert.Equal( "b", Click( form, "btnSetFilterViews_Click" ) );
+			FormDriver.Get<RadioButton>( form, "rbViewedLT" ).Checked = true;
+			Assert.Equal( "a c", Click( form, "btnSetFilterViews_Click" ) );
+			form.Dispose();
+		}
+
+		[Fact]
+		public void ExifTab_ModelListRangesFractionAndFlash()
+		{
+			MainForm form = Open();
+			Click( form, "tabMetadata_Enter" );
+			ComboBox cbModel = FormDriver.Get<ComboBox>( form, "m_cbMetaModel" );
+			Assert.Contains( "SrchCamB", cbModel.Items.Cast<string>() );
+			cbModel.SelectedItem = "SrchCamA";
+			Assert.Equal( "a", Click( form, "btnSetFilterMeta_Click" ) );
+
+			cbModel.SelectedItem = "";
+			Range( form, "ISO", "300", "500" );
+			Assert.Equal( "b", Click( form, "btnSetFilterMeta_Click" ) );
+
+			Range( form, "ISO", "", "" );
+			Range( form, "Exposure", "1/400", "1/250" );
+			Assert.Equal( "b", Click( form, "btnSetFilterMeta_Click" ) );
+
+			Range( form, "Exposure", "", "" );
+			FormDriver.Get<RadioButton>( form, "m_rbFlashYes" ).Checked = true;
+			Assert.Equal( "a", Click( form, "btnSetFilterMeta_Click" ) );
+			form.Dispose();
+		}
+
+		[Fact]
+		public void AgencyTab_AgenciesAndAmountRange()
+		{
+			MainForm form = Open();
+			Click( form, "tabAgencySearch_Enter" );
+			ListBox lbAgency = FormDriver.Get<ListBox>( form, "lbAgency" );
+			Assert.Empty( lbAgency.SelectedItems );
+			Func<string, int> agency = s => lbAgency.Items.Cast<System.Data.DataRowView>().ToList().FindIndex( r => (string)r["agency_name"] == s );
+			lbAgency.SetSelected( agency( "SrchAgencyY" ), true );
+			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
+
+			// c has rows with both agencies
+			lbAgency.SetSelected( agency( "SrchAgencyX" ), true );
+			Assert.Equal( "a c", Click( form, "btnSetFilter_Agency_Click" ) );
+
+			// The amount range is summed per image; its low end follows the high end down
+			NumericUpDown nudLow = FormDriver.Get<NumericUpDown>( form, "nudAmtRangeLow" ), nudHigh = FormDriver.Get<NumericUpDown>( form, "nudAmtRangeHigh" );
+			nudHigh.Value = 40;
+			nudLow.Value = 20;
+			nudHigh.Value = 15;
+			Assert.Equal( 15, nudLow.Value );
+			nudLow.Value = 8;
+			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
+			form.Dispose();
+		}
+
+		[Fact]
+		public void LogicalViews_TimelineAndDataNodesFilter_GroupMode_NoImgsSetting()
+		{
+			MainForm form = Open();
+			FormDriver.Get<TabControl>( form, "tabctrlTreeViews" ).SelectedIndex = 1;
+			Application.DoEvents();
+			TreeView tvTimeline = FormDriver.Get<TreeView>( form, "tvLogicalViews_Timeline" );
+			TreeNode node1999 = Node( tvTimeline.Nodes, "1999" );
+			Assert.Equal( "March 1999  (1)", Node( node1999.Nodes, "March" ).Text );
+			tvTimeline.SelectedNode = node1999;
+			Application.DoEvents();
+			Assert.Equal( "a", Shown( form ) );
+
+			Click( form, "toolStripButton_Data_Click" );
+			TreeView tvData = FormDriver.Get<TreeView>( form, "tvLogicalViews_Data" );
+			Assert.True( tvData.Visible && !tvTimeline.Visible );
+			TreeNode nodeMountain = Node( Node( tvData.Nodes, "Title" ).Nodes, "Mountain" );
+			tvData.SelectedNode = nodeMountain;
+			Application.DoEvents();
+			Assert.Equal( "b", Shown( form ) );
+
+			// Group mode: every image, b in the Mountain group and its peers in theirs
+			Click( form, "toolStripButton_GrpMode_Click" );
+			ListView lv = FormDriver.Get<ListView>( form, "m_lvThumbnails" );
+			Assert.Equal( "a b c", Shown( form ) );
+			Func<string, string> group = s => lv.Items.Cast<ListViewItem>().First( lvi => ( (ThumbInfo)lvi.Tag ).m_strImgLoc == Path.Combine( s_strFolder, s ) ).Group.Header;
+			Assert.Equal( nodeMountain.Text, group( "b.jpg" ) );
+			Assert.StartsWith( "Beach night", group( "c.jpg" ) );
+			Assert.Equal( "b", Click( form, "toolStripButton_FilterMode_Click" ) );
+			Assert.Empty( lv.Groups );
+
+			// Agency tree nodes filter through the agency rows
+			Click( form, "toolStripButton_Agency_Click" );
+			TreeView tvAgency = FormDriver.Get<TreeView>( form, "tvLogicalViews_Agency" );
+			tvAgency.SelectedNode = Node( Node( tvAgency.Nodes, "Agencies" ).Nodes, "SrchAgencyY" );
+			Application.DoEvents();
+			Assert.Equal( "c", Shown( form ) );
+
+			// View-count ranges with no images show only while the setting says so
+			ConfigSettings.Instance().SetColumnValue( ConfigSettings.SETTINGS_BCFG_ShowLogicalViewNoImgs, 0 );
+			Click( form, "toolStripButton_ViewCnts_Click" );
+			TreeView tvViews = FormDriver.Get<TreeView>( form, "tvLogicalViews_ViewCnts" );
+			Assert.DoesNotContain( tvViews.Nodes.Cast<TreeNode>(), n => n.Text.EndsWith( "(0)" ) );
+			ConfigSettings.Instance().SetColumnValue( ConfigSettings.SETTINGS_BCFG_ShowLogicalViewNoImgs, 1 );
+			Click( form, "toolStripButton_RefreshAll_Click" );
+			Assert.Contains( tvViews.Nodes.Cast<TreeNode>(), n => n.Text.EndsWith( "(0)" ) );
+			form.Dispose();
+		}
+	}
+}
