@@ -17,7 +17,7 @@ namespace Tests
 	/// The search tabs and the logical views, on a folder of three images catalogued as a drop on
 	/// the Online node does: a "Beach day" (SrchCamA, ISO 100, flash, 15 Mar 1999, agency X), b
 	/// "Mountain" (SrchCamB, ISO 400, 1/320 s, 2 Jan 1998, viewed 50 times), c "Beach night" (no
-	/// camera data, agencies X and Y).
+	/// camera data, agencies X and Y, sold at Y).
 	/// </summary>
 	public class SearchTests
 	{
@@ -38,10 +38,10 @@ namespace Tests
 			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1998, 1, 2 ) );
 			Sql( "update imagelog set view_cnt = 50 where img_id = @p0", iB );
 			long lX = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyX" ), lY = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyY" );
-			long lStatus = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchAccepted" );
+			long lStatus = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchAccepted" ), lSold = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchSold" );
 			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 3, 30)", iA, lX, lStatus );
 			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lX, lStatus );
-			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lY, lStatus );
+			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lY, lSold );
 			FolderDataView.Instance().Init();
 			return form;
 		}
@@ -95,6 +95,11 @@ namespace Tests
 		{
 			Type( form, "m_tb" + strBoxes + "Low", strLow );
 			Type( form, "m_tb" + strBoxes + "High", strHigh );
+		}
+
+		private static void Select( ListBox lb, string strText )
+		{
+			lb.SetSelected( lb.Items.Cast<object>().ToList().FindIndex( o => lb.GetItemText( o ) == strText ), true );
 		}
 
 		private static TreeNode Node( TreeNodeCollection nodes, string strStart )
@@ -187,20 +192,12 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AgencyTab_AgenciesAndAmountRange()
+		public void AgencyTab_AmountRangeAgenciesStatus()
 		{
 			MainForm form = Open();
 			Click( form, "tabAgencySearch_Enter" );
 			ListBox lbAgency = FormDriver.Get<ListBox>( form, "lbAgency" );
 			Assert.Empty( lbAgency.SelectedItems );
-			Func<string, int> agency = s => lbAgency.Items.Cast<System.Data.DataRowView>().ToList().FindIndex( r => (string)r["agency_name"] == s );
-			lbAgency.SetSelected( agency( "SrchAgencyY" ), true );
-			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
-
-			// c has rows with both agencies
-			lbAgency.SetSelected( agency( "SrchAgencyX" ), true );
-			Assert.Equal( "a c", Click( form, "btnSetFilter_Agency_Click" ) );
-
 			// The amount range is summed per image; its low end follows the high end down
 			NumericUpDown nudLow = FormDriver.Get<NumericUpDown>( form, "nudAmtRangeLow" ), nudHigh = FormDriver.Get<NumericUpDown>( form, "nudAmtRangeHigh" );
 			nudHigh.Value = 40;
@@ -208,6 +205,16 @@ namespace Tests
 			nudHigh.Value = 15;
 			Assert.Equal( 15, nudLow.Value );
 			nudLow.Value = 8;
+			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
+			nudHigh.Value = 0;
+
+			Select( lbAgency, "SrchAgencyY" );
+			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
+			// c has rows with both agencies
+			Select( lbAgency, "SrchAgencyX" );
+			Assert.Equal( "a c", Click( form, "btnSetFilter_Agency_Click" ) );
+			lbAgency.ClearSelected();
+			Select( FormDriver.Get<ListBox>( form, "lbAgencyStatus" ), "SrchSold" );
 			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
 			form.Dispose();
 		}
