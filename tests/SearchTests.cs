@@ -15,8 +15,8 @@ namespace Tests
 {
 	/// <summary>
 	/// The search tabs and the logical views, on a folder of three images catalogued as a drop on
-	/// the Online node does: a "Beach day" (SrchCamA, ISO 100, flash, 15 Mar 1999, agency X), b
-	/// "Mountain" (SrchCamB, ISO 400, 1/320 s, 2 Jan 1998, viewed 50 times), c "Beach night" (no
+	/// the Online node does: a "Beach day" (SrchCamA, ISO 100, flash, 15 Mar 1987, agency X), b
+	/// "Matterhorn" (SrchCamB, ISO 400, 1/320 s, 2 Jan 1986, viewed 50 times), c "Beach night" (no
 	/// camera data, agencies X and Y, sold at Y).
 	/// </summary>
 	public class SearchTests
@@ -33,9 +33,9 @@ namespace Tests
 				TestDb.WriteJpeg( s_strFolder, strName, 64, 48, Color.Teal );
 			new FileMgmt().AddOnlineRootFolder( s_strFolder );
 
-			int iA = SetData( "a.jpg", "Beach day", "Ann" ), iB = SetData( "b.jpg", "Mountain", "Bob" ), iC = SetData( "c.jpg", "Beach night", "Bob" );
-			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, flash_fired = 1, date_taken = @p3 where img_id = @p0", iA, "SrchCamA", 100, new DateTime( 1999, 3, 15 ) );
-			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1998, 1, 2 ) );
+			int iA = SetData( "a.jpg", "Beach day", "Ann" ), iB = SetData( "b.jpg", "Matterhorn", "Bob" ), iC = SetData( "c.jpg", "Beach night", "Bob" );
+			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, flash_fired = 1, date_taken = @p3 where img_id = @p0", iA, "SrchCamA", 100, new DateTime( 1987, 3, 15 ) );
+			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1986, 1, 2 ) );
 			Sql( "update imagelog set view_cnt = 50 where img_id = @p0", iB );
 			long lX = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyX" ), lY = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyY" );
 			long lStatus = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchAccepted" ), lSold = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchSold" );
@@ -124,7 +124,7 @@ namespace Tests
 			// The global text wins over the fields; AND and OR within it
 			Type( form, "tbGlobalText", "Beach AND night" );
 			Assert.Equal( "c", Click( form, "btnSetFilter_Click" ) );
-			Type( form, "tbGlobalText", "Mountain OR day" );
+			Type( form, "tbGlobalText", "Matterhorn OR day" );
 			Assert.Equal( "a b", Click( form, "btnSetFilter_Click" ) );
 
 			Click( form, "btnClearText_Click" );
@@ -140,7 +140,7 @@ namespace Tests
 		public void DataTab_RefusedQuery_ShowsQueryFailureDlgAndChangesNothing()
 		{
 			MainForm form = Open();
-			Type( form, "tbTitle", "Mountain" );
+			Type( form, "tbTitle", "Matterhorn" );
 			Click( form, "btnSetFilter_Click" );
 			string strFilter = FolderDataView.Instance().GetCurrDataFilter();
 
@@ -213,7 +213,8 @@ namespace Tests
 			// c has rows with both agencies
 			Select( lbAgency, "SrchAgencyX" );
 			Assert.Equal( "a c", Click( form, "btnSetFilter_Agency_Click" ) );
-			lbAgency.ClearSelected();
+			Click( form, "tabAgencySearch_Enter" );
+			Assert.Empty( lbAgency.SelectedItems );
 			Select( FormDriver.Get<ListBox>( form, "lbAgencyStatus" ), "SrchSold" );
 			Assert.Equal( "c", Click( form, "btnSetFilter_Agency_Click" ) );
 			form.Dispose();
@@ -226,26 +227,26 @@ namespace Tests
 			FormDriver.Get<TabControl>( form, "tabctrlTreeViews" ).SelectedIndex = 1;
 			Application.DoEvents();
 			TreeView tvTimeline = FormDriver.Get<TreeView>( form, "tvLogicalViews_Timeline" );
-			TreeNode node1999 = Node( tvTimeline.Nodes, "1999" );
-			Assert.Equal( "March 1999  (1)", Node( node1999.Nodes, "March" ).Text );
-			tvTimeline.SelectedNode = node1999;
+			TreeNode node1987 = Node( tvTimeline.Nodes, "1987" );
+			Assert.Equal( "March 1987  (1)", Node( node1987.Nodes, "March" ).Text );
+			tvTimeline.SelectedNode = node1987;
 			Application.DoEvents();
 			Assert.Equal( "a", Shown( form ) );
 
 			Click( form, "toolStripButton_Data_Click" );
 			TreeView tvData = FormDriver.Get<TreeView>( form, "tvLogicalViews_Data" );
 			Assert.True( tvData.Visible && !tvTimeline.Visible );
-			TreeNode nodeMountain = Node( Node( tvData.Nodes, "Title" ).Nodes, "Mountain" );
-			tvData.SelectedNode = nodeMountain;
+			TreeNode nodeMatterhorn = Node( Node( tvData.Nodes, "Title" ).Nodes, "Matterhorn" );
+			tvData.SelectedNode = nodeMatterhorn;
 			Application.DoEvents();
 			Assert.Equal( "b", Shown( form ) );
 
-			// Group mode: every image, b in the Mountain group and its peers in theirs
+			// Group mode: every image, b in the Matterhorn group and its peers in theirs
 			Click( form, "toolStripButton_GrpMode_Click" );
 			ListView lv = FormDriver.Get<ListView>( form, "m_lvThumbnails" );
 			Assert.Equal( "a b c", Shown( form ) );
 			Func<string, string> group = s => lv.Items.Cast<ListViewItem>().First( lvi => ( (ThumbInfo)lvi.Tag ).m_strImgLoc == Path.Combine( s_strFolder, s ) ).Group.Header;
-			Assert.Equal( nodeMountain.Text, group( "b.jpg" ) );
+			Assert.Equal( nodeMatterhorn.Text, group( "b.jpg" ) );
 			Assert.StartsWith( "Beach night", group( "c.jpg" ) );
 			Assert.Equal( "b", Click( form, "toolStripButton_FilterMode_Click" ) );
 			Assert.Empty( lv.Groups );
