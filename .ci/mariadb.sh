@@ -46,4 +46,5 @@ ALTER USER 'photodb'@'127.0.0.1' IDENTIFIED BY 'photodb';
 ALTER USER 'photodb'@'localhost' IDENTIFIED BY 'photodb';
 GRANT ALL PRIVILEGES ON *.* TO 'photodb'@'127.0.0.1';
 GRANT ALL PRIVILEGES ON *.* TO 'photodb'@'localhost';
+SET GLOBAL max_connections = 1000;
 SQL
