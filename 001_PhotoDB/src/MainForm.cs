@@ -372,6 +372,7 @@ namespace PhotoDB
 			m_folderDataView.Init();
 			tvFolderTree.AddOnAndOfflineNodes();
 			tvFolderTree.Init();
+			InitBuckets();
 
 			splitContainer_LeftSide.SplitterDistance = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_LeftSide_SplitterDistance, ConfigSettings.DEF_LeftSide_SplitterDistance );
 			tabctrlSearch.SelectedIndex = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_SearchTabSelected, ConfigSettings.DEF_SearchTabSelected );
@@ -434,6 +435,7 @@ namespace PhotoDB
 
 			m_lvThumbnails.BeginUpdate();
 			m_lvThumbnails.Items.Clear();
+			m_lvThumbnails.Groups.Clear();
 			m_lvThumbnails.LargeImageList = imgs;
 			foreach ( DataRowView row in m_folderDataView.m_folderDataView )
 				m_lvThumbnails.Items.Add( MakeThumbItem( row, imgs ) );
