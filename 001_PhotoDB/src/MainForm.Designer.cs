@@ -3222,6 +3222,7 @@ namespace PhotoDB {
 			// btnParentFolder
 			// 
 			this.btnParentFolder.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.btnParentFolder.DoubleClickEnabled = true;
 			this.btnParentFolder.Image = ((System.Drawing.Image)(resources.GetObject("btnParentFolder.Image")));
 			this.btnParentFolder.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnParentFolder.ImageTransparentColor = System.Drawing.Color.Transparent;

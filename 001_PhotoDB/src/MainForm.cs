@@ -399,18 +399,24 @@ namespace PhotoDB
 		private void tvFolderTree_AfterSelect(object sender, TreeViewEventArgs e)
 		{
 			if ( e.Node.Parent == null )
-			{
 				SettingsNonPersistent.CurrFolder = "";
-				m_folderDataView.ShowRootFoldersOnly();
-			}
 			else
-			{
 				SettingsNonPersistent.CurrFolder = GetNodeFolder( e.Node );
-				if ( SettingsNonPersistent.Flattened )
-					m_folderDataView.SetFlattenedFilter( SettingsNonPersistent.CurrFolder );
-				else
-					m_folderDataView.SetFolderFilter( SettingsNonPersistent.CurrFolder, false, false );
-			}
+			ShowCurrFolder();
+		}
+
+		/// <summary>
+		/// Shows SettingsNonPersistent.CurrFolder ("" is the root folders): its sub-folders and
+		/// images, or with Show Sub-Folders every image under it.
+		/// </summary>
+		private void ShowCurrFolder()
+		{
+			if ( SettingsNonPersistent.Flattened )
+				m_folderDataView.SetFlattenedFilter( SettingsNonPersistent.CurrFolder );
+			else if ( SettingsNonPersistent.CurrFolder == "" )
+				m_folderDataView.ShowRootFoldersOnly();
+			else
+				m_folderDataView.SetFolderFilter( SettingsNonPersistent.CurrFolder, false, false );
 			ShowThumbnails();
 			UpdateCounts();
 		}
@@ -424,13 +430,14 @@ namespace PhotoDB
 
 		/// <summary>
 		/// Fills m_lvThumbnails from the rows FolderDataView shows now: folders with the folder
-		/// icon, images with their stored small thumbnail. Each item's Tag is a ThumbInfo.
+		/// icon, images with their stored thumbnail (the small one up to x1, the large one at x2)
+		/// or, at x3, the whole image. Each item's Tag is a ThumbInfo.
 		/// </summary>
 		private void ShowThumbnails()
 		{
 			ImageList imgs = new ImageList();
 			imgs.ColorDepth = ColorDepth.Depth32Bit;
-			imgs.ImageSize = new Size( SettingsNonPersistent.ThumbnailWidth, SettingsNonPersistent.ThumbnailHeight );
+			imgs.ImageSize = GetThumbSize();
 
 			m_lvThumbnails.BeginUpdate();
 			m_lvThumbnails.Items.Clear();
@@ -453,12 +460,14 @@ namespace PhotoDB
 			{
 				if ( bFolder )
 					img = Image.FromFile( Convert.ToString( row["img_state"] ) == Globals.FOLDERS_STATE_ARCHIVED ? SettingsNonPersistent.IconPath_FolderOffline.Replace( '\\', '/' ) : SettingsNonPersistent.IconPath_FolderOnline.Replace( '\\', '/' ) );
+				else if ( imgs.ImageSize.Width > 2 * SettingsNonPersistent.ThumbnailWidth )
+					img = Image.FromFile( strImgLoc.Replace( '\\', '/' ) );
 				else
 				{
 					PhotoInfo pi = new PhotoInfo();
 					pi.iImgId = ( (ThumbInfo)lvi.Tag ).m_iId;
 					m_dataAccess.RetrieveImageData( ref pi );
-					img = GeneralHelpers.byteArrayToImage( ref pi, true );
+					img = GeneralHelpers.byteArrayToImage( ref pi, imgs.ImageSize.Width <= SettingsNonPersistent.ThumbnailWidth );
 				}
 			}
 			catch
@@ -468,6 +477,17 @@ namespace PhotoDB
 			imgs.Images.Add( img );
 			lvi.ImageIndex = imgs.Images.Count - 1;
 			return lvi;
+		}
+
+		/// <summary>
+		/// The standard thumbnail size times ConfigSettings' multiplier (0 stands for x .5), within
+		/// the 256 pixels an ImageList allows.
+		/// </summary>
+		private Size GetThumbSize()
+		{
+			int iMult = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_ThumbSizeMultiplier, ConfigSettings.DEF_ThumbsSizeMultiplier );
+			double dScale = iMult == 0 ? 0.5 : Math.Min( iMult, 256.0 / SettingsNonPersistent.ThumbnailWidth );
+			return new Size( (int)( SettingsNonPersistent.ThumbnailWidth * dScale ), (int)( SettingsNonPersistent.ThumbnailHeight * dScale ) );
 		}
 
 		/// <summary>
