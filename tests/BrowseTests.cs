@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PhotoDataAccess;
+using PhotoDB;
+using PhotoHelpers;
+using PhotoMidTier;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Adding photos by a drop on the folder tree, browsing, views and sorting in the main window.
+	/// </summary>
+	public class BrowseTests
+	{
+		/// <summary>
+		/// A folder a.jpg, b.jpg and sub/c.jpg.
+		/// </summary>
+		private static string WritePhotos( string strName, int iWidth, int iHeight )
+		{
+			string strFolder = TestDb.NewFolder( strName );
+			TestDb.WriteJpeg( strFolder, "a.jpg", iWidth, iHeight, Color.Red );
+			TestDb.WriteJpeg( strFolder, "b.jpg", iWidth, iHeight, Color.Green );
+			Directory.CreateDirectory( Path.Combine( strFolder, "sub" ) );
+			TestDb.WriteJpeg( Path.Combine( strFolder, "sub" ), "c.jpg", iWidth, iHeight, Color.Blue );
+			return strFolder;
+		}
+
+		/// <summary>
+		/// Drops the folder on the tree's Online (0) or Offline (1) node, at the node's place on
+		/// the screen.
+		/// </summary>
+		private static void Drop( MainForm form, int iNode, string strFolder )
+		{
+			FormDriver.Get<TabControl>( form, "tabctrlTreeViews" ).SelectedIndex = 0;
+			TreeView tv = FormDriver.Get<TreeView>( form, "tvFolderTree" );
+			Rectangle rc = tv.Nodes[iNode].Bounds;
+			Point pt = tv.PointToScreen( new Point( rc.X + rc.Width / 2, rc.Y + rc.Height / 2 ) );
+			DataObject data = new DataObject( DataFormats.FileDrop, new string[] { strFolder } );
+			DragEventArgs e = new DragEventArgs( data, 0, pt.X, pt.Y, DragDropEffects.Copy, DragDropEffects.Copy );
+			FormDriver.Call( form, "tvFolderTree_DragOver", tv, e );
+			Assert.Equal( DragDropEffects.Copy, e.Effect );
+			FormDriver.Call( form, "tvFolderTree_DragDrop", tv, e );
+		}
+
+		private static DataRow[] Rows( string strLike )
+		{
+			return FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "img_loc like '" + strLike + "%'" );
+		}
+
+		private static List<string> Thumbs( MainForm form )
+		{
+			return FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items.Cast<ListViewItem>().Select( lvi => lvi.Text ).ToList();
+		}
+
+		private static void Click( MainForm form, string strHandler )
+		{
+			FormDriver.Call( form, strHandler, null, EventArgs.Empty );
+		}
+
+		[Fact]
+		public void OnlineDropCataloguesTheFolderWithThumbnails()
+		{
+			string strFolder = WritePhotos( "online", 640, 480 );
+			MainForm form = FormDriver.Open();
+			try
+			{
+				Drop( form, 0, strFolder );
+
+				DataRow[] rows = Rows( strFolder );
+				Assert.Equal( 3, rows.Count( r => Convert.ToInt32( r["is_a_folder"] ) == 0 ) );
+				Assert.All( rows, r => Assert.Equal( Globals.FOLDERS_STATE_ONLINE, Convert.ToString( r["img_state"] ) ) );
+				foreach ( DataRow r in rows.Where( r => Convert.ToInt32( r["is_a_folder"] ) == 0 ) )
+				{
+					PhotoInfo pi = new PhotoInfo();
+					pi.iImgId = Convert.ToInt32( r["img_id"] );
+					new DataAccess().RetrieveImageData( ref pi );
+					Assert.True( GeneralHelpers.byteArrayToImage( ref pi, true ).Width > 0 );
+				}
+
+				// the new folder is shown, its node selected in the tree
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
+				Assert.Equal( strFolder, SettingsNonPersistent.CurrFolder );
+				Assert.Equal( "2", FormDriver.Get<TextBox>( form, "tbFolderCnt" ).Text );
+				Assert.Equal( "3", FormDriver.Get<TextBox>( form, "tbSubFolderCnt" ).Text );
+				Assert.Contains( "Done", FormDriver.Get<TextBox>( form, "textBox2" ).Text );
+			}
+			finally { form.Close(); }
+		}
+
+		[Fact]
+		public void OfflineDropCataloguesConvertedCopies()
+		{
+			string strFolder = WritePhotos( "offline", 1024, 768 );
+			MainForm form = FormDriver.Open();
+			try
+			{
+				Drop( form, 1, strFolder );
+
+				string strOffline = new DirectoryInfo( MidTierHelpers.GetRootOfflineThumbsFolder() + Path.GetFileName( strFolder ) ).FullName;
+				string[] straCopies = Directory.GetFiles( strOffline, "*.jpg", SearchOption.AllDirectories );
+				Assert.Equal( 3, straCopies.Length );
+				using ( Image img = Image.FromFile( straCopies[0] ) )
+					Assert.Equal( 800, img.Width );
+
+				DataRow[] rows = Rows( strOffline );
+				Assert.Equal( 3, rows.Count( r => Convert.ToInt32( r["is_a_folder"] ) == 0 ) );
+				Assert.All( rows, r => Assert.Equal( Globals.FOLDERS_STATE_ARCHIVED, Convert.ToString( r["img_state"] ) ) );
+				Assert.Empty( Rows( strFolder ) );
+				Assert.Equal( strOffline, SettingsNonPersistent.CurrFolder );
+			}
+			finally { form.Close(); }
+		}
+
+		/// <summary>
+		/// Selects the thumbnail with that text and double-clicks it.
+		/// </summary>
+		private static void Open( MainForm form, string strText )
+		{
+			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items )
+				lvi.Selected = lvi.Text == strText;
+			Click( form, "m_lvThumbnails_DoubleClick" );
+		}
+
+		[Fact]
+		public void ParentFolderShowSubFoldersAndReSyncChangeTheThumbnails()
+		{
+			string strFolder = WritePhotos( "browse", 64, 48 );
+			MainForm form = FormDriver.Open();
+			try
+			{
+				Drop( form, 0, strFolder );
+				Open( form, "sub" );
+				Assert.Equal( new List<string> { "c.jpg" }, Thumbs( form ) );
+
+				Click( form, "btnParentFolder_Click" );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
+				Click( form, "btnParentFolder_Click" );
+				Assert.Equal( "", SettingsNonPersistent.CurrFolder );
+				Open( form, Path.GetFileName( strFolder ) );
+				Open( form, "sub" );
+				Click( form, "btnParentFolder_DoubleClick" );
+				Assert.Equal( strFolder, SettingsNonPersistent.CurrFolder );
+
+				ToolStripButton tsb = FormDriver.Get<ToolStripButton>( form, "ttsbShowSubfolders" );
+				tsb.Checked = true;
+				Click( form, "m_cbFlatten_Click" );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, Thumbs( form ) );
+				tsb.Checked = false;
+				Click( form, "m_cbFlatten_Click" );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
+
+				// Re-Sync catalogues what is new on disk, and only that
+				TestDb.WriteJpeg( Path.Combine( strFolder, "sub" ), "d.jpg", 64, 48, Color.Black );
+				Open( form, "sub" );
+				Click( form, "btnRefresh_Click" );
+				Assert.Equal( new List<string> { "c.jpg", "d.jpg" }, Thumbs( form ) );
+				Assert.Equal( 6, Rows( strFolder ).Length );
+			}
+			finally { form.Close(); }
+		}
+
+		[Fact]
+		public void SortOrdersTheThumbnailsAndIsRemembered()
+		{
+			string strFolder = TestDb.NewFolder( "sort" );
+			foreach ( string strName in new string[] { "b.jpg", "c.jpg", "a.jpg" } )
+				TestDb.WriteJpeg( strFolder, strName, 32, 24, Color.White );
+			MainForm form = FormDriver.Open();
+			try
+			{
+				Drop( form, 0, strFolder );
+				Click( form, "byFilenameToolStripMenuItem_Click" );
+				Click( form, "decendingToolStripMenuItem_Click" );
+				Assert.Equal( new List<string> { "c.jpg", "b.jpg", "a.jpg" }, Thumbs( form ) );
+				Assert.Equal( "desc", ConfigSettings.Instance().GetStrColumn( ConfigSettings.SETTINGS_ThumbsSortOrder, "" ) );
+				Click( form, "ascendingToolStripMenuItem_Click" );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, Thumbs( form ) );
+				Assert.Equal( "img_loc", ConfigSettings.Instance().GetStrColumn( ConfigSettings.SETTINGS_ThumbsSortByField, "" ) );
+			}
+			finally { form.Close(); }
+		}
+	}
+}
