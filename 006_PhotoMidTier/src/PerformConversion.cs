@@ -158,7 +158,7 @@ namespace PhotoMidTier
           }
 
           // Strip off the front part of the src filename.
-          strFN = FileUtils.StripPath(strFN);
+          strFN = strFN.Substring(strFN.LastIndexOf('\\') + 1);
 
           // Prepend the new root folder.
           strFN = strFolder + "\\" + strFN;
