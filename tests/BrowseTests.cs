@@ -102,7 +102,7 @@ namespace Tests
 			{
 				Drop( form, 1, strFolder );
 
-				string strOffline = new DirectoryInfo( MidTierHelpers.GetRootOfflineThumbsFolder() + Path.GetFileName( strFolder ) ).FullName;
+				string strOffline = MidTierHelpers.GetRootOfflineThumbsFolder() + Path.GetFileName( strFolder );
 				string[] straCopies = Directory.GetFiles( strOffline, "*.jpg", SearchOption.AllDirectories );
 				Assert.Equal( 3, straCopies.Length );
 				using ( Image img = Image.FromFile( straCopies[0] ) )

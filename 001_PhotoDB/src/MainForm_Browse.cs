@@ -71,7 +71,7 @@ namespace PhotoDB
 				else
 				{
 					// The converted copies go to (and are catalogued from) the conversion's location.
-					strRootFolder = new DirectoryInfo( MidTierHelpers.GetRootOfflineThumbsFolder() + FileUtils.StripPath( FileUtils.RemoveBackslash( strFolder ) ) ).FullName;
+					strRootFolder = MidTierHelpers.GetRootOfflineThumbsFolder() + FileUtils.StripPath( FileUtils.RemoveBackslash( strFolder ) );
 					m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_ConvOffline_LocFolder, strRootFolder );
 					fileMgmt.AddOfflineRootFolder( strFolder, new PhotoInfo(), null, m_polyImage );
 				}
