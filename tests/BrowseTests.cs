@@ -102,13 +102,14 @@ namespace Tests
 			{
 				Drop( form, 1, strFolder );
 
-				string strOffline = MidTierHelpers.GetRootOfflineThumbsFolder() + Path.GetFileName( strFolder );
-				string[] straCopies = Directory.GetFiles( strOffline, "*.jpg", SearchOption.AllDirectories );
+				string strOffline = FileUtils.RemoveBackslash( MidTierHelpers.GetRootOfflineThumbsFolder() );
+				string strCopies = FileUtils.AppendFolderNames( strOffline, strFolder );
+				string[] straCopies = Directory.GetFiles( strCopies, "*.jpg", SearchOption.AllDirectories );
 				Assert.Equal( 3, straCopies.Length );
 				using ( Image img = Image.FromFile( straCopies[0] ) )
 					Assert.Equal( 800, img.Width );
 
-				DataRow[] rows = Rows( strOffline );
+				DataRow[] rows = Rows( strCopies );
 				Assert.Equal( 3, rows.Count( r => Convert.ToInt32( r["is_a_folder"] ) == 0 ) );
 				Assert.All( rows, r => Assert.Equal( Globals.FOLDERS_STATE_ARCHIVED, Convert.ToString( r["img_state"] ) ) );
 				Assert.Empty( Rows( strFolder ) );

@@ -45,8 +45,8 @@ namespace PhotoDB
 		}
 
 		/// <summary>
-		/// Each folder dropped on Online is catalogued where it is; on Offline it is converted into
-		/// its own folder under the offline root and that copy is catalogued.
+		/// Each folder dropped on Online is catalogued where it is. On Offline it is converted into
+		/// the offline folder, which is catalogued as the offline root with the new copies.
 		/// </summary>
 		private void tvFolderTree_DragDrop(object sender, DragEventArgs e)
 		{
@@ -56,7 +56,6 @@ namespace PhotoDB
 
 			FileMgmt fileMgmt = new FileMgmt();
 			string strRootFolder = "";
-			textBox2.Visible = true;
 			Cursor.Current = Cursors.WaitCursor;
 			foreach ( string strFolder in (string[])e.Data.GetData( DataFormats.FileDrop ) )
 			{
@@ -70,8 +69,7 @@ namespace PhotoDB
 				}
 				else
 				{
-					// The converted copies go to (and are catalogued from) the conversion's location.
-					strRootFolder = MidTierHelpers.GetRootOfflineThumbsFolder() + FileUtils.StripPath( FileUtils.RemoveBackslash( strFolder ) );
+					strRootFolder = FileUtils.RemoveBackslash( MidTierHelpers.GetRootOfflineThumbsFolder() );
 					m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_ConvOffline_LocFolder, strRootFolder );
 					fileMgmt.AddOfflineRootFolder( strFolder, new PhotoInfo(), null, m_polyImage );
 				}
@@ -174,7 +172,6 @@ namespace PhotoDB
 			DataTable dtImages = m_folderDataView.m_fullDataSet.Tables["Images"];
 			string strState = Convert.ToString( dtImages.Select( "img_loc = '" + SqlHelper.FieldCheck( strFolder ) + "'" )[0]["img_state"] );
 
-			textBox2.Visible = true;
 			textBox2.Text = "Re-Sync " + strFolder;
 			FolderStructure folders = new FolderStructure();
 			folders.BuildFromDisk( strFolder );
