@@ -247,10 +247,7 @@ namespace PhotoDB
 		private void MainForm_Activated(object sender, EventArgs e)
 		{
 			if ( BucketView_NeedsRefreshing && !splitThumbs.Panel2Collapsed )
-			{
-				BucketView_NeedsRefreshing = false;
 				DisplayBucket( m_iDisplayedBucketId );
-			}
 		}
 
 		/// <summary>
@@ -271,6 +268,8 @@ namespace PhotoDB
 		private void thumbsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			SettingsNonPersistent.ViewType = (int)enumViewTypes.Thumbs;
+			// Mono leaves a hidden control's anchored size behind: each view takes the other's place.
+			m_lvThumbnails.Bounds = datagridImgs.Bounds;
 			datagridImgs.Visible = false;
 			m_lvThumbnails.Visible = true;
 			m_lvThumbnails.BringToFront();
@@ -280,6 +279,7 @@ namespace PhotoDB
 		{
 			SettingsNonPersistent.ViewType = (int)enumViewTypes.Grid;
 			datagridImgs.DataSource = m_folderDataView.m_folderDataView;
+			datagridImgs.Bounds = m_lvThumbnails.Bounds;
 			m_lvThumbnails.Visible = false;
 			datagridImgs.Visible = true;
 			datagridImgs.BringToFront();
@@ -295,8 +295,17 @@ namespace PhotoDB
 			fullDataView.Show( this );
 			fullDataView.Generate();
 			string strHtmlFile = ( fullDataView.m_strTempFolder + "\\" + fullDataView.m_strHtmlFilename ).Replace( '\\', '/' );
-			if ( File.Exists( strHtmlFile ) )
+			if ( !File.Exists( strHtmlFile ) )
+				return;
+			try
+			{
 				Process.Start( strHtmlFile );
+			}
+			catch ( Win32Exception ex )
+			{
+				// No program here opens web pages: say where the page is.
+				MessageBox.Show( this, "The Full Data View page is " + strHtmlFile + "\r\n\r\n" + ex.Message, "Full Data View" );
+			}
 		}
 
 		private void tssplitbtnViewType_ButtonClick(object sender, EventArgs e)
