@@ -32,18 +32,26 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Drops the folder on the tree's Online (0) or Offline (1) node, at the node's place on
-		/// the screen.
+		/// Drags the folder over the tree node, at the node's place on the screen.
+		/// </summary>
+		private static DragEventArgs DragOver( MainForm form, TreeNode node, string strFolder )
+		{
+			Rectangle rc = node.Bounds;
+			Point pt = node.TreeView.PointToScreen( new Point( rc.X + rc.Width / 2, rc.Y + rc.Height / 2 ) );
+			DataObject data = new DataObject( DataFormats.FileDrop, new string[] { strFolder } );
+			DragEventArgs e = new DragEventArgs( data, 0, pt.X, pt.Y, DragDropEffects.Copy, DragDropEffects.Copy );
+			FormDriver.Call( form, "tvFolderTree_DragOver", node.TreeView, e );
+			return e;
+		}
+
+		/// <summary>
+		/// Drops the folder on the tree's Online (0) or Offline (1) node.
 		/// </summary>
 		private static void Drop( MainForm form, int iNode, string strFolder )
 		{
 			FormDriver.Get<TabControl>( form, "tabctrlTreeViews" ).SelectedIndex = 0;
 			TreeView tv = FormDriver.Get<TreeView>( form, "tvFolderTree" );
-			Rectangle rc = tv.Nodes[iNode].Bounds;
-			Point pt = tv.PointToScreen( new Point( rc.X + rc.Width / 2, rc.Y + rc.Height / 2 ) );
-			DataObject data = new DataObject( DataFormats.FileDrop, new string[] { strFolder } );
-			DragEventArgs e = new DragEventArgs( data, 0, pt.X, pt.Y, DragDropEffects.Copy, DragDropEffects.Copy );
-			FormDriver.Call( form, "tvFolderTree_DragOver", tv, e );
+			DragEventArgs e = DragOver( form, tv.Nodes[iNode], strFolder );
 			Assert.Equal( DragDropEffects.Copy, e.Effect );
 			FormDriver.Call( form, "tvFolderTree_DragDrop", tv, e );
 		}
@@ -89,6 +97,11 @@ namespace Tests
 				Assert.Equal( "2", FormDriver.Get<TextBox>( form, "tbFolderCnt" ).Text );
 				Assert.Equal( "3", FormDriver.Get<TextBox>( form, "tbSubFolderCnt" ).Text );
 				Assert.Contains( "Done", FormDriver.Get<TextBox>( form, "textBox2" ).Text );
+
+				// only the Online and Offline nodes take a drop
+				TreeNode node = FormDriver.Get<TreeView>( form, "tvFolderTree" ).SelectedNode;
+				Assert.Equal( strFolder, node.ToolTipText );
+				Assert.Equal( DragDropEffects.None, DragOver( form, node, strFolder ).Effect );
 			}
 			finally { form.Close(); }
 		}
@@ -167,7 +180,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SortOrdersTheThumbnailsAndIsRemembered()
+		public void SortAndSizeOfTheThumbnailsAreRemembered()
 		{
 			string strFolder = TestDb.NewFolder( "sort" );
 			foreach ( string strName in new string[] { "b.jpg", "c.jpg", "a.jpg" } )
@@ -183,6 +196,15 @@ namespace Tests
 				Click( form, "ascendingToolStripMenuItem_Click" );
 				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, Thumbs( form ) );
 				Assert.Equal( "img_loc", ConfigSettings.Instance().GetStrColumn( ConfigSettings.SETTINGS_ThumbsSortByField, "" ) );
+
+				// thumbnail sizes: x3 (the most an image list holds) and x .5
+				ListView lv = FormDriver.Get<ListView>( form, "m_lvThumbnails" );
+				Click( form, "x3ToolStripMenuItem_Click" );
+				Assert.Equal( new Size( 256, 202 ), lv.LargeImageList.ImageSize );
+				Click( form, "x5ToolStripMenuItem_Click" );
+				Assert.Equal( new Size( 47, 37 ), lv.LargeImageList.ImageSize );
+				Click( form, "x1ToolStripMenuItem_Click" );
+				Assert.Equal( new Size( 95, 75 ), lv.LargeImageList.ImageSize );
 			}
 			finally { form.Close(); }
 		}
