@@ -61,9 +61,24 @@ namespace Tests
 			return FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "img_loc like '" + strLike + "%'" );
 		}
 
-		private static List<string> Thumbs( MainForm form )
+		/// <summary>
+		/// The main window with no search filter or Show Sub-Folders left by other tests.
+		/// </summary>
+		private static MainForm Open()
+		{
+			FolderDataView.Instance().ClearDataFilter();
+			SettingsNonPersistent.Flattened = false;
+			return FormDriver.Open();
+		}
+
+		private static List<string> ThumbsInOrder( MainForm form )
 		{
 			return FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items.Cast<ListViewItem>().Select( lvi => lvi.Text ).ToList();
+		}
+
+		private static List<string> Thumbs( MainForm form )
+		{
+			return ThumbsInOrder( form ).OrderBy( str => str ).ToList();
 		}
 
 		private static void Click( MainForm form, string strHandler )
@@ -75,7 +90,7 @@ namespace Tests
 		public void OnlineDropCataloguesTheFolderWithThumbnails()
 		{
 			string strFolder = WritePhotos( "online", 640, 480 );
-			MainForm form = FormDriver.Open();
+			MainForm form = Open();
 			try
 			{
 				Drop( form, 0, strFolder );
@@ -110,7 +125,7 @@ namespace Tests
 		public void OfflineDropCataloguesConvertedCopies()
 		{
 			string strFolder = WritePhotos( "offline", 1024, 768 );
-			MainForm form = FormDriver.Open();
+			MainForm form = Open();
 			try
 			{
 				Drop( form, 1, strFolder );
@@ -134,7 +149,7 @@ namespace Tests
 		/// <summary>
 		/// Selects the thumbnail with that text and double-clicks it.
 		/// </summary>
-		private static void Open( MainForm form, string strText )
+		private static void OpenThumb( MainForm form, string strText )
 		{
 			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items )
 				lvi.Selected = lvi.Text == strText;
@@ -145,19 +160,19 @@ namespace Tests
 		public void ParentFolderShowSubFoldersAndReSyncChangeTheThumbnails()
 		{
 			string strFolder = WritePhotos( "browse", 64, 48 );
-			MainForm form = FormDriver.Open();
+			MainForm form = Open();
 			try
 			{
 				Drop( form, 0, strFolder );
-				Open( form, "sub" );
+				OpenThumb( form, "sub" );
 				Assert.Equal( new List<string> { "c.jpg" }, Thumbs( form ) );
 
 				Click( form, "btnParentFolder_Click" );
 				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
 				Click( form, "btnParentFolder_Click" );
 				Assert.Equal( "", SettingsNonPersistent.CurrFolder );
-				Open( form, Path.GetFileName( strFolder ) );
-				Open( form, "sub" );
+				OpenThumb( form, Path.GetFileName( strFolder ) );
+				OpenThumb( form, "sub" );
 				Click( form, "btnParentFolder_DoubleClick" );
 				Assert.Equal( strFolder, SettingsNonPersistent.CurrFolder );
 
@@ -171,7 +186,7 @@ namespace Tests
 
 				// Re-Sync catalogues what is new on disk, and only that
 				TestDb.WriteJpeg( Path.Combine( strFolder, "sub" ), "d.jpg", 64, 48, Color.Black );
-				Open( form, "sub" );
+				OpenThumb( form, "sub" );
 				Click( form, "btnRefresh_Click" );
 				Assert.Equal( new List<string> { "c.jpg", "d.jpg" }, Thumbs( form ) );
 				Assert.Equal( 6, Rows( strFolder ).Length );
@@ -185,16 +200,16 @@ namespace Tests
 			string strFolder = TestDb.NewFolder( "sort" );
 			foreach ( string strName in new string[] { "b.jpg", "c.jpg", "a.jpg" } )
 				TestDb.WriteJpeg( strFolder, strName, 32, 24, Color.White );
-			MainForm form = FormDriver.Open();
+			MainForm form = Open();
 			try
 			{
 				Drop( form, 0, strFolder );
 				Click( form, "byFilenameToolStripMenuItem_Click" );
 				Click( form, "decendingToolStripMenuItem_Click" );
-				Assert.Equal( new List<string> { "c.jpg", "b.jpg", "a.jpg" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "c.jpg", "b.jpg", "a.jpg" }, ThumbsInOrder( form ) );
 				Assert.Equal( "desc", ConfigSettings.Instance().GetStrColumn( ConfigSettings.SETTINGS_ThumbsSortOrder, "" ) );
 				Click( form, "ascendingToolStripMenuItem_Click" );
-				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, ThumbsInOrder( form ) );
 				Assert.Equal( "img_loc", ConfigSettings.Instance().GetStrColumn( ConfigSettings.SETTINGS_ThumbsSortByField, "" ) );
 
 				// thumbnail sizes: x3 (the most an image list holds) and x .5
