@@ -104,9 +104,9 @@ namespace PhotoDB
 			{
 				if ( node.Parent != null && GetNodeFolder( node ) == strFolder )
 					return node;
-				TreeNode found = FindFolderNode( node.Nodes, strFolder );
-				if ( found != null )
-					return found;
+				TreeNode tnFound = FindFolderNode( node.Nodes, strFolder );
+				if ( tnFound != null )
+					return tnFound;
 			}
 			return null;
 		}
