@@ -32,8 +32,9 @@ namespace Tests
 			new FileMgmt().AddOnlineRootFolder( strFolder );
 			FolderDataView.Instance().Init();
 			FolderDataView.Instance().ClearDataFilter();
-			FolderDataView.Instance().SetFolderFilter( strFolder, false, false );
-			FormDriver.Call( form, "ShowThumbnails" );
+			SettingsNonPersistent.Flattened = false;
+			SettingsNonPersistent.CurrFolder = strFolder;
+			FormDriver.Call( form, "ShowCurrFolder" );
 			return form;
 		}
 
@@ -248,8 +249,7 @@ namespace Tests
 			SetTitle( strD, "", strSubject );
 			SetTitle( strB, "Other", "Forest" );
 			FolderDataView.Instance().Init();
-			FolderDataView.Instance().SetFolderFilter( strSrc, false, false );
-			FormDriver.Call( form, "ShowThumbnails" );
+			FormDriver.Call( form, "ShowCurrFolder" );
 
 			Select( form, "a.jpg" );
 			FormDriver.Call( form, "menuCascade_Click", null, EventArgs.Empty );

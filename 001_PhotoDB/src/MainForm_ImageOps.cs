@@ -30,7 +30,7 @@ namespace PhotoDB
 		{
 			if ( m_menuCopyMove == null )
 			{
-				m_menuCopyMove = new MenuItem( "&Copy / Move to Folder" );
+				m_menuCopyMove = new MenuItem( "C&opy / Move to Folder" );
 				m_menuCopyMove.MergeMenu( contextMenu1 );
 				menuImgAndFolder.MenuItems.Add( 0, m_menuCopyMove );
 			}
@@ -102,7 +102,8 @@ namespace PhotoDB
 				if ( bFiles && enumOperation == FileDataOperation.Move )
 					new DeleteFilesAndData().CleanupEmptyFolders( rows, false );
 			}
-			RefreshCatalogView( strDataFilter );
+			m_folderDataView.RestoreDataFilter( strDataFilter );
+			RefreshCatalogue( SettingsNonPersistent.CurrFolder );
 		}
 
 		/// <summary>
@@ -123,22 +124,8 @@ namespace PhotoDB
 			new FileMoveCopy().CopySelectedFiles( rows, "", false, FileDataOperation.Delete );
 			new DataMoveCopy().CopySelectedFilesData( rows, "", false, FileDataOperation.Delete, true );
 			new DeleteFilesAndData().CleanupEmptyFolders( rows, false );
-			RefreshCatalogView( strDataFilter );
-		}
-
-		/// <summary>
-		/// The data view and the folder tree read again from the database, the folder filter kept
-		/// and the data filter put back, and the thumbnails and counts shown again.
-		/// </summary>
-		private void RefreshCatalogView( string strDataFilter )
-		{
 			m_folderDataView.RestoreDataFilter( strDataFilter );
-			string strFolderFilter = m_folderDataView.GetCurrFolderFilter();
-			m_folderDataView.Init();
-			tvFolderTree.Init();
-			m_folderDataView.RestoreFolderFilter( strFolderFilter );
-			ShowThumbnails();
-			UpdateCounts();
+			RefreshCatalogue( SettingsNonPersistent.CurrFolder );
 		}
 
 		private void mnuGoToFolder_Click(object sender, EventArgs e)
@@ -152,42 +139,22 @@ namespace PhotoDB
 		}
 
 		/// <summary>
-		/// Selects the tree node of the selected image's folder, which shows all that folder's
-		/// thumbnails (a search is cleared), and selects the image among them.
+		/// The selected image's folder in the tree and the thumbnails, all of it (a search is
+		/// cleared), with the image selected.
 		/// </summary>
 		private void GoToFolder( ListView lv )
 		{
 			DataRowView[] rows = GetSelectedImageRows( lv );
 			if ( rows.Length == 0 )
 				return;
-			TreeNode node = FindFolderNode( tvFolderTree.Nodes, FileUtils.StripFilename( Convert.ToString( rows[0]["img_loc"] ) ) );
-			if ( node == null )
-				return;
-
 			m_folderDataView.ClearDataFilter();
-			// cleared first, so selecting the node shows it again even when it was selected
-			tvFolderTree.SelectedNode = null;
-			tvFolderTree.SelectedNode = node;
-			node.EnsureVisible();
+			OpenFolder( FileUtils.StripFilename( Convert.ToString( rows[0]["img_loc"] ) ) );
 			foreach ( ListViewItem lvi in m_lvThumbnails.Items )
 			{
 				lvi.Selected = ( (ThumbInfo)lvi.Tag ).m_iId == Convert.ToInt32( rows[0]["img_id"] );
 				if ( lvi.Selected )
 					lvi.EnsureVisible();
 			}
-		}
-
-		private TreeNode FindFolderNode( TreeNodeCollection nodes, string strFolder )
-		{
-			foreach ( TreeNode node in nodes )
-			{
-				if ( node.Parent != null && String.Compare( GetNodeFolder( node ), strFolder, true ) == 0 )
-					return node;
-				TreeNode found = FindFolderNode( node.Nodes, strFolder );
-				if ( found != null )
-					return found;
-			}
-			return null;
 		}
 
 		private void menuViewMetaData_Click(object sender, EventArgs e)
