@@ -60,23 +60,7 @@ namespace PhotoDataAccess
 			DataSet oDataSet = new DataSet();
 			DataTable oTable = oDataSet.Tables.Add(strTableName);
 
-			strSQL = oSqlHelper.CommandCheck(strSQL);
-
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlDataAdapter oAdapter = new MySqlDataAdapter(strSQL, oSqlConn);
-				oAdapter.Fill(oTable);
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			FillTable(oDataSet, strTableName, oSqlHelper.CommandCheck(strSQL));
 
 			return oTable.DefaultView;
 		}	// end GenericDataViewRetrieval()
@@ -87,29 +71,9 @@ namespace PhotoDataAccess
 		/// </summary>
 		public bool GenericUpdate(string strSQL)
 		{
-			bool bSuccess = true;
 			SqlHelper oSqlHelper = new SqlHelper();
 
-			strSQL = oSqlHelper.CommandCheck(strSQL);
-
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.ExecuteNonQuery();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-				bSuccess = false;
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return bSuccess;
+			return Execute(oSqlHelper.CommandCheck(strSQL)) != null;
 		}	// end GenericUpdate()
 
 
@@ -161,37 +125,9 @@ namespace PhotoDataAccess
 		/// </summary>
 		public int GenericRetrieveIntKey(string strSQL)
 		{
-			int iKey = 0;
 			SqlHelper oSqlHelper = new SqlHelper();
-			MySqlDataReader oDataReader = null;
 
-			strSQL = oSqlHelper.CommandCheck(strSQL);
-
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-
-			try
-			{
-				oDataReader = oCmd.ExecuteReader();
-
-				while(oDataReader.Read())
-				{
-					if (!oDataReader.IsDBNull(0))
-						iKey = Convert.ToInt32(oDataReader[0]);
-				} // end while
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-				iKey = 0;
-			}
-			finally
-			{
-				if (oDataReader != null) oDataReader.Close();
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return iKey;
+			return (int)ReadValue(oSqlHelper.CommandCheck(strSQL), 0);
 		}	// end GenericRetrieveIntKey()
 
 
@@ -201,35 +137,9 @@ namespace PhotoDataAccess
 		/// </summary>
 		public ArrayList GenericRetrieveKeyList(string strSQL)
 		{
-			ArrayList alKeys = new ArrayList();
 			SqlHelper oSqlHelper = new SqlHelper();
-			MySqlDataReader oDataReader = null;
 
-			strSQL = oSqlHelper.CommandCheck(strSQL);
-
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-
-			try
-			{
-				oDataReader = oCmd.ExecuteReader();
-
-				while(oDataReader.Read())
-				{
-					alKeys.Add(oDataReader[0]);
-				} // end while
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oDataReader != null) oDataReader.Close();
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return alKeys;
+			return ReadColumn(oSqlHelper.CommandCheck(strSQL));
 		}	// end GenericRetrieveKeyList()
 
 
@@ -239,29 +149,12 @@ namespace PhotoDataAccess
 		/// </summary>
 		public string GenericAddRowWithNewKey(string strSQL)
 		{
-			string strNewKey = "";
 			SqlHelper oSqlHelper = new SqlHelper();
 
-			strSQL = oSqlHelper.CommandCheck(strSQL);
+			MySqlCommand oCmd = Execute(oSqlHelper.CommandCheck(strSQL));
+			if (oCmd == null) return "";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.ExecuteNonQuery();
-				strNewKey = oCmd.LastInsertedId.ToString();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return strNewKey;
+			return oCmd.LastInsertedId.ToString();
 		}	// end GenericAddRowWithNewKey()
 		#endregion Generic
 
@@ -298,37 +191,11 @@ namespace PhotoDataAccess
 		/// </summary>
 		public ArrayList GetRootFolders(string strState)
 		{
-			ArrayList alFolders = new ArrayList();
-			MySqlDataReader oDataReader = null;
-
 			string strSQL = "select folder_fullpath from folders "
 						+ "where parent_folder_id is null and folder_state = @state "
 						+ "order by folder_fullpath";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-			oCmd.Parameters.AddWithValue("@state", strState);
-
-			try
-			{
-				oDataReader = oCmd.ExecuteReader();
-
-				while(oDataReader.Read())
-				{
-					alFolders.Add(oDataReader.GetString(0));
-				} // end while
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oDataReader != null) oDataReader.Close();
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return alFolders;
+			return ReadColumn(strSQL, "@state", strState);
 		}	// end GetRootFolders()
 
 
@@ -338,37 +205,11 @@ namespace PhotoDataAccess
 		/// </summary>
 		public string GetParentFolder(string strFolder)
 		{
-			string strParent = "";
-			MySqlDataReader oDataReader = null;
-
 			string strSQL = "select parent.folder_fullpath from folders, folders parent "
 						+ "where folders.folder_fullpath = @path "
 						+ "and parent.folder_id = folders.parent_folder_id";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-			oCmd.Parameters.AddWithValue("@path", strFolder);
-
-			try
-			{
-				oDataReader = oCmd.ExecuteReader();
-
-				while(oDataReader.Read())
-				{
-					strParent = oDataReader.GetString(0);
-				} // end while
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oDataReader != null) oDataReader.Close();
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return strParent;
+			return (string)ReadValue(strSQL, "", "@path", strFolder);
 		}	// end GetParentFolder()
 
 
@@ -377,35 +218,9 @@ namespace PhotoDataAccess
 		/// </summary>
 		public int RetrieveFolderId(string strFolder)
 		{
-			int iFolderId = -1;
-			MySqlDataReader oDataReader = null;
-
 			string strSQL = "select folder_id from folders where folder_fullpath = @path";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-			oCmd.Parameters.AddWithValue("@path", strFolder);
-
-			try
-			{
-				oDataReader = oCmd.ExecuteReader();
-
-				while(oDataReader.Read())
-				{
-					iFolderId = oDataReader.GetInt32(0);
-				} // end while
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oDataReader != null) oDataReader.Close();
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return iFolderId;
+			return (int)ReadValue(strSQL, -1, "@path", strFolder);
 		}	// end RetrieveFolderId()
 
 
@@ -417,24 +232,7 @@ namespace PhotoDataAccess
 		{
 			DeleteImg(iImgId, true);
 
-			string strSQL = "delete from folders where folder_id = @folder_id";
-
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.Parameters.AddWithValue("@folder_id", iFolderId);
-				oCmd.ExecuteNonQuery();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			Execute("delete from folders where folder_id = @folder_id", "@folder_id", iFolderId);
 		}	// end DeleteFolder()
 
 
@@ -443,35 +241,13 @@ namespace PhotoDataAccess
 		/// </summary>
 		private bool InsertFolder(string strPath, int iParentId, string strState)
 		{
-			bool bSuccess = true;
+			object oParentId = iParentId;
+			if (iParentId == -1) oParentId = DBNull.Value;
 
 			string strSQL = "insert into folders (parent_folder_id, folder_fullpath, folder_state) "
 						+ "values (@parent_id, @path, @state)";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				if (iParentId == -1)
-					oCmd.Parameters.AddWithValue("@parent_id", DBNull.Value);
-				else
-					oCmd.Parameters.AddWithValue("@parent_id", iParentId);
-				oCmd.Parameters.AddWithValue("@path", strPath);
-				oCmd.Parameters.AddWithValue("@state", strState);
-				oCmd.ExecuteNonQuery();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-				bSuccess = false;
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return bSuccess;
+			return Execute(strSQL, "@parent_id", oParentId, "@path", strPath, "@state", strState) != null;
 		}	// end InsertFolder()
 		#endregion Folders
 
@@ -508,30 +284,13 @@ namespace PhotoDataAccess
 			string strSQL = "insert into images (img_loc, is_a_folder, img_state, folder_id, small_thumb, large_thumb) "
 						+ "values (@img_loc, @is_a_folder, @img_state, @folder_id, @small_thumb, @large_thumb)";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
+			MySqlCommand oCmd = Execute(strSQL, "@img_loc", oPhotoInfo.strFullPath,
+				"@is_a_folder", Convert.ToInt32(oPhotoInfo.bIsAFolder), "@img_state", strOnOrOffline,
+				"@folder_id", oPhotoInfo.iFolderId, "@small_thumb", oPhotoInfo.abytesSmallThumb,
+				"@large_thumb", oPhotoInfo.abytesLargeThumb);
+			if (oCmd == null) return;
 
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.Parameters.AddWithValue("@img_loc", oPhotoInfo.strFullPath);
-				oCmd.Parameters.AddWithValue("@is_a_folder", Convert.ToInt32(oPhotoInfo.bIsAFolder));
-				oCmd.Parameters.AddWithValue("@img_state", strOnOrOffline);
-				oCmd.Parameters.AddWithValue("@folder_id", oPhotoInfo.iFolderId);
-				oCmd.Parameters.AddWithValue("@small_thumb", oPhotoInfo.abytesSmallThumb);
-				oCmd.Parameters.AddWithValue("@large_thumb", oPhotoInfo.abytesLargeThumb);
-				oCmd.ExecuteNonQuery();
-
-				oPhotoInfo.iImgId = Convert.ToInt32(oCmd.LastInsertedId);
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-				return;
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			oPhotoInfo.iImgId = Convert.ToInt32(oCmd.LastInsertedId);
 
 			WriteTextData(oPhotoInfo);
 
@@ -549,26 +308,11 @@ namespace PhotoDataAccess
 		/// </summary>
 		public void RetrieveImageData(ref PhotoInfo oPhotoInfo)
 		{
-			DataTable oTable = new DataTable();
+			DataSet oDataSet = new DataSet();
+			DataTable oTable = oDataSet.Tables.Add("Images");
 
-			string strSQL = m_strImagesSelect + " where images.img_id = @img_id";
-
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlDataAdapter oAdapter = new MySqlDataAdapter(strSQL, oSqlConn);
-				oAdapter.SelectCommand.Parameters.AddWithValue("@img_id", oPhotoInfo.iImgId);
-				oAdapter.Fill(oTable);
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			FillTable(oDataSet, "Images", m_strImagesSelect + " where images.img_id = @img_id",
+				"@img_id", oPhotoInfo.iImgId);
 
 			if (oTable.Rows.Count == 0) return;
 
@@ -638,35 +382,9 @@ namespace PhotoDataAccess
 		/// </summary>
 		public int RetrieveImgId(string strImgLoc)
 		{
-			int iImgId = -1;
-			MySqlDataReader oDataReader = null;
-
 			string strSQL = "select img_id from images where img_loc = @img_loc";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-			oCmd.Parameters.AddWithValue("@img_loc", strImgLoc);
-
-			try
-			{
-				oDataReader = oCmd.ExecuteReader();
-
-				while(oDataReader.Read())
-				{
-					iImgId = oDataReader.GetInt32(0);
-				} // end while
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oDataReader != null) oDataReader.Close();
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return iImgId;
+			return (int)ReadValue(strSQL, -1, "@img_loc", strImgLoc);
 		}	// end RetrieveImgId()
 
 
@@ -702,24 +420,8 @@ namespace PhotoDataAccess
 			string strSQL = "update images set img_loc = @img_loc, folder_id = @folder_id "
 						+ "where img_id = @img_id";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.Parameters.AddWithValue("@img_loc", FileUtils.EnsureBackslash(strDestFolder) + strFilename);
-				oCmd.Parameters.AddWithValue("@folder_id", iFolderId);
-				oCmd.Parameters.AddWithValue("@img_id", iImgId);
-				oCmd.ExecuteNonQuery();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			Execute(strSQL, "@img_loc", FileUtils.EnsureBackslash(strDestFolder) + strFilename,
+				"@folder_id", iFolderId, "@img_id", iImgId);
 		}	// end MoveImg()
 
 
@@ -733,26 +435,12 @@ namespace PhotoDataAccess
 				"images", "stdattrs", "textattrs", "imagestdmetadata", "imagelog", "agencyimages" });
 			if (bDeleteFromBuckets) alTables.Add("bucketimages");
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
+			// one statement per table, run in order; the server stops at the first that fails
+			string strSQL = "";
+			foreach (string strTable in alTables)
+				strSQL += "delete from " + strTable + " where img_id = @img_id; ";
 
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand("", oSqlConn);
-				oCmd.Parameters.AddWithValue("@img_id", iImgId);
-				foreach (string strTable in alTables)
-				{
-					oCmd.CommandText = "delete from " + strTable + " where img_id = @img_id";
-					oCmd.ExecuteNonQuery();
-				}
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			Execute(strSQL, "@img_id", iImgId);
 		}	// end DeleteImg()
 		#endregion Images
 
@@ -766,21 +454,7 @@ namespace PhotoDataAccess
 		{
 			if (oDataSet == null) oDataSet = new DataSet();
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlDataAdapter oAdapter = new MySqlDataAdapter(m_strImagesSelect, oSqlConn);
-				oAdapter.Fill(oDataSet, "Images");
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			FillTable(oDataSet, "Images", m_strImagesSelect);
 
 			return oDataSet;
 		}	// end BuildCompleteDataSet()
@@ -802,21 +476,7 @@ namespace PhotoDataAccess
 						+ "left join agencystatusdesc on agencystatusdesc.status_id = agencyimages.curr_status "
 						+ "order by agencyimages.img_id";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlDataAdapter oAdapter = new MySqlDataAdapter(strSQL, oSqlConn);
-				oAdapter.Fill(oDataSet, "AgencyImages");
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			FillTable(oDataSet, "AgencyImages", strSQL);
 
 			return oDataSet;
 		}	// end BuildAgencyImagesDataSet()
@@ -839,8 +499,6 @@ namespace PhotoDataAccess
 		/// </summary>
 		private bool WriteTextData(PhotoInfo oPhotoInfo)
 		{
-			bool bSuccess = true;
-
 			string strSQL = "insert into stdattrs (img_id, title, author, subject) "
 						+ "values (@img_id, @title, @author, @subject) "
 						+ "on duplicate key update title = @title, author = @author, subject = @subject; "
@@ -848,31 +506,10 @@ namespace PhotoDataAccess
 						+ "values (@img_id, @description, @keywords, @notes) "
 						+ "on duplicate key update description = @description, keywords = @keywords, notes = @notes";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.Parameters.AddWithValue("@img_id", oPhotoInfo.iImgId);
-				oCmd.Parameters.AddWithValue("@title", oPhotoInfo.strTitle);
-				oCmd.Parameters.AddWithValue("@author", oPhotoInfo.strAuthor);
-				oCmd.Parameters.AddWithValue("@subject", oPhotoInfo.strSubject);
-				oCmd.Parameters.AddWithValue("@description", oPhotoInfo.strDescription);
-				oCmd.Parameters.AddWithValue("@keywords", oPhotoInfo.strKeywords);
-				oCmd.Parameters.AddWithValue("@notes", oPhotoInfo.strNotes);
-				oCmd.ExecuteNonQuery();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-				bSuccess = false;
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
-
-			return bSuccess;
+			return Execute(strSQL, "@img_id", oPhotoInfo.iImgId, "@title", oPhotoInfo.strTitle,
+				"@author", oPhotoInfo.strAuthor, "@subject", oPhotoInfo.strSubject,
+				"@description", oPhotoInfo.strDescription, "@keywords", oPhotoInfo.strKeywords,
+				"@notes", oPhotoInfo.strNotes) != null;
 		}	// end WriteTextData()
 
 
@@ -895,35 +532,14 @@ namespace PhotoDataAccess
 						+ "@width, @height, @date_taken, @strExposure, @dExposure, @strAperture, @dAperture, "
 						+ "@f_number, @iso, @flash_fired)";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
-
-			try
-			{
-				MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-				oCmd.Parameters.AddWithValue("@img_id", oPhotoInfo.iImgId);
-				oCmd.Parameters.AddWithValue("@exif_version", oPhotoInfo.exif_version);
-				oCmd.Parameters.AddWithValue("@equip_make", oPhotoInfo.equip_make);
-				oCmd.Parameters.AddWithValue("@camera_model", oPhotoInfo.camera_model);
-				oCmd.Parameters.AddWithValue("@width", UnsetToNull(oPhotoInfo.width));
-				oCmd.Parameters.AddWithValue("@height", UnsetToNull(oPhotoInfo.height));
-				oCmd.Parameters.AddWithValue("@date_taken", oDateTaken);
-				oCmd.Parameters.AddWithValue("@strExposure", oPhotoInfo.strExposureTime);
-				oCmd.Parameters.AddWithValue("@dExposure", UnsetToNull(oPhotoInfo.dExposureTime));
-				oCmd.Parameters.AddWithValue("@strAperture", oPhotoInfo.strAperture);
-				oCmd.Parameters.AddWithValue("@dAperture", UnsetToNull(oPhotoInfo.dAperture));
-				oCmd.Parameters.AddWithValue("@f_number", UnsetToNull(oPhotoInfo.f_number));
-				oCmd.Parameters.AddWithValue("@iso", UnsetToNull(oPhotoInfo.iso));
-				oCmd.Parameters.AddWithValue("@flash_fired", Convert.ToInt32(oPhotoInfo.flash_fired));
-				oCmd.ExecuteNonQuery();
-			}
-			catch(Exception theException)
-			{
-				Console.WriteLine("Message:\n   {0}",theException.Message);
-			}
-			finally
-			{
-				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
-			}	// end try/catch
+			Execute(strSQL, "@img_id", oPhotoInfo.iImgId, "@exif_version", oPhotoInfo.exif_version,
+				"@equip_make", oPhotoInfo.equip_make, "@camera_model", oPhotoInfo.camera_model,
+				"@width", UnsetToNull(oPhotoInfo.width), "@height", UnsetToNull(oPhotoInfo.height),
+				"@date_taken", oDateTaken,
+				"@strExposure", oPhotoInfo.strExposureTime, "@dExposure", UnsetToNull(oPhotoInfo.dExposureTime),
+				"@strAperture", oPhotoInfo.strAperture, "@dAperture", UnsetToNull(oPhotoInfo.dAperture),
+				"@f_number", UnsetToNull(oPhotoInfo.f_number), "@iso", UnsetToNull(oPhotoInfo.iso),
+				"@flash_fired", Convert.ToInt32(oPhotoInfo.flash_fired));
 		}	// end WriteMetaData()
 
 
@@ -973,14 +589,62 @@ namespace PhotoDataAccess
 		/// </summary>
 		private string ReadImgColumn(int iImgId, string strColName)
 		{
-			string strVal = "";
-			MySqlDataReader oDataReader = null;
-
 			string strSQL = "select " + strColName + " from images where img_id = @img_id";
 
-			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
+			return (string)ReadValue(strSQL, "", "@img_id", iImgId);
+		}	// end ReadImgColumn()
+
+
+		/// <summary>
+		/// A command on oSqlConn for strSQL, with aoParams as its parameters in name, value pairs.
+		/// </summary>
+		private static MySqlCommand NewCommand(string strSQL, MySqlConnection oSqlConn, object[] aoParams)
+		{
 			MySqlCommand oCmd = new MySqlCommand(strSQL, oSqlConn);
-			oCmd.Parameters.AddWithValue("@img_id", iImgId);
+			for (int i = 0; i < aoParams.Length; i += 2)
+				oCmd.Parameters.AddWithValue((string)aoParams[i], aoParams[i + 1]);
+
+			return oCmd;
+		}	// end NewCommand()
+
+
+		/// <summary>
+		/// Runs an insert, update or delete with aoParams (name, value pairs) and returns the
+		/// command that ran, for its LastInsertedId; null when it fails.
+		/// </summary>
+		private MySqlCommand Execute(string strSQL, params object[] aoParams)
+		{
+			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
+
+			try
+			{
+				MySqlCommand oCmd = NewCommand(strSQL, oSqlConn, aoParams);
+				oCmd.ExecuteNonQuery();
+				return oCmd;
+			}
+			catch(Exception theException)
+			{
+				Console.WriteLine("Message:\n   {0}",theException.Message);
+				return null;
+			}
+			finally
+			{
+				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
+			}	// end try/catch
+		}	// end Execute()
+
+
+		/// <summary>
+		/// The first column of every row of a select with aoParams (name, value pairs), as the
+		/// values the reader gives; the rows read before a failure.
+		/// </summary>
+		private ArrayList ReadColumn(string strSQL, params object[] aoParams)
+		{
+			ArrayList alVals = new ArrayList();
+			MySqlDataReader oDataReader = null;
+
+			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
+			MySqlCommand oCmd = NewCommand(strSQL, oSqlConn, aoParams);
 
 			try
 			{
@@ -988,7 +652,7 @@ namespace PhotoDataAccess
 
 				while(oDataReader.Read())
 				{
-					strVal = Convert.ToString(oDataReader[0]);
+					alVals.Add(oDataReader[0]);
 				} // end while
 			}
 			catch(Exception theException)
@@ -1001,8 +665,59 @@ namespace PhotoDataAccess
 				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
 			}	// end try/catch
 
-			return strVal;
-		}	// end ReadImgColumn()
+			return alVals;
+		}	// end ReadColumn()
+
+
+		/// <summary>
+		/// The first column of the last row of a select with aoParams (name, value pairs) where it
+		/// is not NULL, converted to the type of oDefault; oDefault when there is no such row or
+		/// the select or the conversion fails.
+		/// </summary>
+		private object ReadValue(string strSQL, object oDefault, params object[] aoParams)
+		{
+			object oVal = oDefault;
+
+			try
+			{
+				foreach (object oRowVal in ReadColumn(strSQL, aoParams))
+				{
+					if (oRowVal != DBNull.Value)
+						oVal = Convert.ChangeType(oRowVal, oDefault.GetType());
+				}
+			}
+			catch(Exception theException)
+			{
+				Console.WriteLine("Message:\n   {0}",theException.Message);
+				oVal = oDefault;
+			}
+
+			return oVal;
+		}	// end ReadValue()
+
+
+		/// <summary>
+		/// Fills the table strTableName of oDataSet (added when missing) with the rows of a select
+		/// with aoParams (name, value pairs).
+		/// </summary>
+		private void FillTable(DataSet oDataSet, string strTableName, string strSQL, params object[] aoParams)
+		{
+			MySqlConnection oSqlConn = DBUtils.GetSqlConnection(true);
+
+			try
+			{
+				MySqlDataAdapter oAdapter = new MySqlDataAdapter(NewCommand(strSQL, oSqlConn, aoParams));
+				oAdapter.Fill(oDataSet, strTableName);
+			}
+			catch(Exception theException)
+			{
+				Console.WriteLine("Message:\n   {0}",theException.Message);
+			}
+			finally
+			{
+				if (oSqlConn.State == ConnectionState.Open) oSqlConn.Close();
+			}	// end try/catch
+		}	// end FillTable()
 
 
 		private static object UnsetToNull(double dVal)
