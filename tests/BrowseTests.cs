@@ -151,8 +151,7 @@ namespace Tests
 		/// </summary>
 		private static void OpenThumb( MainForm form, string strText )
 		{
-			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items )
-				lvi.Selected = lvi.Text == strText;
+			FormDriver.Select( form, strText );
 			Click( form, "m_lvThumbnails_DoubleClick" );
 		}
 

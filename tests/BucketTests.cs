@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using PhotoDataAccess;
 using PhotoHelpers;
@@ -21,13 +22,10 @@ namespace Tests
 		/// </summary>
 		private static MainForm Open( out string[] astrImgs )
 		{
-			string strFolder = TestDb.NewFolder( "buckets" );
-			astrImgs = new string[3];
-			for ( int i = 0; i < 3; i++ )
-				astrImgs[i] = TestDb.WriteJpeg( strFolder, "img" + i + ".jpg", 60, 40, Color.Coral );
 			MainForm form = FormDriver.Open();
-			new FileMgmt().AddOnlineRootFolder( strFolder );
-			FolderDataView.Instance().Init();
+			string strFolder = TestDb.Catalogue( "buckets", 60, 40, Color.Coral, "img0.jpg", "img1.jpg", "img2.jpg" );
+			astrImgs = Directory.GetFiles( strFolder );
+			Array.Sort( astrImgs );
 			TabControl tabs = FormDriver.Get<TabControl>( form, "tabctrlTreeViews" );
 			tabs.SelectedTab = FormDriver.Get<TabPage>( form, "tabPageBuckets" );
 			Application.DoEvents();
@@ -85,6 +83,15 @@ namespace Tests
 			return ( (ThumbInfo)tn.Tag ).m_iId;
 		}
 
+		/// <summary>
+		/// Runs New Group or New Bucket, naming it; returns the id of the node it selects.
+		/// </summary>
+		private static int Add( MainForm form, string strHandler, string strName )
+		{
+			Edit( form, strHandler, strName );
+			return IdOf( FormDriver.Get<TreeView>( form, "tvBucketTree" ).SelectedNode );
+		}
+
 		[Fact]
 		public void GroupAndBucket_ImagesDraggedIn_OneRemoved_BucketMoved_WindowDrop()
 		{
@@ -94,8 +101,7 @@ namespace Tests
 			ListView lvBuckets = FormDriver.Get<ListView>( form, "lvBuckets" );
 			try
 			{
-				Edit( form, "contextGroupAdd_Click", "Trips" );
-				int iTripsId = IdOf( tv.SelectedNode );
+				int iTripsId = Add( form, "contextGroupAdd_Click", "Trips" );
 				Edit( form, "contextBucketsAdd_Click", "Beach" );
 				Assert.Equal( "Trips", tv.SelectedNode.Parent.Text );
 				int iBucketId = IdOf( tv.SelectedNode );
@@ -112,8 +118,7 @@ namespace Tests
 				Assert.Equal( 1, lvBuckets.Items.Count );
 				Assert.Equal( 1, m_dab.GetBucketImgs( iBucketId ).Count );
 
-				Edit( form, "contextGroupAdd_Click", "Home" );
-				int iHomeId = IdOf( tv.SelectedNode );
+				int iHomeId = Add( form, "contextGroupAdd_Click", "Home" );
 				Assert.Equal( DragDropEffects.Move, DropOnNode( form, FindNode( tv, enumThumbType.Bucket, iBucketId ), FindNode( tv, enumThumbType.Bucket_Group, iHomeId ) ) );
 				Assert.Equal( iHomeId, m_dab.GetBucketsGrpId( iBucketId ) );
 				Assert.Equal( "Home", FindNode( tv, enumThumbType.Bucket, iBucketId ).Parent.Text );
@@ -149,12 +154,9 @@ namespace Tests
 			TreeView tv = FormDriver.Get<TreeView>( form, "tvBucketTree" );
 			try
 			{
-				Edit( form, "contextGroupAdd_Click", "G" );
-				int iGrpId = IdOf( tv.SelectedNode );
-				Edit( form, "contextBucketsAdd_Click", "B1" );
-				int iB1 = IdOf( tv.SelectedNode );
-				Edit( form, "contextBucketsAdd_Click", "B2" );
-				int iB2 = IdOf( tv.SelectedNode );
+				int iGrpId = Add( form, "contextGroupAdd_Click", "G" );
+				int iB1 = Add( form, "contextBucketsAdd_Click", "B1" );
+				int iB2 = Add( form, "contextBucketsAdd_Click", "B2" );
 
 				Assert.Equal( DragDropEffects.None, DropOnNode( form, new string[] { astrImgs[0] }, FindNode( tv, enumThumbType.Bucket_Group, iGrpId ) ) );
 				Assert.Equal( DragDropEffects.None, DropOnNode( form, FindNode( tv, enumThumbType.Bucket, iB1 ), FindNode( tv, enumThumbType.Bucket_Group, iGrpId ) ) );
@@ -184,10 +186,8 @@ namespace Tests
 			TreeView tv = FormDriver.Get<TreeView>( form, "tvBucketTree" );
 			try
 			{
-				Edit( form, "contextGroupAdd_Click", "Old" );
-				int iGrpId = IdOf( tv.SelectedNode );
-				Edit( form, "contextBucketsAdd_Click", "Inside" );
-				int iBucketId = IdOf( tv.SelectedNode );
+				int iGrpId = Add( form, "contextGroupAdd_Click", "Old" );
+				int iBucketId = Add( form, "contextBucketsAdd_Click", "Inside" );
 				tv.SelectedNode = FindNode( tv, enumThumbType.Bucket_Group, iGrpId );
 				Edit( form, "contextBucketsProperties_Click", "New" );
 				Assert.Equal( "New", Convert.ToString( m_dab.GetGroupData( iGrpId )[0]["name"] ) );
@@ -224,8 +224,7 @@ namespace Tests
 			try
 			{
 				Edit( form, "contextGroupAdd_Click", "G" );
-				Edit( form, "contextBucketsAdd_Click", "B" );
-				int iBucketId = IdOf( tv.SelectedNode );
+				int iBucketId = Add( form, "contextBucketsAdd_Click", "B" );
 				DragEventArgs e = new DragEventArgs( new DataObject( DataFormats.FileDrop, new string[] { astrImgs[0] } ), 0, 0, 0, DragDropEffects.All, DragDropEffects.None );
 				FormDriver.Call( form, "lvBuckets_DragEnter", lvBuckets, e );
 				Assert.Equal( DragDropEffects.Copy, e.Effect );

@@ -11,6 +11,8 @@ namespace Tests
 	/// </summary>
 	public static class FormDriver
 	{
+		private static MainForm s_form = null;
+
 		public static MainForm Open()
 		{
 			TestDb.Init();
@@ -19,6 +21,25 @@ namespace Tests
 			form.Show();
 			Application.DoEvents();
 			return form;
+		}
+
+		/// <summary>
+		/// One main window, opened at the first call, for the tests that leave it open.
+		/// </summary>
+		public static MainForm Shared()
+		{
+			if ( s_form == null )
+				s_form = Open();
+			return s_form;
+		}
+
+		/// <summary>
+		/// Selects the thumbnails with those names, and no others.
+		/// </summary>
+		public static void Select( MainForm form, params string[] astrNames )
+		{
+			foreach ( ListViewItem lvi in Get<ListView>( form, "m_lvThumbnails" ).Items )
+				lvi.Selected = Array.IndexOf( astrNames, lvi.Text ) != -1;
 		}
 
 		/// <summary>

@@ -18,28 +18,18 @@ namespace Tests
 	/// </summary>
 	public class GalleryTests
 	{
-		static PhotoDB.MainForm s_form = null;
+		PhotoDB.MainForm m_form = FormDriver.Shared();
 		ConfigSettings m_cfg = ConfigSettings.Instance();
-
-		public GalleryTests()
-		{
-			if ( s_form == null )
-				s_form = FormDriver.Open();
-		}
 
 		/// <summary>
 		/// A new catalogued folder of two red 800x600 JPEGs, shown and selected in the thumbnails.
 		/// </summary>
 		string SelectNewImages()
 		{
-			string strRoot = TestDb.NewFolder( "gallery" );
-			TestDb.WriteJpeg( strRoot, "a one.jpg", 800, 600, Color.Red );
-			TestDb.WriteJpeg( strRoot, "b.jpg", 800, 600, Color.Red );
-			new FileMgmt().AddOnlineRootFolder( strRoot );
-			FolderDataView.Instance().Init();
+			string strRoot = TestDb.Catalogue( "gallery", 800, 600, Color.Red, "a one.jpg", "b.jpg" );
 			FolderDataView.Instance().SetFolderFilter( strRoot, false, false );
-			FormDriver.Call( s_form, "ShowThumbnails" );
-			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( s_form, "m_lvThumbnails" ).Items )
+			FormDriver.Call( m_form, "ShowThumbnails" );
+			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( m_form, "m_lvThumbnails" ).Items )
 				lvi.Selected = true;
 			return strRoot;
 		}
@@ -80,7 +70,7 @@ namespace Tests
 			if ( Directory.Exists( strOutbox ) )
 				Directory.Delete( strOutbox, true );
 
-			FormDriver.WithDialogs( () => FormDriver.Call( s_form, "menuItemSendEmail", null, EventArgs.Empty ), f => f.Close() );
+			FormDriver.WithDialogs( () => FormDriver.Call( m_form, "menuItemSendEmail", null, EventArgs.Empty ), f => f.Close() );
 
 			string[] astrEml = Directory.GetFiles( strOutbox, "*.eml" );
 			Assert.Single( astrEml );
@@ -110,7 +100,7 @@ namespace Tests
 			string strTemp = Path.Combine( Path.GetTempPath(), "DBGallery_eMail" );
 			bool bWatermarksSet = false;
 
-			FormDriver.WithDialogs( () => FormDriver.Call( s_form, "menuSendEmailWithConfig_Click", null, EventArgs.Empty ), f =>
+			FormDriver.WithDialogs( () => FormDriver.Call( m_form, "menuSendEmailWithConfig_Click", null, EventArgs.Empty ), f =>
 			{
 				Form wm = Application.OpenForms.Cast<Form>().FirstOrDefault( o => o is SharedForms.WatermarkConfig );
 				if ( wm != null )
@@ -158,11 +148,11 @@ namespace Tests
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_ConvWebThm_CustomWidth, 80 );
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_ConvWebThm_CustomHeight, 60 );
 			FolderDataView.Instance().ShowRootFoldersOnly();
-			FormDriver.Call( s_form, "ShowThumbnails" );
-			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( s_form, "m_lvThumbnails" ).Items )
+			FormDriver.Call( m_form, "ShowThumbnails" );
+			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( m_form, "m_lvThumbnails" ).Items )
 				lvi.Selected = lvi.ToolTipText == strRoot;
 
-			FormDriver.WithDialogs( () => FormDriver.Call( s_form, "menuGenerateWebGallery_Click", null, EventArgs.Empty ), f =>
+			FormDriver.WithDialogs( () => FormDriver.Call( m_form, "menuGenerateWebGallery_Click", null, EventArgs.Empty ), f =>
 			{
 				if ( f.AcceptButton != null )
 					f.AcceptButton.PerformClick();

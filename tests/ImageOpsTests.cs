@@ -29,19 +29,12 @@ namespace Tests
 		private static MainForm OpenOn( string strFolder )
 		{
 			MainForm form = FormDriver.Open();
-			new FileMgmt().AddOnlineRootFolder( strFolder );
-			FolderDataView.Instance().Init();
+			TestDb.Catalogue( strFolder );
 			FolderDataView.Instance().ClearDataFilter();
 			SettingsNonPersistent.Flattened = false;
 			SettingsNonPersistent.CurrFolder = strFolder;
 			FormDriver.Call( form, "ShowCurrFolder" );
 			return form;
-		}
-
-		private static void Select( MainForm form, params string[] astrNames )
-		{
-			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items )
-				lvi.Selected = Array.IndexOf( astrNames, lvi.Text ) != -1;
 		}
 
 		private static string[] Shown( MainForm form )
@@ -101,14 +94,14 @@ namespace Tests
 			SetTitle( strA, "Copied title", "" );
 			int iIdB = s_dataAccess.RetrieveImgId( strB );
 
-			Select( form, "a.jpg" );
+			FormDriver.Select( form, "a.jpg" );
 			ToFolder( form, "mnuCopy_Click", strDest );
 			Assert.True( File.Exists( strA ) );
 			Assert.True( File.Exists( Path.Combine( strDest, "a.jpg" ) ) );
 			Assert.Equal( "Copied title", Data( Path.Combine( strDest, "a.jpg" ) ).strTitle );
 			Assert.Equal( "Copied title", Data( strA ).strTitle );
 
-			Select( form, "b.jpg" );
+			FormDriver.Select( form, "b.jpg" );
 			ToFolder( form, "mnuMove_Click", strDest );
 			Assert.False( File.Exists( strB ) );
 			Assert.True( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
@@ -134,7 +127,7 @@ namespace Tests
 			MainForm form = OpenOn( strSrc );
 			SetTitle( Path.Combine( strSrc, "a.jpg" ), "Data only", "" );
 
-			Select( form, "a.jpg", "b.jpg" );
+			FormDriver.Select( form, "a.jpg", "b.jpg" );
 			ToFolder( form, "mnuCopyData_Click", strDest );
 			Assert.Equal( "Data only", Data( strDestA ).strTitle );
 			Assert.Equal( lSize, new FileInfo( strDestA ).Length );
@@ -159,7 +152,7 @@ namespace Tests
 			int iIdA = s_dataAccess.RetrieveImgId( strA );
 			new DataAccess_Buckets().AddImgToBucket( 1, iIdA );
 
-			Select( form, "a.jpg", "sub" );
+			FormDriver.Select( form, "a.jpg", "sub" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuDelete_Click", null, EventArgs.Empty ), f => f.DialogResult = DialogResult.No );
 			Assert.True( File.Exists( strA ) );
 			Assert.NotEqual( -1, s_dataAccess.RetrieveImgId( strC ) );
@@ -188,7 +181,7 @@ namespace Tests
 			int iAgency = Convert.ToInt32( s_dataAccess.GenericAddRowWithNewKey( "insert into agency (agency_name) values ('Stock')" ) );
 			int iStatus = Convert.ToInt32( s_dataAccess.GenericAddRowWithNewKey( "insert into agencystatusdesc (status_desc) values ('Sold')" ) );
 
-			Select( form, "a.jpg" );
+			FormDriver.Select( form, "a.jpg" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditData_Click", null, EventArgs.Empty ), f =>
 			{
 				FormDriver.Get<DataFieldsPanel>( f, "m_fields" ).m_tbTitle.Text = "Harbour";
@@ -215,7 +208,7 @@ namespace Tests
 			MainForm form = OpenOn( strSrc );
 			SetTitle( strA, "One", "" );
 
-			Select( form, "a.jpg", "b.jpg" );
+			FormDriver.Select( form, "a.jpg", "b.jpg" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditMultipleItems_Click", null, EventArgs.Empty ), f =>
 			{
 				DataFieldsPanel fields = FormDriver.Get<DataFieldsPanel>( f, "m_fields" );
@@ -251,12 +244,12 @@ namespace Tests
 			FolderDataView.Instance().Init();
 			FormDriver.Call( form, "ShowCurrFolder" );
 
-			Select( form, "a.jpg" );
+			FormDriver.Select( form, "a.jpg" );
 			FormDriver.Call( form, "menuCascade_Click", null, EventArgs.Empty );
 			Assert.Equal( new string[] { "a.jpg", "d.jpg" }, Shown( form ) );
 
 			FormDriver.Get<PhotoControls.FolderTree>( form, "tvFolderTree" ).Init();
-			Select( form, "d.jpg" );
+			FormDriver.Select( form, "d.jpg" );
 			FormDriver.Call( form, "mnuGoToFolder_Click", null, EventArgs.Empty );
 			Assert.Equal( strOther, FormDriver.Get<PhotoControls.FolderTree>( form, "tvFolderTree" ).SelectedNode.ToolTipText );
 			Assert.Equal( new string[] { "d.jpg", "e.jpg" }, Shown( form ) );
@@ -304,7 +297,7 @@ namespace Tests
 			File.Delete( strRecord );
 			MainForm form = OpenOn( strSrc );
 
-			Select( form, "a.jpg" );
+			FormDriver.Select( form, "a.jpg" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuSetWallpaper_Click", null, EventArgs.Empty ), f => FormDriver.Get<Button>( f, "btnOk" ).PerformClick() );
 			string strBmp = File.ReadAllText( strRecord ).Trim();
 			Assert.Equal( "BM", new string( new BinaryReader( File.OpenRead( strBmp ) ).ReadChars( 2 ) ) );

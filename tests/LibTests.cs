@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using PhotoDataAccess;
 using PhotoHelpers;
 using PhotoMidTier;
@@ -18,16 +17,10 @@ namespace Tests
 	/// </summary>
 	public class LibTests
 	{
-		static PhotoDB.MainForm s_form = null;
+		PhotoDB.MainForm m_form = FormDriver.Shared();
 		FolderDataView m_fdv = FolderDataView.Instance();
 		DataAccess m_da = new DataAccess();
 		ConfigSettings m_cfg = ConfigSettings.Instance();
-
-		public LibTests()
-		{
-			if ( s_form == null )
-				s_form = FormDriver.Open();
-		}
 
 		/// <summary>
 		/// A new folder holding 400x300 JPEGs at the given relative paths ("sub/x.jpg"), dropped
@@ -35,15 +28,7 @@ namespace Tests
 		/// </summary>
 		static string Catalogue( string strName, params string[] astrFiles )
 		{
-			string strRoot = TestDb.NewFolder( strName );
-			foreach ( string strFile in astrFiles )
-			{
-				string strPath = Path.Combine( strRoot, strFile );
-				Directory.CreateDirectory( Path.GetDirectoryName( strPath ) );
-				TestDb.WriteJpeg( Path.GetDirectoryName( strPath ), Path.GetFileName( strPath ), 400, 300, Color.Black );
-			}
-			new FileMgmt().AddOnlineRootFolder( strRoot );
-			FolderDataView.Instance().Init();
+			string strRoot = TestDb.Catalogue( strName, 400, 300, Color.Black, astrFiles );
 			FolderDataView.Instance().ClearDataFilter();
 			FolderDataView.Instance().ClearFolderFilter();
 			return strRoot;
@@ -91,20 +76,6 @@ namespace Tests
 			for ( int i = 0; i < astrPaths.Length; i++ )
 				rows[i] = new DataView( m_fdv.m_fullDataSet.Tables["Images"], "img_loc = '" + astrPaths[i] + "'", "", DataViewRowState.CurrentRows )[0];
 			return rows;
-		}
-
-		/// <summary>
-		/// Runs one statement with its values as @p0, @p1...; returns the new row's key.
-		/// </summary>
-		static int Sql( string strSql, params object[] aoValues )
-		{
-			MySqlConnection conn = DBUtils.GetSqlConnection( true );
-			MySqlCommand cmd = new MySqlCommand( strSql, conn );
-			for ( int i = 0; i < aoValues.Length; i++ )
-				cmd.Parameters.AddWithValue( "@p" + i, aoValues[i] );
-			cmd.ExecuteNonQuery();
-			conn.Close();
-			return (int)cmd.LastInsertedId;
 		}
 
 		static PhotoInfo Search( string strGlobal, string strTitle, string strKeywords )
@@ -215,12 +186,12 @@ namespace Tests
 		public void SearchByAgency_AgencyStatusAndSales()
 		{
 			SearchFolder();
-			int iAgency = Sql( "insert into agency (agency_name) values ('Lib agency')" );
-			int iOther = Sql( "insert into agency (agency_name) values ('Lib other')" );
+			int iAgency = TestDb.Sql( "insert into agency (agency_name) values ('Lib agency')" );
+			int iOther = TestDb.Sql( "insert into agency (agency_name) values ('Lib other')" );
 			string strRow = "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, @p3, @p4)";
-			Sql( strRow, m_da.RetrieveImgId( In( "a.jpg" ) ), iAgency, 1, 2, 40 );
-			Sql( strRow, m_da.RetrieveImgId( In( "b.jpg" ) ), iAgency, 2, 5, 300 );
-			Sql( strRow, m_da.RetrieveImgId( In( "c.jpg" ) ), iOther, 1, 1, 10 );
+			TestDb.Sql( strRow, m_da.RetrieveImgId( In( "a.jpg" ) ), iAgency, 1, 2, 40 );
+			TestDb.Sql( strRow, m_da.RetrieveImgId( In( "b.jpg" ) ), iAgency, 2, 5, 300 );
+			TestDb.Sql( strRow, m_da.RetrieveImgId( In( "c.jpg" ) ), iOther, 1, 1, 10 );
 			m_fdv.Init();
 			m_fdv.SetFlattenedFilter( m_strSearchRoot );
 
@@ -493,7 +464,7 @@ namespace Tests
 			pi.strFullPath = strOff;
 			m_da.AddImage( ref pi, PhotoHelpers.Globals.FOLDERS_STATE_ARCHIVED );
 			m_fdv.Init();
-			PhotoControls.FolderTree tree = FormDriver.Get<PhotoControls.FolderTree>( s_form, "tvFolderTree" );
+			PhotoControls.FolderTree tree = FormDriver.Get<PhotoControls.FolderTree>( m_form, "tvFolderTree" );
 
 			tree.Init();
 

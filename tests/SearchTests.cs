@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using PhotoControls;
 using PhotoDataAccess;
 using PhotoDB;
@@ -28,20 +27,17 @@ namespace Tests
 			MainForm form = FormDriver.Open();
 			if ( s_strFolder != null )
 				return form;
-			s_strFolder = TestDb.NewFolder( "search" );
-			foreach ( string strName in new[] { "a.jpg", "b.jpg", "c.jpg" } )
-				TestDb.WriteJpeg( s_strFolder, strName, 64, 48, Color.Teal );
-			new FileMgmt().AddOnlineRootFolder( s_strFolder );
+			s_strFolder = TestDb.Catalogue( "search", 64, 48, Color.Teal, "a.jpg", "b.jpg", "c.jpg" );
 
 			int iA = SetData( "a.jpg", "Beach day", "Ann" ), iB = SetData( "b.jpg", "Matterhorn", "Bob" ), iC = SetData( "c.jpg", "Beach night", "Bob" );
-			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, flash_fired = 1, date_taken = @p3 where img_id = @p0", iA, "SrchCamA", 100, new DateTime( 1987, 3, 15 ) );
-			Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1986, 1, 2 ) );
-			Sql( "update imagelog set view_cnt = 50 where img_id = @p0", iB );
-			long lX = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyX" ), lY = Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyY" );
-			long lStatus = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchAccepted" ), lSold = Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchSold" );
-			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 3, 30)", iA, lX, lStatus );
-			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lX, lStatus );
-			Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lY, lSold );
+			TestDb.Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, flash_fired = 1, date_taken = @p3 where img_id = @p0", iA, "SrchCamA", 100, new DateTime( 1987, 3, 15 ) );
+			TestDb.Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1986, 1, 2 ) );
+			TestDb.Sql( "update imagelog set view_cnt = 50 where img_id = @p0", iB );
+			long lX = TestDb.Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyX" ), lY = TestDb.Sql( "insert into agency (agency_name) values (@p0)", "SrchAgencyY" );
+			long lStatus = TestDb.Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchAccepted" ), lSold = TestDb.Sql( "insert into agencystatusdesc (status_desc) values (@p0)", "SrchSold" );
+			TestDb.Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 3, 30)", iA, lX, lStatus );
+			TestDb.Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lX, lStatus );
+			TestDb.Sql( "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, 1, 5)", iC, lY, lSold );
 			FolderDataView.Instance().Init();
 			return form;
 		}
@@ -54,17 +50,6 @@ namespace Tests
 			pi.strAuthor = strAuthor;
 			Assert.True( new DataAccess().UpdateImageData( pi ) );
 			return pi.iImgId;
-		}
-
-		private static long Sql( string strSql, params object[] aoParams )
-		{
-			MySqlConnection conn = DBUtils.GetSqlConnection( true );
-			MySqlCommand cmd = new MySqlCommand( strSql, conn );
-			for ( int i = 0; i < aoParams.Length; i++ )
-				cmd.Parameters.AddWithValue( "@p" + i, aoParams[i] );
-			cmd.ExecuteNonQuery();
-			conn.Close();
-			return cmd.LastInsertedId;
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using MySql.Data.MySqlClient;
 using PhotoDataAccess;
+using PhotoMidTier;
 
 namespace Tests
 {
@@ -60,6 +61,46 @@ namespace Tests
 				bmp.Save( strPath, ImageFormat.Jpeg );
 			}
 			return strPath;
+		}
+
+		/// <summary>
+		/// Runs one statement with its values as @p0, @p1...; returns the new row's key.
+		/// </summary>
+		public static int Sql( string strSql, params object[] aoValues )
+		{
+			MySqlConnection conn = DBUtils.GetSqlConnection( true );
+			MySqlCommand cmd = new MySqlCommand( strSql, conn );
+			for ( int i = 0; i < aoValues.Length; i++ )
+				cmd.Parameters.AddWithValue( "@p" + i, aoValues[i] );
+			cmd.ExecuteNonQuery();
+			conn.Close();
+			return (int)cmd.LastInsertedId;
+		}
+
+		/// <summary>
+		/// Catalogues strFolder as a folder dropped on the Online node is, and reloads the view.
+		/// </summary>
+		public static void Catalogue( string strFolder )
+		{
+			new FileMgmt().AddOnlineRootFolder( strFolder );
+			FolderDataView.Instance().Init();
+		}
+
+		/// <summary>
+		/// A new folder holding JPEGs of one size and colour at the given relative paths
+		/// ("sub/x.jpg"), catalogued.
+		/// </summary>
+		public static string Catalogue( string strName, int iWidth, int iHeight, Color color, params string[] astrFiles )
+		{
+			string strRoot = NewFolder( strName );
+			foreach ( string strFile in astrFiles )
+			{
+				string strPath = Path.Combine( strRoot, strFile );
+				Directory.CreateDirectory( Path.GetDirectoryName( strPath ) );
+				WriteJpeg( Path.GetDirectoryName( strPath ), Path.GetFileName( strPath ), iWidth, iHeight, color );
+			}
+			Catalogue( strRoot );
+			return strRoot;
 		}
 	}
 }
