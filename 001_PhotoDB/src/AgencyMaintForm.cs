@@ -11,10 +11,9 @@ namespace PhotoDB
 	/// Agency and Agency Status Maintenance: the table's rows in a grid, where rows are added,
 	/// edited and removed; OK writes the changes.
 	/// </summary>
-	public class AgencyMaintForm : Form
+	public class AgencyMaintForm : ReportView
 	{
-		private DataGridView m_grid = new DataGridView();
-		private DataTable m_dtRows = new DataTable();
+		private DataTable m_dtRows;
 		private MySqlDataAdapter m_adapter;
 
 		public static AgencyMaintForm Agencies()
@@ -30,12 +29,10 @@ namespace PhotoDB
 		/// <summary>
 		/// The key is the table's auto-increment column; the other columns are edited.
 		/// </summary>
-		public AgencyMaintForm( string strTitle, string strTable, string strKey, params string[] astrColumns )
+		public AgencyMaintForm( string strTitle, string strTable, string strKey, params string[] astrColumns ) : base( strTitle, new DataTable() )
 		{
-			Text = strTitle;
-			Size = new Size( 700, 400 );
-			StartPosition = FormStartPosition.CenterParent;
 			ShowInTaskbar = false;
+			m_dtRows = (DataTable)m_grid.DataSource;
 
 			string strSets = "", strParams = "";
 			foreach ( string strCol in astrColumns )
@@ -58,25 +55,14 @@ namespace PhotoDB
 					col.DefaultValue = 0;
 			}
 
-			m_grid.Dock = DockStyle.Fill;
-			m_grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-			m_grid.DataSource = m_dtRows;
-			m_grid.Columns[strKey].ReadOnly = true;
-			Controls.Add( m_grid );
+			m_dtRows.Columns[strKey].ReadOnly = true;
+			m_grid.ReadOnly = false;
+			m_grid.AllowUserToAddRows = true;
+			m_grid.AllowUserToDeleteRows = true;
 
-			Button btnOK = new Button();
-			btnOK.Text = "OK";
-			btnOK.Click += new EventHandler( btnOK_Click );
-			Button btnCancel = new Button();
-			btnCancel.Text = "Cancel";
-			btnCancel.DialogResult = DialogResult.Cancel;
-			FlowLayoutPanel panelButtons = new FlowLayoutPanel();
+			FlowLayoutPanel panelButtons = OptionsForm.MakeOKCancel( this, new EventHandler( btnOK_Click ) );
 			panelButtons.Dock = DockStyle.Bottom;
-			panelButtons.AutoSize = true;
-			panelButtons.Controls.Add( btnOK );
-			panelButtons.Controls.Add( btnCancel );
 			Controls.Add( panelButtons );
-			CancelButton = btnCancel;
 		}
 
 		private MySqlCommand MakeCommand( string strSQL, string[] astrColumns )

@@ -180,12 +180,20 @@ namespace PhotoDB
 
 		/// <summary>
 		/// Opens in the browser the address the item's tooltip names ("Go to www...."), with
-		/// strSubPage after it.
+		/// strSubPage after it. Mono's shell does not open addresses, so there xdg-open does.
 		/// </summary>
 		private void OpenWebAddress( ToolStripItem item, string strSubPage )
 		{
 			string strTip = item.ToolTipText;
-			System.Diagnostics.Process.Start( "http://" + strTip.Substring( strTip.IndexOf( "www." ) ) + strSubPage );
+			string strUrl = "http://" + strTip.Substring( strTip.IndexOf( "www." ) ) + strSubPage;
+			try
+			{
+				System.Diagnostics.Process.Start( strUrl );
+			}
+			catch ( Win32Exception )
+			{
+				System.Diagnostics.Process.Start( "xdg-open", strUrl );
+			}
 		}
 	}
 }

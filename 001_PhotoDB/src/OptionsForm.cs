@@ -17,7 +17,7 @@ namespace PhotoDB
 		protected ConfigSettings m_configSettings = ConfigSettings.Instance();
 		private TableLayoutPanel m_table = new TableLayoutPanel();
 		private ArrayList m_alSettings = new ArrayList();
-		private FlowLayoutPanel m_panelButtons = new FlowLayoutPanel();
+		private FlowLayoutPanel m_panelButtons;
 		private int m_iRow = 0;
 
 		public OptionsForm( string strTitle )
@@ -37,17 +37,27 @@ namespace PhotoDB
 			m_table.Padding = new Padding( 0, 0, 8, 8 );
 			Controls.Add( m_table );
 
+			m_panelButtons = MakeOKCancel( this, new EventHandler( btnOK_Click ) );
+		}
+
+		/// <summary>
+		/// The OK and Cancel buttons of form, side by side; Cancel closes it.
+		/// </summary>
+		public static FlowLayoutPanel MakeOKCancel( Form form, EventHandler onOK )
+		{
 			Button btnOK = new Button();
 			btnOK.Text = "OK";
-			btnOK.Click += new EventHandler( btnOK_Click );
+			btnOK.Click += onOK;
 			Button btnCancel = new Button();
 			btnCancel.Text = "Cancel";
 			btnCancel.DialogResult = DialogResult.Cancel;
-			m_panelButtons.AutoSize = true;
-			m_panelButtons.Controls.Add( btnOK );
-			m_panelButtons.Controls.Add( btnCancel );
-			AcceptButton = btnOK;
-			CancelButton = btnCancel;
+			FlowLayoutPanel panelButtons = new FlowLayoutPanel();
+			panelButtons.AutoSize = true;
+			panelButtons.Controls.Add( btnOK );
+			panelButtons.Controls.Add( btnCancel );
+			form.AcceptButton = btnOK;
+			form.CancelButton = btnCancel;
+			return panelButtons;
 		}
 
 		public void AddRow( string strLabel, Control ctl )

@@ -10,7 +10,7 @@ namespace PhotoDB
 	/// </summary>
 	public class ReportView : Form
 	{
-		private DataGridView m_grid = new DataGridView();
+		protected DataGridView m_grid = new DataGridView();
 
 		public ReportView( string strTitle, DataTable dtReport )
 		{
@@ -22,9 +22,14 @@ namespace PhotoDB
 			m_grid.ReadOnly = true;
 			m_grid.AllowUserToAddRows = false;
 			m_grid.AllowUserToDeleteRows = false;
-			m_grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 			m_grid.DataSource = dtReport;
 			Controls.Add( m_grid );
+		}
+
+		protected override void OnShown( EventArgs e )
+		{
+			base.OnShown( e );
+			m_grid.AutoResizeColumns( DataGridViewAutoSizeColumnsMode.AllCells );
 		}
 	}
 }

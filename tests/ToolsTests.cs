@@ -1,0 +1,176 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using PhotoDataAccess;
+using PhotoHelpers;
+using PhotoMidTier;
+using PhotoDB;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Reports, Application Options, Advanced Configuration and Agency Maintenance, driven from
+	/// the main window's menus.
+	/// </summary>
+	public class ToolsTests
+	{
+		private static object[] NoArgs = new object[] { null, EventArgs.Empty };
+
+		/// <summary>
+		/// The table of the report window the last handler opened, which is then closed.
+		/// </summary>
+		private static DataTable Report( MainForm form, string strHandler )
+		{
+			FormDriver.Call( form, strHandler, NoArgs );
+			ReportView view = Application.OpenForms.OfType<ReportView>().Last();
+			DataTable dt = (DataTable)FormDriver.Get<DataGridView>( view, "m_grid" ).DataSource;
+			view.Close();
+			return dt;
+		}
+
+		private static object Cell( DataTable dt, string strColumn, string strValue, string strResult )
+		{
+			return dt.Select( strColumn + " = '" + strValue + "'" ).Single()[strResult];
+		}
+
+		[Fact]
+		public void BasicStatsAndAuthorCountGiveTheCataloguesFigures()
+		{
+			MainForm form = FormDriver.Open();
+			string strFolder = TestDb.NewFolder( "tools_reports" );
+			string strAuthor = "Author " + Guid.NewGuid().ToString( "N" );
+			DataAccess da = new DataAccess();
+			for ( int i = 0; i < 3; i++ )
+				TestDb.WriteJpeg( strFolder, "r" + i + ".jpg", 40, 30, Color.Green );
+			new FileMgmt().AddOnlineRootFolder( strFolder );
+			FolderDataView.Instance().Init();
+			for ( int i = 0; i < 2; i++ )
+			{
+				PhotoInfo pi = new PhotoInfo();
+				pi.iImgId = da.RetrieveImgId( System.IO.Path.Combine( strFolder, "r" + i + ".jpg" ) );
+				pi.strAuthor = strAuthor;
+				da.UpdateImageData( pi );
+			}
+
+			int iCatalogue = FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "is_a_folder = 0" ).Length;
+			DataTable dtStats = Report( form, "btnStats_Click" );
+			Assert.Equal( iCatalogue, Cell( dtStats, "Statistic", "Total photos", "Count" ) );
+			Assert.Equal( iCatalogue, Cell( dtStats, "Statistic", "Online", "Count" ) );
+
+			DataTable dtAuthors = Report( form, "photoCountByAuthorToolStripMenuItem_Click" );
+			Assert.Equal( 2L, Cell( dtAuthors, "Author", strAuthor, "Photos" ) );
+			Assert.Equal( iCatalogue, dtAuthors.Rows.Cast<DataRow>().Sum( r => Convert.ToInt32( r["Photos"] ) ) );
+			form.Close();
+		}
+
+		[Fact]
+		public void ApplicationOptionsAreSavedAndReadBack()
+		{
+			MainForm form = FormDriver.Open();
+			ConfigSettings cs = ConfigSettings.Instance();
+			try
+			{
+				FormDriver.WithDialogs( () => FormDriver.Call( form, "configurationToolStripMenuItem1_Click", NoArgs ), f =>
+				{
+					f.Controls.Find( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, true )[0].Text = "Shoebox";
+					( (NumericUpDown)f.Controls.Find( ConfigSettings.SETTINGS_ImageWarningCount, true )[0] ).Value = 900;
+					( (ComboBox)f.Controls.Find( ConfigSettings.SETTINGS_ConvOffline_LocType, true )[0] ).SelectedIndex = 2;
+					( (CheckBox)f.Controls.Find( ConfigSettings.SETTINGS_ShowThumbsWhileReading, true )[0] ).Checked = true;
+					( (Button)f.AcceptButton ).PerformClick();
+				} );
+				Assert.Equal( "Shoebox", cs.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, "" ) );
+				Assert.Equal( "Shoebox", form.m_strBucketUIName );
+				Assert.Equal( 900, cs.GetIntColumn( ConfigSettings.SETTINGS_ImageWarningCount, 0 ) );
+				Assert.True( cs.GetBoolColumn( ConfigSettings.SETTINGS_ShowThumbsWhileReading, 0 ) );
+				ConvConfig conv = new ConvConfig();
+				conv.LoadSettings_Offline();
+				Assert.Equal( 2, conv.iLocType );
+
+				// Cancel keeps what was saved
+				FormDriver.WithDialogs( () => FormDriver.Call( form, "configurationToolStripMenuItem1_Click", NoArgs ), f =>
+				{
+					f.Controls.Find( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, true )[0].Text = "Crate";
+					( (Button)f.CancelButton ).PerformClick();
+				} );
+				Assert.Equal( "Shoebox", cs.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, "" ) );
+				Assert.Equal( "Shoebox", form.m_strBucketUIName );
+			}
+			finally
+			{
+				cs.SetColumnValue( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
+				cs.SetColumnValue( ConfigSettings.SETTINGS_ImageWarningCount, ConfigSettings.DEF_ImageWarningCount );
+				cs.SetColumnValue( ConfigSettings.SETTINGS_ConvOffline_LocType, ConfigSettings.DEF_ConvOffline_LocType );
+				cs.SetColumnValue( ConfigSettings.SETTINGS_ShowThumbsWhileReading, ConfigSettings.DEF_ShowThumbsWhileReading );
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void FailedConnectionTestReportsTheErrorAndKeepsTheConnection()
+		{
+			TestDb.Init();
+			string strConnect = DBUtils.ConnectionString;
+			AdvConfigForm dlg = new AdvConfigForm();
+			dlg.Show();
+			FormDriver.Get<TextBox>( dlg, "m_tbUser" ).Text = "nosuchuser";
+			string strShown = null;
+			FormDriver.WithDialogs( () => FormDriver.Call( dlg, "btnTest_Click", NoArgs ), f =>
+			{
+				strShown = FormDriver.Get<string>( f, "msgbox_text" );
+				f.DialogResult = DialogResult.OK;
+			} );
+			dlg.Close();
+			Assert.Contains( "nosuchuser", strShown );
+			Assert.Equal( DBUtils.LastConnectMsg, strShown );
+			Assert.Equal( strConnect, DBUtils.ConnectionString );
+			Assert.Equal( "photodb", SettingsAdminOnly.DBUserId );
+		}
+
+		/// <summary>
+		/// Runs a maintenance window, letting edit change its rows before OK.
+		/// </summary>
+		private static void Maintain( MainForm form, string strHandler, Action<DataTable> edit )
+		{
+			bool bDone = false;
+			FormDriver.WithDialogs( () => FormDriver.Call( form, strHandler, NoArgs ), f =>
+			{
+				if ( !bDone )
+					edit( (DataTable)FormDriver.Get<DataGridView>( f, "m_grid" ).DataSource );
+				bDone = true;
+				FormDriver.Call( f, "btnOK_Click", NoArgs );
+			} );
+		}
+
+		private static string[] ListTexts( MainForm form, string strList, string strColumn )
+		{
+			return FormDriver.Get<ListBox>( form, strList ).Items.Cast<DataRowView>().Select( r => Convert.ToString( r[strColumn] ) ).ToArray();
+		}
+
+		[Fact]
+		public void AgenciesAndStatusesMaintainedAppearInTheAgencyTab()
+		{
+			MainForm form = FormDriver.Open();
+			string strAgency = "Agency " + Guid.NewGuid().ToString( "N" );
+			string strStatus = "Status " + Guid.NewGuid().ToString( "N" );
+
+			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", dt => { DataRow row = dt.NewRow(); row["agency_name"] = strAgency; dt.Rows.Add( row ); } );
+			Assert.Contains( strAgency, ListTexts( form, "lbAgency", "agency_name" ) );
+			// an agency with no photos is in the earnings snapshot
+			Assert.Equal( 0L, Cell( Report( form, "menuitemAgencyEarningsSnapshot_Click" ), "Agency", strAgency, "Photos" ) );
+
+			// a status added without an order takes 0
+			Maintain( form, "agencyStatusMaintenanceToolStripMenuItem_Click", dt => { DataRow row = dt.NewRow(); row["status_desc"] = strStatus; dt.Rows.Add( row ); } );
+			Assert.Contains( strStatus, ListTexts( form, "lbAgencyStatus", "status_desc" ) );
+
+			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", dt => dt.Select( "agency_name = '" + strAgency + "'" ).Single()["agency_name"] = strAgency + " renamed" );
+			Assert.Contains( strAgency + " renamed", ListTexts( form, "lbAgency", "agency_name" ) );
+
+			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", dt => dt.Select( "agency_name = '" + strAgency + " renamed'" ).Single().Delete() );
+			Assert.DoesNotContain( strAgency + " renamed", ListTexts( form, "lbAgency", "agency_name" ) );
+			form.Close();
+		}
+	}
+}
