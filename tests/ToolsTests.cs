@@ -130,23 +130,37 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Runs a maintenance window, letting edit change its rows before OK.
+		/// Runs a maintenance window: with strName "" the row named strFind is removed, else a row
+		/// is added (strFind null) or the row named strFind is renamed, as a user types it; then OK.
 		/// </summary>
-		private static void Maintain( MainForm form, string strHandler, Action<DataTable> edit )
+		private static void Maintain( MainForm form, string strHandler, string strColumn, string strFind, string strName )
 		{
 			bool bDone = false;
 			FormDriver.WithDialogs( () => FormDriver.Call( form, strHandler, NoArgs ), f =>
 			{
-				if ( !bDone )
-					edit( (DataTable)FormDriver.Get<DataGridView>( f, "m_grid" ).DataSource );
+				DataGridView grid = FormDriver.Get<DataGridView>( f, "m_grid" );
+				if ( bDone )
+					return;
 				bDone = true;
+				if ( strFind == null )
+					FormDriver.Call( f, "btnAdd_Click", NoArgs );
+				else
+					grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single( r => Convert.ToString( r.Cells[strColumn].Value ) == strFind ).Cells[strColumn];
+				if ( strName == "" )
+					FormDriver.Call( f, "btnRemove_Click", NoArgs );
+				else
+				{
+					grid.BeginEdit( true );
+					grid.EditingControl.Text = strName;
+				}
 				FormDriver.Call( f, "btnOK_Click", NoArgs );
 			} );
 		}
 
-		private static string[] ListTexts( MainForm form, string strList, string strColumn )
+		private static string[] ListTexts( MainForm form, string strList )
 		{
-			return FormDriver.Get<ListBox>( form, strList ).Items.Cast<DataRowView>().Select( r => Convert.ToString( r[strColumn] ) ).ToArray();
+			ListBox lb = FormDriver.Get<ListBox>( form, strList );
+			return lb.Items.Cast<object>().Select( o => lb.GetItemText( o ) ).ToArray();
 		}
 
 		[Fact]
@@ -156,20 +170,20 @@ namespace Tests
 			string strAgency = "Agency " + Guid.NewGuid().ToString( "N" );
 			string strStatus = "Status " + Guid.NewGuid().ToString( "N" );
 
-			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", dt => { DataRow row = dt.NewRow(); row["agency_name"] = strAgency; dt.Rows.Add( row ); } );
-			Assert.Contains( strAgency, ListTexts( form, "lbAgency", "agency_name" ) );
+			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", "agency_name", null, strAgency );
+			Assert.Contains( strAgency, ListTexts( form, "lbAgency" ) );
 			// an agency with no photos is in the earnings snapshot
 			Assert.Equal( 0L, Cell( Report( form, "menuitemAgencyEarningsSnapshot_Click" ), "Agency", strAgency, "Photos" ) );
 
 			// a status added without an order takes 0
-			Maintain( form, "agencyStatusMaintenanceToolStripMenuItem_Click", dt => { DataRow row = dt.NewRow(); row["status_desc"] = strStatus; dt.Rows.Add( row ); } );
-			Assert.Contains( strStatus, ListTexts( form, "lbAgencyStatus", "status_desc" ) );
+			Maintain( form, "agencyStatusMaintenanceToolStripMenuItem_Click", "status_desc", null, strStatus );
+			Assert.Contains( strStatus, ListTexts( form, "lbAgencyStatus" ) );
 
-			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", dt => dt.Select( "agency_name = '" + strAgency + "'" ).Single()["agency_name"] = strAgency + " renamed" );
-			Assert.Contains( strAgency + " renamed", ListTexts( form, "lbAgency", "agency_name" ) );
+			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", "agency_name", strAgency, strAgency + " renamed" );
+			Assert.Contains( strAgency + " renamed", ListTexts( form, "lbAgency" ) );
 
-			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", dt => dt.Select( "agency_name = '" + strAgency + " renamed'" ).Single().Delete() );
-			Assert.DoesNotContain( strAgency + " renamed", ListTexts( form, "lbAgency", "agency_name" ) );
+			Maintain( form, "agencyMainenanceToolStripMenuItem_Click", "agency_name", strAgency + " renamed", "" );
+			Assert.DoesNotContain( strAgency + " renamed", ListTexts( form, "lbAgency" ) );
 			form.Close();
 		}
 	}

@@ -57,12 +57,36 @@ namespace PhotoDB
 
 			m_dtRows.Columns[strKey].ReadOnly = true;
 			m_grid.ReadOnly = false;
-			m_grid.AllowUserToAddRows = true;
-			m_grid.AllowUserToDeleteRows = true;
 
 			FlowLayoutPanel panelButtons = OptionsForm.MakeOKCancel( this, new EventHandler( btnOK_Click ) );
 			panelButtons.Dock = DockStyle.Bottom;
+			Button btnAdd = new Button();
+			btnAdd.Text = "Add";
+			btnAdd.Click += new EventHandler( btnAdd_Click );
+			Button btnRemove = new Button();
+			btnRemove.Text = "Remove";
+			btnRemove.Click += new EventHandler( btnRemove_Click );
+			panelButtons.Controls.Add( btnAdd );
+			panelButtons.Controls.Add( btnRemove );
+			panelButtons.Controls.SetChildIndex( btnAdd, 0 );
+			panelButtons.Controls.SetChildIndex( btnRemove, 1 );
 			Controls.Add( panelButtons );
+		}
+
+		/// <summary>
+		/// A new row, at the end, ready for its first value.
+		/// </summary>
+		private void btnAdd_Click( object sender, EventArgs e )
+		{
+			m_dtRows.Rows.Add( m_dtRows.NewRow() );
+			m_grid.CurrentCell = m_grid.Rows[m_grid.Rows.Count - 1].Cells[1];
+			m_grid.BeginEdit( true );
+		}
+
+		private void btnRemove_Click( object sender, EventArgs e )
+		{
+			if ( m_grid.CurrentRow != null )
+				( (DataRowView)m_grid.CurrentRow.DataBoundItem ).Row.Delete();
 		}
 
 		private MySqlCommand MakeCommand( string strSQL, string[] astrColumns )
@@ -76,6 +100,7 @@ namespace PhotoDB
 		private void btnOK_Click( object sender, EventArgs e )
 		{
 			m_grid.EndEdit();
+			BindingContext[m_dtRows].EndCurrentEdit();
 			m_adapter.Update( m_dtRows );
 			DialogResult = DialogResult.OK;
 		}

@@ -1716,7 +1716,7 @@ namespace PhotoDB {
 			// dataTable1BindingSource
 			// 
 			this.dataTable1BindingSource.DataMember = "DataTable1";
-			this.dataTable1BindingSource.DataSource = this.agencyStatusCodeDescBindingSource;
+			this.dataTable1BindingSource.DataSource = this.agencyStatusCodeDesc;
 			// 
 			// agencyStatusCodeDescBindingSource
 			// 
