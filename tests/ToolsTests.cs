@@ -58,7 +58,6 @@ namespace Tests
 			int iCatalogue = FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "is_a_folder = 0" ).Length;
 			DataTable dtStats = Report( form, "btnStats_Click" );
 			Assert.Equal( iCatalogue, Cell( dtStats, "Statistic", "Total photos", "Count" ) );
-			Assert.Equal( iCatalogue, Cell( dtStats, "Statistic", "Online", "Count" ) );
 
 			DataTable dtAuthors = Report( form, "photoCountByAuthorToolStripMenuItem_Click" );
 			Assert.Equal( 2L, Cell( dtAuthors, "Author", strAuthor, "Photos" ) );

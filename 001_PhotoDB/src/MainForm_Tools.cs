@@ -91,25 +91,35 @@ namespace PhotoDB
 
 		private void configurationToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			if ( new AppOptionsForm().ShowDialog( this ) == DialogResult.OK )
-				m_strBucketUIName = m_configSettings.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
+			using ( AppOptionsForm dlg = new AppOptionsForm() )
+			{
+				if ( dlg.ShowDialog( this ) == DialogResult.OK )
+					m_strBucketUIName = m_configSettings.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
+			}
 		}
 
 		private void btnAdvConfig_Click(object sender, EventArgs e)
 		{
-			new AdvConfigForm().ShowDialog( this );
+			using ( AdvConfigForm dlg = new AdvConfigForm() )
+				dlg.ShowDialog( this );
 		}
 
 		private void agencyMainenanceToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ( AgencyMaintForm.Agencies().ShowDialog( this ) == DialogResult.OK )
-				dataTable1TableAdapter1.Fill( agencyCodeDesc.DataTable1 );
+			using ( AgencyMaintForm dlg = AgencyMaintForm.Agencies() )
+			{
+				if ( dlg.ShowDialog( this ) == DialogResult.OK )
+					dataTable1TableAdapter1.Fill( agencyCodeDesc.DataTable1 );
+			}
 		}
 
 		private void agencyStatusMaintenanceToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ( AgencyMaintForm.Statuses().ShowDialog( this ) == DialogResult.OK )
-				dataTable1TableAdapter.Fill( agencyStatusCodeDesc.DataTable1 );
+			using ( AgencyMaintForm dlg = AgencyMaintForm.Statuses() )
+			{
+				if ( dlg.ShowDialog( this ) == DialogResult.OK )
+					dataTable1TableAdapter.Fill( agencyStatusCodeDesc.DataTable1 );
+			}
 		}
 
 		private void ttsbMisc_ButtonClick(object sender, EventArgs e)
@@ -168,9 +178,11 @@ namespace PhotoDB
 
 		private void registrationKeyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			OptionsForm dlg = new OptionsForm( "Registration Key" );
-			dlg.AddText( "Registration key", ConfigSettings.SETTINGS_REG_USER_KEY_RegistrationKey, "" );
-			dlg.ShowDialog( this );
+			using ( OptionsForm dlg = new OptionsForm( "Registration Key" ) )
+			{
+				dlg.AddText( "Registration key", ConfigSettings.SETTINGS_REG_USER_KEY_RegistrationKey, "" );
+				dlg.ShowDialog( this );
+			}
 		}
 
 		private void ShowReport( string strTitle, DataTable dtReport )
