@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PhotoDB;
@@ -15,6 +17,7 @@ namespace Tests
 
 		public static MainForm Open()
 		{
+			Settle();
 			TestDb.Init();
 			MainForm form = new MainForm();
 			WndColl.MainForm = form;
@@ -28,9 +31,20 @@ namespace Tests
 		/// </summary>
 		public static MainForm Shared()
 		{
+			Settle();
 			if ( s_form == null )
 				s_form = Open();
 			return s_form;
+		}
+
+		/// <summary>
+		/// Frees the earlier tests' dropped fonts and images now, while nothing else draws:
+		/// libgdiplus is not safe when the finalizer thread frees them in the middle of a test.
+		/// </summary>
+		private static void Settle()
+		{
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 
 		/// <summary>
@@ -50,21 +64,43 @@ namespace Tests
 		{
 			Timer timer = new Timer();
 			timer.Interval = 200;
+			Exception exAnswer = null;
 			timer.Tick += delegate
 			{
+				// not while a window's Load lets events run (a window it shows is answered): the
+				// window is not filled yet
+				string strInner = new StackTrace().GetFrames().Select( fr => fr.GetMethod() )
+					.Where( m => ( m.Name == "OnLoad" || m.Name == "ShowDialog" ) && typeof( Form ).IsAssignableFrom( m.DeclaringType ) ).Select( m => m.Name ).FirstOrDefault();
+				if ( strInner == "OnLoad" )
+					return;
 				foreach ( Form f in Application.OpenForms )
 				{
 					if ( f.Modal && f.Visible )
 					{
-						answer( f );
+						// an answer that throws fails the test: from then on each modal window is closed
+						try
+						{
+							if ( exAnswer == null )
+								answer( f );
+							else
+								f.Close();
+						}
+						catch ( Exception ex )
+						{
+							exAnswer = ex;
+							f.Close();
+						}
 						break;
 					}
 				}
 			};
 			timer.Start();
 			try { act(); }
+			catch ( Exception ) when ( exAnswer != null ) { }
 			finally { timer.Stop(); timer.Dispose(); }
 			Application.DoEvents();
+			if ( exAnswer != null )
+				throw new Exception( "Answering a dialog failed", exAnswer );
 		}
 
 		public static T Get<T>( object obj, string strName )

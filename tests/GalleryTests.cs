@@ -27,6 +27,8 @@ namespace Tests
 		string SelectNewImages()
 		{
 			string strRoot = TestDb.Catalogue( "gallery", 800, 600, Color.Red, "a one.jpg", "b.jpg" );
+			// a search another test left set would hide them
+			FolderDataView.Instance().ClearDataFilter();
 			FolderDataView.Instance().SetFolderFilter( strRoot, false, false );
 			FormDriver.Call( m_form, "ShowThumbnails" );
 			foreach ( ListViewItem lvi in FormDriver.Get<ListView>( m_form, "m_lvThumbnails" ).Items )
