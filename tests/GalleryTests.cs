@@ -99,7 +99,7 @@ namespace Tests
 			SelectNewImages();
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailUsingWebmail, false );
 			SetWatermarkText( BoxLocation.BottomRight );
-			string strTemp = Path.Combine( Path.GetTempPath(), "DBGallery_eMail" );
+			string strPdfFile = "";
 			bool bWatermarksSet = false;
 
 			FormDriver.WithDialogs( () => FormDriver.Call( m_form, "menuSendEmailWithConfig_Click", null, EventArgs.Empty ), f =>
@@ -121,10 +121,15 @@ namespace Tests
 				else if ( f is WebGallery.eMailConfig )
 					FormDriver.Get<Button>( f, "btnOk" ).PerformClick();
 				else
+				{
+					if ( f is WebGallery.WebmailCompleteForm )
+						strPdfFile = FormDriver.Get<TextBox>( f, "tbFilename" ).Text.Replace( '\\', '/' );
 					f.Close();
+				}
 			} );
 
-			string strPdf = File.ReadAllText( Path.Combine( strTemp, "DBGallery_eMail.pdf" ), System.Text.Encoding.GetEncoding( 28591 ) );
+			string strTemp = Path.GetDirectoryName( strPdfFile );
+			string strPdf = File.ReadAllText( strPdfFile, System.Text.Encoding.GetEncoding( 28591 ) );
 			Assert.StartsWith( "%PDF", strPdf );
 			Assert.Equal( 2, Regex.Matches( strPdf, "/Subtype\\s*/Image" ).Count );
 			Bitmap bmp = new Bitmap( Path.Combine( strTemp, "b.jpg" ) );
