@@ -120,7 +120,7 @@ namespace PhotoDataAccess
 			string strSQL = "select max(ttl_amt) from agencyimages";
 
 			DataView oDataView = m_dataAccess.GenericDataViewRetrieval(strSQL, "OneColAndRow");
-			if (oDataView.Count == 1)
+			if (oDataView.Count == 1 && oDataView[0][0] != DBNull.Value)
 				return Convert.ToDouble(oDataView[0][0]);
 			else
 				return 0.0d;
