@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -299,7 +298,7 @@ namespace PhotoDB
 				return;
 			try
 			{
-				Process.Start( strHtmlFile );
+				GeneralHelpers.OpenInBrowser( strHtmlFile );
 			}
 			catch ( Win32Exception ex )
 			{

@@ -192,20 +192,12 @@ namespace PhotoDB
 
 		/// <summary>
 		/// Opens in the browser the address the item's tooltip names ("Go to www...."), with
-		/// strSubPage after it. Mono's shell does not open addresses, so there xdg-open does.
+		/// strSubPage after it.
 		/// </summary>
 		private void OpenWebAddress( ToolStripItem item, string strSubPage )
 		{
 			string strTip = item.ToolTipText;
-			string strUrl = "http://" + strTip.Substring( strTip.IndexOf( "www." ) ) + strSubPage;
-			try
-			{
-				System.Diagnostics.Process.Start( strUrl );
-			}
-			catch ( Win32Exception )
-			{
-				System.Diagnostics.Process.Start( "xdg-open", strUrl );
-			}
+			GeneralHelpers.OpenInBrowser( "http://" + strTip.Substring( strTip.IndexOf( "www." ) ) + strSubPage );
 		}
 	}
 }

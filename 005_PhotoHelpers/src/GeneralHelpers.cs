@@ -159,6 +159,22 @@ namespace PhotoHelpers
         }
 
         /// <summary>
+        /// Opens a web address or a page file in the browser. Mono's shell start hands neither on,
+        /// so there xdg-open does.
+        /// </summary>
+        static public void OpenInBrowser(string strTarget)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(strTarget);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + strTarget + "\"");
+            }
+        }
+
+        /// <summary>
         /// Only spaces are encoded; null and empty are returned unchanged.
         /// </summary>
         static public string FormatWebSpaces(string str)

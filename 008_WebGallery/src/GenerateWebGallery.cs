@@ -108,7 +108,7 @@ namespace WebGallery
 				string strThmFormat = ConvertFiles( alRows, ConfigSettings.SETTINGS_ConvWebThm_LocFolder, m_strThumbsFolder, true );
 
 				ShowStep( cbCreatingPages );
-				System.Diagnostics.Process.Start( WriteHtmlFile( alRows, strImgFormat, strThmFormat ) );
+				PhotoHelpers.GeneralHelpers.OpenInBrowser( WriteHtmlFile( alRows, strImgFormat, strThmFormat ) );
 			}
 			catch( Exception exp )
 			{
