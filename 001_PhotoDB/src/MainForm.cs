@@ -341,7 +341,6 @@ namespace PhotoDB
 
 		private FolderDataView m_folderDataView = FolderDataView.Instance();
 		private ConfigSettings m_configSettings = ConfigSettings.Instance();
-		private DataAccess m_dataAccess = new DataAccess();
 		private AppInfo m_appInfo = AppInfo.Instance();
 
 		// Buckets, as Bucket_SingleView reaches them
@@ -432,7 +431,7 @@ namespace PhotoDB
 
 		/// <summary>
 		/// Fills m_lvThumbnails from the rows FolderDataView shows now: folders with the folder
-		/// icon, images with their stored thumbnail (the small one up to x1, the large one at x2)
+		/// icon, images with the thumbnail their row holds (the small one up to x1, the large one at x2)
 		/// or, at x3, the whole image. Each item's Tag is a ThumbInfo.
 		/// </summary>
 		private void ShowThumbnails()
@@ -466,12 +465,7 @@ namespace PhotoDB
 				else if ( imgs.ImageSize.Width > 2 * SettingsNonPersistent.ThumbnailWidth )
 					img = Image.FromFile( strImgLoc.Replace( '\\', '/' ) );
 				else
-				{
-					PhotoInfo pi = new PhotoInfo();
-					pi.iImgId = ( (ThumbInfo)lvi.Tag ).m_iId;
-					m_dataAccess.RetrieveImageData( ref pi );
-					img = GeneralHelpers.byteArrayToImage( ref pi, imgs.ImageSize.Width <= SettingsNonPersistent.ThumbnailWidth );
-				}
+					img = GeneralHelpers.ByteArrayToImage( (byte[])row[imgs.ImageSize.Width <= SettingsNonPersistent.ThumbnailWidth ? "small_thumb" : "large_thumb"] );
 			}
 			catch
 			{
