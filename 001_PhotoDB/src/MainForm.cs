@@ -377,7 +377,7 @@ namespace PhotoDB
 			tabctrlSearch.SelectedIndex = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_SearchTabSelected, ConfigSettings.DEF_SearchTabSelected );
 			tabctrlTreeViews.SelectedIndex = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_ViewTabSelected, ConfigSettings.DEF_ViewTabSelected );
 			splitThumbs.Panel2Collapsed = m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_ShowBucketView, ConfigSettings.DEF_Buckets_ShowBucketView ) == 0;
-			splitThumbs.SplitterDistance = Math.Max( splitThumbs.Panel1MinSize, splitThumbs.Height - m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, ConfigSettings.DEF_Buckets_BucketViewHeight ) );
+			SetBucketViewHeight( m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, ConfigSettings.DEF_Buckets_BucketViewHeight ) );
 			ShowQuickViewCardsState( m_configSettings.GetBoolColumn( ConfigSettings.SETTINGS_ShowQuickViewCards, ConfigSettings.DEF_ShowQuickViewCards ) );
 
 			UpdateCounts();
@@ -391,6 +391,14 @@ namespace PhotoDB
 			m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_Buckets_ShowBucketView, splitThumbs.Panel2Collapsed ? 0 : 1 );
 			if ( !splitThumbs.Panel2Collapsed )
 				m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, splitThumbs.Height - splitThumbs.SplitterDistance );
+		}
+
+		/// <summary>
+		/// The bucket view under the thumbnails iHeight pixels high.
+		/// </summary>
+		private void SetBucketViewHeight( int iHeight )
+		{
+			splitThumbs.SplitterDistance = Math.Max( splitThumbs.Panel1MinSize, splitThumbs.Height - iHeight );
 		}
 
 		/// <summary>

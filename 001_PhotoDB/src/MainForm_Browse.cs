@@ -237,7 +237,7 @@ namespace PhotoDB
 		/// </summary>
 		private void splitThumbs_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
-			splitThumbs.SplitterDistance = Math.Max( splitThumbs.Panel1MinSize, splitThumbs.Height - ConfigSettings.DEF_Buckets_BucketViewHeight );
+			SetBucketViewHeight( ConfigSettings.DEF_Buckets_BucketViewHeight );
 		}
 
 		/// <summary>

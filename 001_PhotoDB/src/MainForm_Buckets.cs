@@ -157,7 +157,7 @@ namespace PhotoDB
 				m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, splitThumbs.Height - splitThumbs.SplitterDistance );
 			splitThumbs.Panel2Collapsed = !splitThumbs.Panel2Collapsed;
 			if ( !splitThumbs.Panel2Collapsed )
-				splitThumbs.SplitterDistance = Math.Max( splitThumbs.Panel1MinSize, splitThumbs.Height - m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, ConfigSettings.DEF_Buckets_BucketViewHeight ) );
+				SetBucketViewHeight( m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_Buckets_BucketViewHeight, ConfigSettings.DEF_Buckets_BucketViewHeight ) );
 			m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_Buckets_ShowBucketView, splitThumbs.Panel2Collapsed ? 0 : 1 );
 		}
 
