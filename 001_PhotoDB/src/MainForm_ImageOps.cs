@@ -35,11 +35,12 @@ namespace PhotoDB
 				menuImgAndFolder.MenuItems.Add( 0, m_menuCopyMove );
 			}
 			int iSelected = m_lvThumbnails.SelectedItems.Count;
-			bool bOneImage = iSelected == 1 && GetSelectedImageRows( m_lvThumbnails ).Length == 1;
+			int iImages = GetSelectedImageRows( m_lvThumbnails ).Length;
+			bool bOneImage = iSelected == 1 && iImages == 1;
 
 			m_menuCopyMove.Enabled = iSelected > 0;
 			menuEditData.Enabled = bOneImage;
-			menuEditMultipleItems.Enabled = GetSelectedImageRows( m_lvThumbnails ).Length > 0;
+			menuEditMultipleItems.Enabled = iImages > 0;
 			menuCascade.Enabled = bOneImage;
 			mnuGoToFolder.Enabled = bOneImage;
 			menuGenerateWebGallery.Enabled = iSelected > 0;
