@@ -160,10 +160,6 @@ namespace PhotoDB
 		/// </summary>
 		private void tabAgencySearch_Enter(object sender, EventArgs e)
 		{
-			// Mono's BindingSource drops the DataMember the designer gives the status list's
-			// source, which it chains to another BindingSource: bound as the agency list is.
-			dataTable1BindingSource.DataSource = agencyStatusCodeDesc;
-			dataTable1BindingSource.DataMember = "DataTable1";
 			dataTable1TableAdapter1.Fill( agencyCodeDesc.DataTable1 );
 			dataTable1TableAdapter.Fill( agencyStatusCodeDesc.DataTable1 );
 			lbAgency.ClearSelected();
