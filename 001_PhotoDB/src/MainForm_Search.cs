@@ -114,7 +114,7 @@ namespace PhotoDB
 		private void m_cbMetaModel_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string strModel = m_cbMetaModel.Text;
-			ttGeneral.SetToolTip( m_cbMetaModel, strModel == "" ? "" : strModel + "  (" + CatalogueImgCount( "camera_model = '" + SqlHelper.FieldCheck( strModel ) + "'" ) + ")" );
+			ttGeneral.SetToolTip( m_cbMetaModel, strModel == "" ? "" : strModel + "  (" + CatalogueImgRows( "camera_model = '" + SqlHelper.FieldCheck( strModel ) + "'" ).Length + ")" );
 		}
 
 		private void btnSetFilterMeta_Click(object sender, EventArgs e)
@@ -249,11 +249,11 @@ namespace PhotoDB
 		}
 
 		/// <summary>
-		/// The number of catalogue images a RowFilter expression matches.
+		/// The catalogue images a RowFilter expression matches.
 		/// </summary>
-		private int CatalogueImgCount( string strFilter )
+		private DataRow[] CatalogueImgRows( string strFilter )
 		{
-			return m_folderDataView.m_fullDataSet.Tables["Images"].Select( "is_a_folder = 0 AND (" + strFilter + ")" ).Length;
+			return m_folderDataView.m_fullDataSet.Tables["Images"].Select( "is_a_folder = 0 AND (" + strFilter + ")" );
 		}
 
 		//----------------------------------------------
@@ -541,7 +541,7 @@ namespace PhotoDB
 					if ( tableImages.Columns[astrCols[i]].DataType == typeof( string ) )
 						strValue = "'" + SqlHelper.FieldCheck( strValue ) + "'";
 					string strFilter = astrCols[i] + " = " + strValue;
-					AddLogicalViewNode( nodeCol.Nodes, Convert.ToString( objValue ), CatalogueImgCount( strFilter ), strFilter );
+					AddLogicalViewNode( nodeCol.Nodes, Convert.ToString( objValue ), CatalogueImgRows( strFilter ).Length, strFilter );
 				}
 			}
 		}
@@ -691,7 +691,7 @@ namespace PhotoDB
 			}
 			else
 			{
-				foreach ( DataRow row in m_folderDataView.m_fullDataSet.Tables["Images"].Select( "is_a_folder = 0 AND (" + node.Tag + ")" ) )
+				foreach ( DataRow row in CatalogueImgRows( (string)node.Tag ) )
 					alImgIds.Add( Convert.ToInt32( row["img_id"] ) );
 			}
 			return alImgIds;
