@@ -170,7 +170,6 @@ namespace PhotoDB
 			AddCheck( "File name in titles (thumbs)", ConfigSettings.SETTINGS_FilenameInTitle_ListViewMain, ConfigSettings.DEF_FilenameInTitle_ListViewMain );
 			AddCheck( "File name in titles (bucket view)", ConfigSettings.SETTINGS_FilenameInTitle_ListViewBuckets, ConfigSettings.DEF_FilenameInTitle_ListViewBuckets );
 			AddText( "Offline root folder", ConfigSettings.SETTINGS_OfflineRootFolder, MidTierHelpers.GetRootOfflineThumbsFolder() );
-			AddText( "Offline conversion folder", ConfigSettings.SETTINGS_ConvOffline_LocFolder, ConfigSettings.DEF_ConvOffline_LocFolder );
 			AddList( "Offline conversion location", ConfigSettings.SETTINGS_ConvOffline_LocType, ConfigSettings.DEF_ConvOffline_LocType,
 				new string[] { "The conversion folder", "Sub-folder of the original's folder (named above)", "Sub-folder of the root folder (named above)", "Beside the original" } );
 			AddCheck( "Mirror the folder structure", ConfigSettings.SETTINGS_ConvOffline_MirrorFolderStruct, ConfigSettings.DEF_ConvOffline_MirrorFolderStruct );
