@@ -51,8 +51,6 @@ namespace WebGallery
 				message.Subject = m_strSubject;
 				message.Body = m_strBody;
 				message.IsBodyHtml = true;
-				// marks the message as a draft, as a compose window holds it
-				message.Headers.Add("X-Unsent", "1");
 				foreach (string strFile in m_alFiles)
 					message.Attachments.Add(new Attachment(strFile));
 

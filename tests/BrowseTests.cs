@@ -76,11 +76,6 @@ namespace Tests
 			return FormDriver.Get<ListView>( form, "m_lvThumbnails" ).Items.Cast<ListViewItem>().Select( lvi => lvi.Text ).ToList();
 		}
 
-		private static List<string> Thumbs( MainForm form )
-		{
-			return ThumbsInOrder( form ).OrderBy( str => str ).ToList();
-		}
-
 		private static void Click( MainForm form, string strHandler )
 		{
 			FormDriver.Call( form, strHandler, null, EventArgs.Empty );
@@ -107,7 +102,7 @@ namespace Tests
 				}
 
 				// the new folder is shown, its node selected in the tree
-				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, FormDriver.Thumbs( form ) );
 				Assert.Equal( strFolder, SettingsNonPersistent.CurrFolder );
 				Assert.Equal( "2", FormDriver.Get<TextBox>( form, "tbFolderCnt" ).Text );
 				Assert.Equal( "3", FormDriver.Get<TextBox>( form, "tbSubFolderCnt" ).Text );
@@ -164,10 +159,10 @@ namespace Tests
 			{
 				Drop( form, 0, strFolder );
 				OpenThumb( form, "sub" );
-				Assert.Equal( new List<string> { "c.jpg" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "c.jpg" }, FormDriver.Thumbs( form ) );
 
 				Click( form, "btnParentFolder_Click" );
-				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, FormDriver.Thumbs( form ) );
 				Click( form, "btnParentFolder_Click" );
 				Assert.Equal( "", SettingsNonPersistent.CurrFolder );
 				OpenThumb( form, Path.GetFileName( strFolder ) );
@@ -178,16 +173,16 @@ namespace Tests
 				ToolStripButton tsb = FormDriver.Get<ToolStripButton>( form, "ttsbShowSubfolders" );
 				tsb.Checked = true;
 				Click( form, "m_cbFlatten_Click" );
-				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "c.jpg" }, FormDriver.Thumbs( form ) );
 				tsb.Checked = false;
 				Click( form, "m_cbFlatten_Click" );
-				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "a.jpg", "b.jpg", "sub" }, FormDriver.Thumbs( form ) );
 
 				// Re-Sync catalogues what is new on disk, and only that
 				TestDb.WriteJpeg( Path.Combine( strFolder, "sub" ), "d.jpg", 64, 48, Color.Black );
 				OpenThumb( form, "sub" );
 				Click( form, "btnRefresh_Click" );
-				Assert.Equal( new List<string> { "c.jpg", "d.jpg" }, Thumbs( form ) );
+				Assert.Equal( new List<string> { "c.jpg", "d.jpg" }, FormDriver.Thumbs( form ) );
 				Assert.Equal( 6, Rows( strFolder ).Length );
 			}
 			finally { form.Close(); }

@@ -66,41 +66,14 @@ namespace Tests
 			Assert.Equal( new object[] { 0, Globals.FOLDERS_STATE_ONLINE, SettingsTests.EXIF_MODEL, 320, 240, new DateTime( 2007, 3, 7, 9, 5, 3 ), 0 },
 				new object[] { Convert.ToInt32( drA["is_a_folder"] ), drA["img_state"], drA["camera_model"], drA["width"], drA["height"], drA["date_taken"], drA["view_cnt"] } );
 			Assert.Equal( 160, drB["width"] );
+			// ImageLog is an image's history: a folder gets no row
+			Assert.Equal( 0, TestDb.Value( "select count(*) from imagelog where img_id = @p0", row( strSub )["img_id"] ) );
 
 			PhotoInfo pi = new PhotoInfo();
 			pi.iImgId = Convert.ToInt32( drA["img_id"] );
 			m_dataAccess.RetrieveImageData( ref pi );
 			Assert.Equal( new Size( 95, 71 ), GeneralHelpers.byteArrayToImage( ref pi, true ).Size );
 			Assert.Equal( new Size( 285, 214 ), GeneralHelpers.byteArrayToImage( ref pi, false ).Size );
-		}
-
-		/// <summary>
-		/// A bucket made in a group takes images in and lets them out, moves to another group and
-		/// goes with its links.
-		/// </summary>
-		[Fact]
-		public void Buckets_GroupBucketImagesInAndOut()
-		{
-			string strFolder = AddFolder( "buckets" );
-			int iA = ImgId( strFolder, "a.jpg" ), iB = ImgId( strFolder, Path.Combine( "sub", "b.jpg" ) );
-			DataAccess_Buckets buckets = new DataAccess_Buckets();
-			int iGrp = buckets.AddGroup( "Trips", "", "" ), iGrp2 = buckets.AddGroup( "Work", "", "" );
-			int iBucket = buckets.AddBucket( iGrp, "Rome's best", "notes", "" );
-			Assert.Equal( "Rome's best", buckets.GetGroupBuckets( iGrp )[0]["name"] );
-
-			buckets.AddImgToBucket( iBucket, iA );
-			buckets.AddImgToBucket( iBucket, iB );
-			Assert.Equal( new[] { iA, iB }, buckets.GetBucketImgs( iBucket ).Cast<int>().OrderBy( i => i ) );
-			Assert.Contains( Path.Combine( strFolder, "a.jpg" ), buckets.GetBucketImageLocations( iBucket ).Cast<string>() );
-			Assert.Equal( new object[] { "Rome's best" }, buckets.GetImageBucketNames( iA ).ToArray() );
-			ArrayList alOut = new ArrayList( new object[] { iA } );
-			buckets.DeleteBucketImages( ref alOut, iBucket );
-			Assert.Equal( new object[] { iB }, buckets.GetBucketImgs( iBucket ).ToArray() );
-
-			buckets.MoveBucket( iBucket, iGrp2 );
-			Assert.Equal( iGrp2, buckets.GetBucketsGrpId( iBucket ) );
-			Assert.True( buckets.DeleteBucket( iBucket ) );
-			Assert.Equal( 0, buckets.GetBucketData( iBucket ).Count + buckets.GetBucketImgs( iBucket ).Count );
 		}
 
 		/// <summary>
@@ -154,7 +127,7 @@ namespace Tests
 		[Fact]
 		public void ConfigSettings_RoundTripAndDefaultForNull()
 		{
-			string strInt = ConfigSettings.SETTINGS_ImageWarningCount, strStr = ConfigSettings.SETTINGS_REG_DLG_LAST_SHOWN;
+			string strInt = ConfigSettings.SETTINGS_ThumbSizeMultiplier, strStr = ConfigSettings.SETTINGS_REG_DLG_LAST_SHOWN;
 			m_configSettings.SetColumnValue( strInt, 321 );
 			m_configSettings.SetColumnValue( strStr, @"C:\Pics\O'Neil" );
 			Assert.Equal( 321, m_configSettings.GetIntColumn( strInt, 500 ) );
@@ -176,14 +149,14 @@ namespace Tests
 		{
 			DataAccess_Buckets buckets = new DataAccess_Buckets();
 			int iGrp = buckets.AddGroup( "Kept", "", "" );
-			m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_ImageWarningCount, 77 );
+			m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_ThumbSizeMultiplier, 77 );
 
 			PhotoDB.Program.CreateDatabase();
 
 			Assert.Equal( 1, buckets.GetGroupData( iGrp ).Count );
-			Assert.Equal( 77, m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_ImageWarningCount, 500 ) );
+			Assert.Equal( 77, m_configSettings.GetIntColumn( ConfigSettings.SETTINGS_ThumbSizeMultiplier, 500 ) );
 			Assert.Equal( 1, m_dataAccess.GenericRetrieveIntKey( "select count(*) from AppInfo" ) );
-			m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_ImageWarningCount, ConfigSettings.DEF_ImageWarningCount );
+			m_configSettings.SetColumnValue( ConfigSettings.SETTINGS_ThumbSizeMultiplier, ConfigSettings.DEF_ThumbsSizeMultiplier );
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -45,6 +46,14 @@ namespace Tests
 		{
 			GC.Collect();
 			GC.WaitForPendingFinalizers();
+		}
+
+		/// <summary>
+		/// The thumbnails' names, sorted.
+		/// </summary>
+		public static List<string> Thumbs( MainForm form )
+		{
+			return Get<ListView>( form, "m_lvThumbnails" ).Items.Cast<ListViewItem>().Select( lvi => lvi.Text ).OrderBy( s => s ).ToList();
 		}
 
 		/// <summary>

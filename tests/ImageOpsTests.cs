@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -37,16 +38,6 @@ namespace Tests
 			return form;
 		}
 
-		private static string[] Shown( MainForm form )
-		{
-			ListView lv = FormDriver.Get<ListView>( form, "m_lvThumbnails" );
-			string[] astr = new string[lv.Items.Count];
-			for ( int i = 0; i < astr.Length; i++ )
-				astr[i] = lv.Items[i].Text;
-			Array.Sort( astr );
-			return astr;
-		}
-
 		/// <summary>
 		/// Runs a menu handler, picking strFolder in the folder dialog it opens.
 		/// </summary>
@@ -62,27 +53,6 @@ namespace Tests
 			} );
 		}
 
-		private static PhotoInfo Data( string strPath )
-		{
-			PhotoInfo pi = new PhotoInfo();
-			pi.iImgId = s_dataAccess.RetrieveImgId( strPath );
-			s_dataAccess.RetrieveImageData( ref pi );
-			return pi;
-		}
-
-		private static void SetTitle( string strPath, string strTitle, string strSubject )
-		{
-			PhotoInfo pi = Data( strPath );
-			pi.strTitle = strTitle;
-			pi.strSubject = strSubject;
-			s_dataAccess.UpdateImageData( pi );
-		}
-
-		private static int Count( string strSql )
-		{
-			return s_dataAccess.GenericRetrieveIntKey( strSql );
-		}
-
 		[Fact]
 		public void CopyAndMoveTakeFilesWithTheirData()
 		{
@@ -90,16 +60,21 @@ namespace Tests
 			string strDest = TestDb.NewFolder( "dest" );
 			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
 			string strB = TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Blue );
+			string strC = TestDb.WriteJpeg( Directory.CreateDirectory( Path.Combine( strSrc, "trip" ) ).FullName, "c.jpg", 40, 30, Color.Red );
 			MainForm form = OpenOn( strSrc );
-			SetTitle( strA, "Copied title", "" );
+			TestDb.SetData( strA, "Copied title" );
+			TestDb.SetData( strC, "In the folder" );
 			int iIdB = s_dataAccess.RetrieveImgId( strB );
 
-			FormDriver.Select( form, "a.jpg" );
+			// a folder goes with its files and their data
+			FormDriver.Select( form, "a.jpg", "trip" );
 			ToFolder( form, "mnuCopy_Click", strDest );
 			Assert.True( File.Exists( strA ) );
 			Assert.True( File.Exists( Path.Combine( strDest, "a.jpg" ) ) );
-			Assert.Equal( "Copied title", Data( Path.Combine( strDest, "a.jpg" ) ).strTitle );
-			Assert.Equal( "Copied title", Data( strA ).strTitle );
+			Assert.Equal( "Copied title", TestDb.Data( Path.Combine( strDest, "a.jpg" ) ).strTitle );
+			Assert.Equal( "Copied title", TestDb.Data( strA ).strTitle );
+			Assert.Equal( "In the folder", TestDb.Data( Path.Combine( strDest, "trip", "c.jpg" ) ).strTitle );
+			Assert.NotEqual( -1, s_dataAccess.RetrieveFolderId( Path.Combine( strDest, "trip" ) ) );
 
 			FormDriver.Select( form, "b.jpg" );
 			ToFolder( form, "mnuMove_Click", strDest );
@@ -107,7 +82,7 @@ namespace Tests
 			Assert.True( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
 			Assert.Equal( iIdB, s_dataAccess.RetrieveImgId( Path.Combine( strDest, "b.jpg" ) ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strB ) );
-			Assert.Equal( new string[] { "a.jpg" }, Shown( form ) );
+			Assert.Equal( new List<string> { "a.jpg", "trip" }, FormDriver.Thumbs( form ) );
 			form.Close();
 		}
 
@@ -125,11 +100,11 @@ namespace Tests
 			string strDestA = TestDb.WriteJpeg( strDest, "a.jpg", 80, 60, Color.Green );
 			long lSize = new FileInfo( strDestA ).Length;
 			MainForm form = OpenOn( strSrc );
-			SetTitle( Path.Combine( strSrc, "a.jpg" ), "Data only", "" );
+			TestDb.SetData( Path.Combine( strSrc, "a.jpg" ), "Data only" );
 
 			FormDriver.Select( form, "a.jpg", "b.jpg" );
 			ToFolder( form, "mnuCopyData_Click", strDest );
-			Assert.Equal( "Data only", Data( strDestA ).strTitle );
+			Assert.Equal( "Data only", TestDb.Data( strDestA ).strTitle );
 			Assert.Equal( lSize, new FileInfo( strDestA ).Length );
 			Assert.False( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( Path.Combine( strDest, "b.jpg" ) ) );
@@ -167,7 +142,7 @@ namespace Tests
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strA ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strC ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strSub ) );
-			Assert.Equal( 0, Count( "select count(*) from bucketimages where img_id = " + iIdA ) );
+			Assert.Equal( 0, TestDb.Value( "select count(*) from bucketimages where img_id = @p0", iIdA ) );
 			form.Close();
 		}
 
@@ -184,7 +159,7 @@ namespace Tests
 			FormDriver.Select( form, "a.jpg" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditData_Click", null, EventArgs.Empty ), f =>
 			{
-				FormDriver.Get<DataFieldsPanel>( f, "m_fields" ).m_tbTitle.Text = "Harbour";
+				FormDriver.Get<DataFieldsPanel>( f, "m_fields" ).m_tbTitle.Text = "O'Brien Harbour";
 				FormDriver.Get<ComboBox>( f, "m_cbAgency" ).SelectedValue = iAgency;
 				FormDriver.Get<ComboBox>( f, "m_cbStatus" ).SelectedValue = iStatus;
 				FormDriver.Get<NumericUpDown>( f, "m_nudQty" ).Value = 3;
@@ -192,9 +167,11 @@ namespace Tests
 				FormDriver.Get<Button>( f, "btnSave" ).PerformClick();
 			} );
 			Assert.Equal( 1, ImageLog.RetrieveViewCnt( iId ) );
-			Assert.Equal( "Harbour", Data( strA ).strTitle );
-			Assert.Equal( "Harbour", FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "img_id = " + iId )[0]["title"] );
-			Assert.Equal( 3, Count( "select ttl_qty from agencyimages where img_id = " + iId + " and agency_id = " + iAgency + " and curr_status = " + iStatus ) );
+			Assert.Equal( "O'Brien Harbour", TestDb.Data( strA ).strTitle );
+			// the in-memory row, which the searches, the trees and the cards read, as the database holds it
+			DataRow row = FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "img_id = " + iId )[0];
+			Assert.Equal( new object[] { "O'Brien Harbour", 1 }, new object[] { row["title"], Convert.ToInt32( row["view_cnt"] ) } );
+			Assert.Equal( 3, TestDb.Value( "select ttl_qty from agencyimages where img_id = @p0 and agency_id = @p1 and curr_status = @p2", iId, iAgency, iStatus ) );
 			Assert.Single( FolderDataView.Instance().m_aii.m_fullDataSet.Tables["AgencyImages"].Select( "img_id = " + iId ) );
 			form.Close();
 		}
@@ -206,7 +183,7 @@ namespace Tests
 			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
 			string strB = TestDb.WriteJpeg( strSrc, "b.jpg", 40, 30, Color.Red );
 			MainForm form = OpenOn( strSrc );
-			SetTitle( strA, "One", "" );
+			TestDb.SetData( strA, "One", "Hills" );
 
 			FormDriver.Select( form, "a.jpg", "b.jpg" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuEditMultipleItems_Click", null, EventArgs.Empty ), f =>
@@ -216,9 +193,11 @@ namespace Tests
 				fields.m_tbKeywords.Text = "sea";
 				f.DialogResult = DialogResult.OK;
 			} );
-			Assert.Equal( "One;Trip", Data( strA ).strTitle );
-			Assert.Equal( "Trip", Data( strB ).strTitle );
-			Assert.Equal( "sea", Data( strB ).strKeywords );
+			Assert.Equal( "One;Trip", TestDb.Data( strA ).strTitle );
+			// an empty field keeps the image's own text
+			Assert.Equal( "Hills", TestDb.Data( strA ).strSubject );
+			Assert.Equal( "Trip", TestDb.Data( strB ).strTitle );
+			Assert.Equal( "sea", TestDb.Data( strB ).strKeywords );
 			form.Close();
 		}
 
@@ -238,27 +217,28 @@ namespace Tests
 			TestDb.WriteJpeg( strOther, "e.jpg", 40, 30, Color.Red );
 			MainForm form = OpenOn( strSrc );
 			new FileMgmt().AddOnlineRootFolder( strOther );
-			SetTitle( strA, "Own title", strSubject );
-			SetTitle( strD, "", strSubject );
-			SetTitle( strB, "Other", "Forest" );
+			TestDb.SetData( strA, "Own title", strSubject );
+			TestDb.SetData( strD, "", strSubject );
+			TestDb.SetData( strB, "Other", "Forest" );
 			FolderDataView.Instance().Init();
 			FormDriver.Call( form, "ShowCurrFolder" );
 
 			FormDriver.Select( form, "a.jpg" );
 			FormDriver.Call( form, "menuCascade_Click", null, EventArgs.Empty );
-			Assert.Equal( new string[] { "a.jpg", "d.jpg" }, Shown( form ) );
+			Assert.Equal( new List<string> { "a.jpg", "d.jpg" }, FormDriver.Thumbs( form ) );
+			Assert.Equal( " > Filter is SET <", FormDriver.Get<GroupBox>( form, "gbFilterInfo" ).Text );
 
 			FormDriver.Get<PhotoControls.FolderTree>( form, "tvFolderTree" ).Init();
 			FormDriver.Select( form, "d.jpg" );
 			FormDriver.Call( form, "mnuGoToFolder_Click", null, EventArgs.Empty );
 			Assert.Equal( strOther, FormDriver.Get<PhotoControls.FolderTree>( form, "tvFolderTree" ).SelectedNode.ToolTipText );
-			Assert.Equal( new string[] { "d.jpg", "e.jpg" }, Shown( form ) );
+			Assert.Equal( new List<string> { "d.jpg", "e.jpg" }, FormDriver.Thumbs( form ) );
 			form.Close();
 		}
 
 		/// <summary>
-		/// A hovered thumbnail shows its card while the cards are on; the toolbar button turns
-		/// them off.
+		/// A hovered thumbnail shows its card while the cards are on; the Grid view puts it away; the
+		/// toolbar button turns them off.
 		/// </summary>
 		[Fact]
 		public void QuickViewCardShowsOnHoverUntilToggledOff()
@@ -276,6 +256,11 @@ namespace Tests
 			FormDriver.Call( form, "m_lvThumbnails_ItemMouseHover", lv, new ListViewItemMouseHoverEventArgs( lv.Items[0] ) );
 			Assert.True( card.Visible );
 			Assert.Contains( "a.jpg", FormDriver.Get<Label>( form, "m_labelCard" ).Text );
+			FormDriver.Call( form, "gridToolStripMenuItem_Click_1", null, EventArgs.Empty );
+			Assert.False( card.Visible );
+			FormDriver.Call( form, "thumbsToolStripMenuItem_Click", null, EventArgs.Empty );
+			FormDriver.Call( form, "m_lvThumbnails_ItemMouseHover", lv, new ListViewItemMouseHoverEventArgs( lv.Items[0] ) );
+			Assert.True( card.Visible );
 
 			FormDriver.Call( form, "cardsToolStripButton_Click", null, EventArgs.Empty );
 			Assert.False( card.Visible );

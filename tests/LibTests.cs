@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The mid tier, the folder tree and the shared forms at work behind the main window: search
-	/// filters, copy, move and delete with data, re-sync, append data, conversion, watermarks.
+	/// The mid tier and the folder tree at work behind the main window: a flattened copy with its
+	/// overwrite prompts, re-sync, conversion, watermarks.
 	/// </summary>
 	public class LibTests
 	{
@@ -35,39 +35,6 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Writes title, subject and keywords of the image at strPath; returns its id.
-		/// </summary>
-		int SetData( string strPath, string strTitle, string strSubject = "", string strKeywords = "" )
-		{
-			PhotoInfo pi = Data( strPath );
-			pi.strTitle = strTitle;
-			pi.strSubject = strSubject;
-			pi.strKeywords = strKeywords;
-			m_da.UpdateImageData( pi );
-			return pi.iImgId;
-		}
-
-		PhotoInfo Data( string strPath )
-		{
-			PhotoInfo pi = new PhotoInfo();
-			pi.iImgId = m_da.RetrieveImgId( strPath );
-			m_da.RetrieveImageData( ref pi );
-			return pi;
-		}
-
-		/// <summary>
-		/// The file names the view shows now, sorted and joined with commas.
-		/// </summary>
-		string Shown()
-		{
-			ArrayList al = new ArrayList();
-			foreach ( DataRowView row in m_fdv.m_folderDataView )
-				al.Add( FileUtils.StripPath( Convert.ToString( row["img_loc"] ) ) );
-			al.Sort();
-			return string.Join( ",", (string[])al.ToArray( typeof( string ) ) );
-		}
-
-		/// <summary>
 		/// The rows of these paths, as the main window hands its selection to the mid tier.
 		/// </summary>
 		DataRowView[] Rows( params string[] astrPaths )
@@ -76,145 +43,6 @@ namespace Tests
 			for ( int i = 0; i < astrPaths.Length; i++ )
 				rows[i] = new DataView( m_fdv.m_fullDataSet.Tables["Images"], "img_loc = '" + astrPaths[i] + "'", "", DataViewRowState.CurrentRows )[0];
 			return rows;
-		}
-
-		static PhotoInfo Search( string strGlobal, string strTitle, string strKeywords )
-		{
-			PhotoInfo pi = new PhotoInfo();
-			pi.strGlobalFilter = strGlobal;
-			pi.strTitle = strTitle;
-			pi.strKeywords = strKeywords;
-			return pi;
-		}
-
-		string m_strSearchRoot = null;
-
-		/// <summary>
-		/// Four images with data, the view narrowed to them: a (harbour sunset; boat water),
-		/// b (mountain; snow water), c (city, subject sunset; boat), d (no data).
-		/// </summary>
-		void SearchFolder()
-		{
-			m_strSearchRoot = Catalogue( "search", "a.jpg", "b.jpg", "c.jpg", "d.jpg" );
-			SetData( In( "a.jpg" ), "harbour sunset", "", "boat water" );
-			SetData( In( "b.jpg" ), "mountain", "", "snow water" );
-			SetData( In( "c.jpg" ), "city", "sunset", "boat" );
-			m_fdv.Init();
-			m_fdv.SetFlattenedFilter( m_strSearchRoot );
-			SettingsNonPersistent.AndVsOrFilter = true;
-		}
-
-		string In( string strName )
-		{
-			return Path.Combine( m_strSearchRoot, strName );
-		}
-
-		string Find( PhotoInfo pi, bool bWithin )
-		{
-			m_fdv.SetDataFilter( pi, bWithin );
-			return Shown();
-		}
-
-		[Fact]
-		public void SearchByData_PlainText_AndOrNot_AllOrAny()
-		{
-			SearchFolder();
-			Assert.Equal( "a.jpg,b.jpg,c.jpg,d.jpg", Shown() );
-			Assert.Equal( "a.jpg,c.jpg", Find( Search( "sunset", null, null ), false ) );
-			Assert.Equal( "a.jpg", Find( Search( "", null, "boat AND water" ), false ) );
-			Assert.Equal( "a.jpg,b.jpg,c.jpg", Find( Search( "", null, "boat OR snow" ), false ) );
-			Assert.Equal( "b.jpg", Find( Search( "", null, "water NOT boat" ), false ) );
-			Assert.Equal( "a.jpg,b.jpg", Find( Search( "mountain OR harbour", null, null ), false ) );
-			// ALL joins the fields with and, ANY with or
-			Assert.Equal( "", Find( Search( "", "mountain", "boat" ), false ) );
-			SettingsNonPersistent.AndVsOrFilter = false;
-			Assert.Equal( "a.jpg,b.jpg,c.jpg", Find( Search( "", "mountain", "boat" ), false ) );
-			SettingsNonPersistent.AndVsOrFilter = true;
-		}
-
-		[Fact]
-		public void SearchByData_RefusedText_ShowsQueryFailureDlg_AndKeepsFilter()
-		{
-			SearchFolder();
-			Find( Search( "", null, "boat" ), false );
-			string strFilter = m_fdv.GetCurrDataFilter();
-			foreach ( string strBad in new string[] { "AND boat", "boat OR", "Paris AND (Painting OR Fresco)" } )
-			{
-				string strMsg = null;
-				FormDriver.WithDialogs( delegate { Find( Search( "", null, strBad ), false ); },
-					delegate( Form f ) { strMsg = f is QueryFailureDlg ? f.Controls[0].Text : f.GetType().Name; f.Close(); } );
-				Assert.Contains( strBad.Contains( "(" ) ? "brackets" : "AND, OR, NOT", strMsg );
-				Assert.Equal( strFilter, m_fdv.GetCurrDataFilter() );
-				Assert.Equal( "a.jpg,c.jpg", Shown() );
-			}
-		}
-
-		[Fact]
-		public void SearchWithinResults_Narrows_ElseReplaces()
-		{
-			SearchFolder();
-			Find( Search( "", null, "water" ), false );
-			Assert.Equal( "a.jpg", Find( Search( "", null, "boat" ), true ) );
-			// an empty search within results keeps them
-			Assert.Equal( "a.jpg", Find( Search( "", null, null ), true ) );
-			Assert.Equal( "a.jpg,c.jpg", Find( Search( "", null, "boat" ), false ) );
-			m_fdv.ClearDataFilter();
-			Assert.Equal( "a.jpg,b.jpg,c.jpg,d.jpg", Shown() );
-		}
-
-		[Fact]
-		public void SearchByViewCount()
-		{
-			SearchFolder();
-			for ( int i = 0; i < 3; i++ )
-				ImageLog.IncrementViewLog( m_da.RetrieveImgId( In( "b.jpg" ) ) );
-			ImageLog.IncrementViewLog( m_da.RetrieveImgId( In( "c.jpg" ) ) );
-			m_fdv.Init();
-			m_fdv.SetFlattenedFilter( m_strSearchRoot );
-			PhotoInfo pi = new PhotoInfo();
-			pi.iViewCnt = 0;
-			m_fdv.SetViewsFilter( pi, false, ">" );
-			Assert.Equal( "b.jpg,c.jpg", Shown() );
-			pi.iViewCnt = 3;
-			m_fdv.SetViewsFilter( pi, true, "<" );
-			Assert.Equal( "c.jpg", Shown() );
-			m_fdv.SetViewsFilter( pi, false, "=" );
-			Assert.Equal( "b.jpg", Shown() );
-		}
-
-		[Fact]
-		public void SearchByAgency_AgencyStatusAndSales()
-		{
-			SearchFolder();
-			int iAgency = TestDb.Sql( "insert into agency (agency_name) values ('Lib agency')" );
-			int iOther = TestDb.Sql( "insert into agency (agency_name) values ('Lib other')" );
-			string strRow = "insert into agencyimages (img_id, agency_id, curr_status, ttl_qty, ttl_amt) values (@p0, @p1, @p2, @p3, @p4)";
-			TestDb.Sql( strRow, m_da.RetrieveImgId( In( "a.jpg" ) ), iAgency, 1, 2, 40 );
-			TestDb.Sql( strRow, m_da.RetrieveImgId( In( "b.jpg" ) ), iAgency, 2, 5, 300 );
-			TestDb.Sql( strRow, m_da.RetrieveImgId( In( "c.jpg" ) ), iOther, 1, 1, 10 );
-			m_fdv.Init();
-			m_fdv.SetFlattenedFilter( m_strSearchRoot );
-
-			AgencyImagesInfo aii = new AgencyImagesInfo();
-			aii.iAgencyId = iAgency;
-			m_fdv.SetAgencyImagesFilter( aii, false );
-			Assert.Equal( "a.jpg,b.jpg", Shown() );
-			aii.iCurrStatus = 2;
-			m_fdv.SetAgencyImagesFilter( aii, false );
-			Assert.Equal( "b.jpg", Shown() );
-			aii = new AgencyImagesInfo();
-			aii.iaAgencyIds.Add( iAgency );
-			aii.iaAgencyIds.Add( iOther );
-			aii.dTtlAmt = 5;
-			aii.dTtlAmtHigh = 50;
-			m_fdv.SetAgencyImagesFilter( aii, false );
-			Assert.Equal( "a.jpg,c.jpg", Shown() );
-			aii.iaAgencyIds.Clear();
-			aii.iAgencyId = iOther;
-			aii.dTtlAmt = 100;
-			aii.dTtlAmtHigh = 200;
-			m_fdv.SetAgencyImagesFilter( aii, false );
-			Assert.Equal( "", Shown() );
 		}
 
 		/// <summary>
@@ -229,60 +57,21 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CopyFilesWithData_LooseFilesAndFolders()
-		{
-			string strRoot = Catalogue( "copysrc", "a.jpg", "trip/b.jpg", "trip/day/c.jpg" );
-			string strA = Path.Combine( strRoot, "a.jpg" ), strTrip = Path.Combine( strRoot, "trip" );
-			SetData( strA, "alpha" );
-			SetData( Path.Combine( strTrip, "day", "c.jpg" ), "gamma" );
-			m_fdv.Init();
-			string strDest = TestDb.NewFolder( "copydest" );
-
-			CopyWithData( Rows( strA, strTrip ), strDest, false, FileDataOperation.Copy );
-
-			Assert.True( File.Exists( strA ) );
-			Assert.Equal( "alpha", Data( Path.Combine( strDest, "a.jpg" ) ).strTitle );
-			Assert.True( File.Exists( Path.Combine( strDest, "trip", "b.jpg" ) ) );
-			Assert.Equal( "gamma", Data( Path.Combine( strDest, "trip", "day", "c.jpg" ) ).strTitle );
-			Assert.Equal( "gamma", Data( Path.Combine( strTrip, "day", "c.jpg" ) ).strTitle );
-			Assert.NotEqual( -1, m_da.RetrieveFolderId( Path.Combine( strDest, "trip", "day" ) ) );
-		}
-
-		[Fact]
-		public void MoveFilesWithData_RecordsFollowTheFiles()
-		{
-			string strRoot = Catalogue( "movesrc", "a.jpg", "trip/b.jpg" );
-			string strA = Path.Combine( strRoot, "a.jpg" ), strB = Path.Combine( strRoot, "trip", "b.jpg" );
-			int iA = SetData( strA, "alpha" );
-			int iB = m_da.RetrieveImgId( strB );
-			m_fdv.Init();
-			string strDest = TestDb.NewFolder( "movedest" );
-
-			CopyWithData( Rows( strA, Path.Combine( strRoot, "trip" ) ), strDest, false, FileDataOperation.Move );
-
-			Assert.False( File.Exists( strA ) || File.Exists( strB ) );
-			Assert.Equal( iA, m_da.RetrieveImgId( Path.Combine( strDest, "a.jpg" ) ) );
-			Assert.Equal( "alpha", Data( Path.Combine( strDest, "a.jpg" ) ).strTitle );
-			Assert.Equal( iB, m_da.RetrieveImgId( Path.Combine( strDest, "trip", "b.jpg" ) ) );
-			Assert.Equal( -1, m_da.RetrieveImgId( strA ) );
-		}
-
-		[Fact]
 		public void CopyFlattened_ThenOverwritePrompts()
 		{
 			string strRoot = Catalogue( "flatsrc", "trip/b.jpg", "trip/day/c.jpg" );
 			string strC = Path.Combine( strRoot, "trip", "day", "c.jpg" );
-			SetData( strC, "gamma" );
+			TestDb.SetData( strC, "gamma" );
 			m_fdv.Init();
 			string strDest = TestDb.NewFolder( "flatdest" );
 			DataRowView[] rows = Rows( Path.Combine( strRoot, "trip" ) );
 
 			CopyWithData( rows, strDest, true, FileDataOperation.Copy );
-			Assert.Equal( "gamma", Data( Path.Combine( strDest, "c.jpg" ) ).strTitle );
+			Assert.Equal( "gamma", TestDb.Data( Path.Combine( strDest, "c.jpg" ) ).strTitle );
 			Assert.True( File.Exists( Path.Combine( strDest, "b.jpg" ) ) );
 
 			// the data is there now: each clash asks; No keeps the copy's data, Yes overwrites it
-			SetData( strC, "gamma2" );
+			TestDb.SetData( strC, "gamma2" );
 			m_fdv.Init();
 			foreach ( string strAnswer in new string[] { "btnNo", "btnYes" } )
 			{
@@ -290,31 +79,8 @@ namespace Tests
 				FormDriver.WithDialogs( delegate { CopyWithData( Rows( Path.Combine( strRoot, "trip" ) ), strDest, true, FileDataOperation.Copy ); },
 					delegate( Form f ) { alTitles.Add( f.Text ); FormDriver.Get<Button>( f, strAnswer ).PerformClick(); } );
 				Assert.Equal( new string[] { "Data Exists", "Data Exists" }, alTitles.ToArray() );
-				Assert.Equal( strAnswer == "btnNo" ? "gamma" : "gamma2", Data( Path.Combine( strDest, "c.jpg" ) ).strTitle );
+				Assert.Equal( strAnswer == "btnNo" ? "gamma" : "gamma2", TestDb.Data( Path.Combine( strDest, "c.jpg" ) ).strTitle );
 			}
-		}
-
-		[Fact]
-		public void DeleteFilesAndData_RemovesFilesRowsAndEmptiedFolders()
-		{
-			string strRoot = Catalogue( "delete", "a.jpg", "trip/b.jpg", "trip/day/c.jpg", "keep/d.jpg" );
-			string strTrip = Path.Combine( strRoot, "trip" ), strKeep = Path.Combine( strRoot, "keep" );
-			File.WriteAllText( Path.Combine( strTrip, "day", "Thumbs.db" ), "" );
-			File.WriteAllText( Path.Combine( strKeep, "notes.txt" ), "" );
-			DataRowView[] rows = Rows( Path.Combine( strRoot, "a.jpg" ), strTrip, strKeep );
-
-			new FileMoveCopy().CopySelectedFiles( rows, "", false, FileDataOperation.Delete );
-			new DataMoveCopy().CopySelectedFilesData( rows, "", false, FileDataOperation.Delete, true );
-			new DeleteFilesAndData().CleanupEmptyFolders( rows, false );
-			m_fdv.Init();
-
-			Assert.False( File.Exists( Path.Combine( strRoot, "a.jpg" ) ) );
-			Assert.False( Directory.Exists( strTrip ) );
-			Assert.Equal( new string[] { "notes.txt" }, Array.ConvertAll( new DirectoryInfo( strKeep ).GetFiles(), f => f.Name ) );
-			Assert.Empty( m_fdv.m_fullDataSet.Tables["Images"].Select( "img_loc like '" + strRoot + "/%'" ) );
-			Assert.Equal( -1, m_da.RetrieveFolderId( Path.Combine( strTrip, "day" ) ) );
-			Assert.Equal( -1, m_da.RetrieveFolderId( strKeep ) );
-			Assert.NotEqual( -1, m_da.RetrieveFolderId( strRoot ) );
 		}
 
 		[Fact]
@@ -331,34 +97,6 @@ namespace Tests
 				if ( !pi.bIsAFolder )
 					alFiles.Add( pi.strFullPath );
 			Assert.Equal( new object[] { Path.Combine( strRoot, "trip", "new.jpg" ) }, alFiles.ToArray() );
-		}
-
-		[Fact]
-		public void EditMultiple_AppendData_JoinsTextOntoEachImage()
-		{
-			string strRoot = Catalogue( "append", "a.jpg", "b.jpg" );
-			string strA = Path.Combine( strRoot, "a.jpg" ), strB = Path.Combine( strRoot, "b.jpg" );
-			ArrayList alIds = new ArrayList();
-			alIds.Add( SetData( strA, "alpha", "", "boat" ) );
-			alIds.Add( m_da.RetrieveImgId( strB ) );
-			m_fdv.Init();
-			PhotoInfo piNew = new PhotoInfo();
-			piNew.strTitle = "trip";
-			piNew.strAuthor = piNew.strSubject = piNew.strDescription = piNew.strNotes = "";
-			piNew.strKeywords = "sea";
-
-			Assert.True( new FolderStructure().AppendData( alIds, piNew ) );
-
-			PhotoInfo piA = Data( strA ), piB = Data( strB );
-			Assert.Equal( "alpha;trip", piA.strTitle );
-			Assert.Equal( "boat\r\nsea", piA.strKeywords );
-			Assert.Equal( "trip", piB.strTitle );
-			Assert.Equal( "", piB.strAuthor );
-			Assert.Equal( "alpha;trip", m_fdv.m_fullDataSet.Tables["Images"].Select( "img_id = " + alIds[0] )[0]["title"] );
-			// a field left null stops the append
-			piNew.strNotes = null;
-			Assert.False( new FolderStructure().AppendData( alIds, piNew ) );
-			Assert.Equal( "alpha;trip", Data( strA ).strTitle );
 		}
 
 		/// <summary>
@@ -480,22 +218,6 @@ namespace Tests
 				if ( node.ToolTipText == strPath )
 					return node;
 			return null;
-		}
-
-		[Fact]
-		public void FormsFindTheirResourcesAndInstallArt()
-		{
-			Control[] actls = new Control[] { new SharedForms.WatermarkConfig(), new WebGallery.eMailConfig( false ), new WebGallery.GenerateEmail( new DataRowView[0] ),
-				new PhotoDB.FullDataView( new DataRowView[0] ), (Form)Activator.CreateInstance( typeof( PhotoDB.MainForm ).Assembly.GetType( "PhotoDB.Wallpaper" ), "" ),
-				new PhotoControls.DBGEntryBox_Big() };
-			Form form = new Form();
-			form.Controls.Add( actls[actls.Length - 1] );
-			form.Show();
-			Application.DoEvents();
-			Assert.NotNull( FormDriver.Get<PictureBox>( actls[actls.Length - 1], "pbPerimeter" ).Image );
-			form.Close();
-			foreach ( Control ctl in actls )
-				ctl.Dispose();
 		}
 	}
 }

@@ -15,8 +15,8 @@ namespace Tests
 	/// <summary>
 	/// The search tabs and the logical views, on a folder of three images catalogued as a drop on
 	/// the Online node does: a "Beach day" (SrchCamA, ISO 100, flash, 15 Mar 1987, agency X), b
-	/// "Matterhorn" (SrchCamB, ISO 400, 1/320 s, 2 Jan 1986, viewed 50 times), c "Beach night" (no
-	/// camera data, agencies X and Y, sold at Y).
+	/// "Matterhorn's peak" (SrchCamB, ISO 400, 1/320 s, 2 Jan 1986, viewed 50 times), c "Beach
+	/// night" (no camera data, agencies X and Y, sold at Y).
 	/// </summary>
 	public class SearchTests
 	{
@@ -29,7 +29,7 @@ namespace Tests
 				return form;
 			s_strFolder = TestDb.Catalogue( "search", 64, 48, Color.Teal, "a.jpg", "b.jpg", "c.jpg" );
 
-			int iA = SetData( "a.jpg", "Beach day", "Ann" ), iB = SetData( "b.jpg", "Matterhorn", "Bob" ), iC = SetData( "c.jpg", "Beach night", "Bob" );
+			int iA = SetData( "a.jpg", "Beach day", "Ann" ), iB = SetData( "b.jpg", "Matterhorn's peak", "Bob" ), iC = SetData( "c.jpg", "Beach night", "Bob" );
 			TestDb.Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, flash_fired = 1, date_taken = @p3 where img_id = @p0", iA, "SrchCamA", 100, new DateTime( 1987, 3, 15 ) );
 			TestDb.Sql( "update imagestdmetadata set camera_model = @p1, iso = @p2, strExposure = '1/320', dExposure = @p3, date_taken = @p4 where img_id = @p0", iB, "SrchCamB", 400, 1 / 320.0, new DateTime( 1986, 1, 2 ) );
 			TestDb.Sql( "update imagelog set view_cnt = 50 where img_id = @p0", iB );
@@ -44,12 +44,7 @@ namespace Tests
 
 		private static int SetData( string strName, string strTitle, string strAuthor )
 		{
-			PhotoInfo pi = new PhotoInfo();
-			pi.iImgId = new DataAccess().RetrieveImgId( Path.Combine( s_strFolder, strName ) );
-			pi.strTitle = strTitle;
-			pi.strAuthor = strAuthor;
-			Assert.True( new DataAccess().UpdateImageData( pi ) );
-			return pi.iImgId;
+			return TestDb.SetData( Path.Combine( s_strFolder, strName ), strTitle, "", strAuthor );
 		}
 
 		/// <summary>
@@ -106,10 +101,12 @@ namespace Tests
 			FormDriver.Get<RadioButton>( form, "rbOrFilter" ).Checked = true;
 			Assert.Equal( "a b c", Click( form, "btnSetFilter_Click" ) );
 
-			// The global text wins over the fields; AND and OR within it
+			// The global text wins over the fields; AND, NOT and OR within it, a quote matched as typed
 			Type( form, "tbGlobalText", "Beach AND night" );
 			Assert.Equal( "c", Click( form, "btnSetFilter_Click" ) );
-			Type( form, "tbGlobalText", "Matterhorn OR day" );
+			Type( form, "tbGlobalText", "Beach NOT night" );
+			Assert.Equal( "a", Click( form, "btnSetFilter_Click" ) );
+			Type( form, "tbGlobalText", "Matterhorn's OR day" );
 			Assert.Equal( "a b", Click( form, "btnSetFilter_Click" ) );
 
 			Click( form, "btnClearText_Click" );
@@ -138,6 +135,25 @@ namespace Tests
 				Assert.Equal( strFilter, FolderDataView.Instance().GetCurrDataFilter() );
 				Assert.Equal( "b", Shown( form ) );
 			}
+			form.Dispose();
+		}
+
+		[Fact]
+		public void DataTab_SearchWithinResultsNarrowsThem()
+		{
+			MainForm form = Open();
+			Type( form, "tbTitle", "Beach" );
+			Click( form, "btnSetFilter_Click" );
+			FormDriver.Get<CheckBox>( form, "cbSearchWithinCurrResults" ).Checked = true;
+			Type( form, "tbTitle", "" );
+			Type( form, "tbAuthor", "Bob" );
+			Assert.Equal( "c", Click( form, "btnSetFilter_Click" ) );
+			// an empty search within the results keeps them; else a search replaces them
+			Type( form, "tbAuthor", "" );
+			Assert.Equal( "c", Click( form, "btnSetFilter_Click" ) );
+			FormDriver.Get<CheckBox>( form, "cbSearchWithinCurrResults" ).Checked = false;
+			Type( form, "tbAuthor", "Bob" );
+			Assert.Equal( "b c", Click( form, "btnSetFilter_Click" ) );
 			form.Dispose();
 		}
 

@@ -42,21 +42,6 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Camera model, full size and date taken of a JPEG read through the image box, as the
-		/// scan of a dropped folder reads them.
-		/// </summary>
-		[Fact]
-		public void MetaDataReader_ReadsModelSizeAndDate()
-		{
-			PhotoInfo pi = new PhotoInfo();
-			pi.strFullPath = WriteExifJpeg( TestDb.NewFolder( "exif" ), "cam.jpg", 320, 240 );
-			new MetaDataReader().GetPolyImageMetaData( ref pi, new AxPOLYIMAGE2Lib.AxImageBox2() );
-			Assert.Equal( EXIF_MODEL, pi.camera_model );
-			Assert.Equal( new Size( 320, 240 ), new Size( pi.width, pi.height ) );
-			Assert.Equal( EXIF_DATE, pi.strDateTaken );
-		}
-
-		/// <summary>
 		/// A JPEG with an APP1 Exif segment (little-endian TIFF): IFD0 at 8 holds Model and the
 		/// Exif IFD pointer, the Exif IFD at 38 holds DateTimeOriginal, the texts follow at 56.
 		/// </summary>

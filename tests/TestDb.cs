@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using MySql.Data.MySqlClient;
 using PhotoDataAccess;
+using PhotoHelpers;
 using PhotoMidTier;
 
 namespace Tests
@@ -14,7 +15,7 @@ namespace Tests
 	/// </summary>
 	public static class TestDb
 	{
-		public static string DB_NAME = Environment.GetEnvironmentVariable( "PHOTODB_TEST_DB" ) ?? "photodb_test";
+		public static string DB_NAME = "photodb_test";
 		private static bool s_bReady = false;
 		private static object s_lock = new object();
 
@@ -68,13 +69,53 @@ namespace Tests
 		/// </summary>
 		public static int Sql( string strSql, params object[] aoValues )
 		{
-			MySqlConnection conn = DBUtils.GetSqlConnection( true );
-			MySqlCommand cmd = new MySqlCommand( strSql, conn );
+			MySqlCommand cmd = Command( strSql, aoValues );
+			cmd.ExecuteNonQuery();
+			cmd.Connection.Close();
+			return (int)cmd.LastInsertedId;
+		}
+
+		/// <summary>
+		/// The first value a select with its values as @p0, @p1... gives.
+		/// </summary>
+		public static int Value( string strSql, params object[] aoValues )
+		{
+			MySqlCommand cmd = Command( strSql, aoValues );
+			int iValue = Convert.ToInt32( cmd.ExecuteScalar() );
+			cmd.Connection.Close();
+			return iValue;
+		}
+
+		private static MySqlCommand Command( string strSql, object[] aoValues )
+		{
+			MySqlCommand cmd = new MySqlCommand( strSql, DBUtils.GetSqlConnection( true ) );
 			for ( int i = 0; i < aoValues.Length; i++ )
 				cmd.Parameters.AddWithValue( "@p" + i, aoValues[i] );
-			cmd.ExecuteNonQuery();
-			conn.Close();
-			return (int)cmd.LastInsertedId;
+			return cmd;
+		}
+
+		/// <summary>
+		/// The data of the image at strPath, as the program reads it.
+		/// </summary>
+		public static PhotoInfo Data( string strPath )
+		{
+			PhotoInfo pi = new PhotoInfo();
+			pi.iImgId = new DataAccess().RetrieveImgId( strPath );
+			new DataAccess().RetrieveImageData( ref pi );
+			return pi;
+		}
+
+		/// <summary>
+		/// Writes title, subject and author of the image at strPath; returns its id.
+		/// </summary>
+		public static int SetData( string strPath, string strTitle, string strSubject = "", string strAuthor = "" )
+		{
+			PhotoInfo pi = Data( strPath );
+			pi.strTitle = strTitle;
+			pi.strSubject = strSubject;
+			pi.strAuthor = strAuthor;
+			new DataAccess().UpdateImageData( pi );
+			return pi.iImgId;
 		}
 
 		/// <summary>

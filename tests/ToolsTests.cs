@@ -42,18 +42,12 @@ namespace Tests
 			MainForm form = FormDriver.Open();
 			string strFolder = TestDb.NewFolder( "tools_reports" );
 			string strAuthor = "Author " + Guid.NewGuid().ToString( "N" );
-			DataAccess da = new DataAccess();
 			for ( int i = 0; i < 3; i++ )
 				TestDb.WriteJpeg( strFolder, "r" + i + ".jpg", 40, 30, Color.Green );
 			new FileMgmt().AddOnlineRootFolder( strFolder );
 			FolderDataView.Instance().Init();
 			for ( int i = 0; i < 2; i++ )
-			{
-				PhotoInfo pi = new PhotoInfo();
-				pi.iImgId = da.RetrieveImgId( System.IO.Path.Combine( strFolder, "r" + i + ".jpg" ) );
-				pi.strAuthor = strAuthor;
-				da.UpdateImageData( pi );
-			}
+				TestDb.SetData( System.IO.Path.Combine( strFolder, "r" + i + ".jpg" ), "", "", strAuthor );
 
 			int iCatalogue = FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "is_a_folder = 0" ).Length;
 			DataTable dtStats = Report( form, "btnStats_Click" );
@@ -75,15 +69,14 @@ namespace Tests
 				FormDriver.WithDialogs( () => FormDriver.Call( form, "configurationToolStripMenuItem1_Click", NoArgs ), f =>
 				{
 					f.Controls.Find( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, true )[0].Text = "Shoebox";
-					( (NumericUpDown)f.Controls.Find( ConfigSettings.SETTINGS_ImageWarningCount, true )[0] ).Value = 900;
 					( (ComboBox)f.Controls.Find( ConfigSettings.SETTINGS_ConvOffline_LocType, true )[0] ).SelectedIndex = 2;
-					( (CheckBox)f.Controls.Find( ConfigSettings.SETTINGS_ShowThumbsWhileReading, true )[0] ).Checked = true;
+					( (CheckBox)f.Controls.Find( ConfigSettings.SETTINGS_ShowQuickViewCards, true )[0] ).Checked = false;
 					( (Button)f.AcceptButton ).PerformClick();
 				} );
 				Assert.Equal( "Shoebox", cs.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, "" ) );
 				Assert.Equal( "Shoebox", form.m_strBucketUIName );
-				Assert.Equal( 900, cs.GetIntColumn( ConfigSettings.SETTINGS_ImageWarningCount, 0 ) );
-				Assert.True( cs.GetBoolColumn( ConfigSettings.SETTINGS_ShowThumbsWhileReading, 0 ) );
+				// the cards are off at once, as the toolbar button shows
+				Assert.False( FormDriver.Get<ToolStripButton>( form, "cardsToolStripButton" ).Checked );
 				ConvConfig conv = new ConvConfig();
 				conv.LoadSettings_Offline();
 				Assert.Equal( 2, conv.iLocType );
@@ -100,9 +93,8 @@ namespace Tests
 			finally
 			{
 				cs.SetColumnValue( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
-				cs.SetColumnValue( ConfigSettings.SETTINGS_ImageWarningCount, ConfigSettings.DEF_ImageWarningCount );
 				cs.SetColumnValue( ConfigSettings.SETTINGS_ConvOffline_LocType, ConfigSettings.DEF_ConvOffline_LocType );
-				cs.SetColumnValue( ConfigSettings.SETTINGS_ShowThumbsWhileReading, ConfigSettings.DEF_ShowThumbsWhileReading );
+				cs.SetColumnValue( ConfigSettings.SETTINGS_ShowQuickViewCards, ConfigSettings.DEF_ShowQuickViewCards );
 				form.Close();
 			}
 		}

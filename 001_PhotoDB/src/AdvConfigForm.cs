@@ -35,7 +35,6 @@ namespace PhotoDB
 			AddRow( "", btnTest );
 
 			AddList( "Client/server mode", ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode, Enum.GetNames( typeof( enumClientServerMode ) ) );
-			AddCheck( "This computer is the server", ConfigSettings.SETTINGS_IsServer, ConfigSettings.DEF_IsServer );
 			AddText( "Server and share name", ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName );
 		}
 

@@ -122,6 +122,9 @@ namespace PhotoDB
 
 			m_pi.iImgId = m_iImgId;
 			m_dataAccess.RetrieveImageData( ref m_pi );
+			// the image's in-memory row takes the new count, for the View tab, its tree and the cards
+			foreach ( DataRow row in FolderDataView.Instance().m_fullDataSet.Tables["Images"].Select( "img_id = " + m_iImgId ) )
+				row["view_cnt"] = m_pi.iViewCnt;
 			Text = "Data View - " + m_pi.strFullPath;
 			m_fields.SetData( m_pi );
 

@@ -277,6 +277,7 @@ namespace PhotoDB
 		private void gridToolStripMenuItem_Click_1(object sender, EventArgs e)
 		{
 			SettingsNonPersistent.ViewType = (int)enumViewTypes.Grid;
+			HideQuickViewCard();
 			datagridImgs.DataSource = m_folderDataView.m_folderDataView;
 			datagridImgs.Bounds = m_lvThumbnails.Bounds;
 			m_lvThumbnails.Visible = false;
@@ -293,18 +294,7 @@ namespace PhotoDB
 			FullDataView fullDataView = new FullDataView( GetSelectedRows( m_lvThumbnails ) );
 			fullDataView.Show( this );
 			fullDataView.Generate();
-			string strHtmlFile = ( fullDataView.m_strTempFolder + "\\" + fullDataView.m_strHtmlFilename ).Replace( '\\', '/' );
-			if ( !File.Exists( strHtmlFile ) )
-				return;
-			try
-			{
-				GeneralHelpers.OpenInBrowser( strHtmlFile );
-			}
-			catch ( Win32Exception ex )
-			{
-				// No program here opens web pages: say where the page is.
-				MessageBox.Show( this, "The Full Data View page is " + strHtmlFile + "\r\n\r\n" + ex.Message, "Full Data View" );
-			}
+			GeneralHelpers.OpenInBrowser( ( fullDataView.m_strTempFolder + "\\" + fullDataView.m_strHtmlFilename ).Replace( '\\', '/' ) );
 		}
 
 		private void tssplitbtnViewType_ButtonClick(object sender, EventArgs e)

@@ -274,6 +274,7 @@ namespace PhotoDB
 			m_folderDataView.SetFlattenedFilter( "" );
 			m_folderDataView.SetDataFilter( pi, false );
 			SettingsNonPersistent.AndVsOrFilter = bAndVsOr;
+			ShowFilterState();
 			ShowThumbnails();
 			UpdateCounts();
 		}

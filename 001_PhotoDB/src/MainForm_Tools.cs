@@ -31,27 +31,28 @@ namespace PhotoDB
 
 		private void basicStatisticsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( basicStatisticsToolStripMenuItem.Text, m_reports.CountByCamera() );
+			ShowReport( basicStatisticsToolStripMenuItem.Text, m_reports.CountBy( "imagestdmetadata.camera_model", "Camera", "Photos desc, Camera" ) );
 		}
 
 		private void photoCountByAuthorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( photoCountByCameraToolStripMenuItem.Text, m_reports.CountByAuthor() );
+			ShowReport( photoCountByCameraToolStripMenuItem.Text, m_reports.CountBy( "stdattrs.author", "Author", "Photos desc, Author" ) );
 		}
 
 		private void photoCountBySubjectToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( photoCountBySubjectToolStripMenuItem.Text, m_reports.CountBySubject() );
+			ShowReport( photoCountBySubjectToolStripMenuItem.Text, m_reports.CountBy( "stdattrs.subject", "Subject", "Photos desc, Subject" ) );
 		}
 
 		private void yearByYearCountsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( yearByYearCountsToolStripMenuItem.Text, m_reports.CountByYear() );
+			ShowReport( yearByYearCountsToolStripMenuItem.Text, m_reports.CountBy( "year(imagestdmetadata.date_taken)", "Year", "Year" ) );
 		}
 
 		private void timeOfYearMonthCountsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( timeOfYearMonthCountsToolStripMenuItem.Text, m_reports.CountByMonth() );
+			// months as "01 January", so they sort in calendar order
+			ShowReport( timeOfYearMonthCountsToolStripMenuItem.Text, m_reports.CountBy( "date_format(imagestdmetadata.date_taken, '%m %M')", "Month", "Month" ) );
 		}
 
 		private void menuitemReportsAgencyImages_Click(object sender, EventArgs e)
@@ -71,17 +72,17 @@ namespace PhotoDB
 
 		private void earningsByPhotoWAgencyBreakdownToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( menuReportsAgency_EarningsByPhotoWAgency.Text, m_reports.EarningsByPhotoWithAgencies() );
+			ShowReport( menuReportsAgency_EarningsByPhotoWAgency.Text, m_reports.Breakdown( "images.img_loc", "Photo", "agency.agency_name", "Agency" ) );
 		}
 
 		private void earningsByAgencyWPhotoBreakdownToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( menuReportsAgency_EarningsByAgencyWPhoto.Text, m_reports.EarningsByAgencyWithPhotos() );
+			ShowReport( menuReportsAgency_EarningsByAgencyWPhoto.Text, m_reports.Breakdown( "agency.agency_name", "Agency", "images.img_loc", "Photo" ) );
 		}
 
 		private void statusSummaryAndDetailToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ShowReport( menuReportsAgency_StatusSummaryAndDetail.Text, m_reports.StatusSummaryAndDetail() );
+			ShowReport( menuReportsAgency_StatusSummaryAndDetail.Text, m_reports.Breakdown( "agencystatusdesc.status_desc", "Status", "concat(images.img_loc, ' - ', ifnull(agency.agency_name, '(none)'))", "Photo" ) );
 		}
 
 		private void toolStripSplitButton1_ButtonClick(object sender, EventArgs e)
@@ -93,8 +94,10 @@ namespace PhotoDB
 		{
 			using ( AppOptionsForm dlg = new AppOptionsForm() )
 			{
-				if ( dlg.ShowDialog( this ) == DialogResult.OK )
-					m_strBucketUIName = m_configSettings.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
+				if ( dlg.ShowDialog( this ) != DialogResult.OK )
+					return;
+				m_strBucketUIName = m_configSettings.GetStrColumn( ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
+				ShowQuickViewCardsState( m_configSettings.GetBoolColumn( ConfigSettings.SETTINGS_ShowQuickViewCards, ConfigSettings.DEF_ShowQuickViewCards ) );
 			}
 		}
 

@@ -159,16 +159,8 @@ namespace PhotoDB
 			AddCheck( "Show quick view cards", ConfigSettings.SETTINGS_ShowQuickViewCards, ConfigSettings.DEF_ShowQuickViewCards );
 			AddCheck( "Show quick view cards for folders", ConfigSettings.SETTINGS_ShowQuickViewCardsForFolders, ConfigSettings.DEF_ShowQuickViewCardsForFolders );
 			AddNumber( "Thumb size multiplier", ConfigSettings.SETTINGS_ThumbSizeMultiplier, ConfigSettings.DEF_ThumbsSizeMultiplier );
-			AddNumber( "Refresh the thumbs every (images)", ConfigSettings.SETTINGS_RefreshThumbViewModulus, ConfigSettings.DEF_RefreshThumbViewModulus );
-			AddNumber( "Warn when showing more than (images)", ConfigSettings.SETTINGS_ImageWarningCount, ConfigSettings.DEF_ImageWarningCount );
-			AddCheck( "Show thumbs while reading", ConfigSettings.SETTINGS_ShowThumbsWhileReading, ConfigSettings.DEF_ShowThumbsWhileReading );
 			AddText( "Bucket name", ConfigSettings.SETTINGS_BCFG_ShowBucketUIName, ConfigSettings.DEF_BCFG_ShowBucketUIName );
-			AddCheck( "Show advanced bucket options", ConfigSettings.SETTINGS_BCFG_ShowAdvOptions, ConfigSettings.DEF_BCFG_ShowAdvOptions );
-			AddCheck( "Show agency areas", ConfigSettings.SETTINGS_BCFG_ShowAgencyAreas, ConfigSettings.DEF_BCFG_ShowAgencyAreas );
-			AddCheck( "Confirm each data save", ConfigSettings.SETTINGS_BCFG_ShowDBSaveSuccessMsg, ConfigSettings.DEF_BCFG_ShowDBSaveSuccessMsg );
 			AddCheck( "Show logical view entries without images", ConfigSettings.SETTINGS_BCFG_ShowLogicalViewNoImgs, ConfigSettings.DEF_BCFG_ShowLogicalViewNoImgs );
-			AddCheck( "File name in titles (thumbs)", ConfigSettings.SETTINGS_FilenameInTitle_ListViewMain, ConfigSettings.DEF_FilenameInTitle_ListViewMain );
-			AddCheck( "File name in titles (bucket view)", ConfigSettings.SETTINGS_FilenameInTitle_ListViewBuckets, ConfigSettings.DEF_FilenameInTitle_ListViewBuckets );
 			AddText( "Offline root folder", ConfigSettings.SETTINGS_OfflineRootFolder, MidTierHelpers.GetRootOfflineThumbsFolder() );
 			AddList( "Offline conversion location", ConfigSettings.SETTINGS_ConvOffline_LocType, ConfigSettings.DEF_ConvOffline_LocType,
 				new string[] { "The conversion folder", "Sub-folder of the original's folder (named above)", "Sub-folder of the root folder (named above)", "Beside the original" } );

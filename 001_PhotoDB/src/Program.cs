@@ -17,8 +17,6 @@ namespace PhotoDB
 
 	public class Program
 	{
-		public static string SCHEMA_FILE = "PhotoDB.sql";
-
 		[STAThread]
 		static void Main()
 		{
@@ -43,7 +41,7 @@ namespace PhotoDB
 			new MySqlCommand( "CREATE DATABASE IF NOT EXISTS " + strDatabase, conn ).ExecuteNonQuery();
 			conn.ChangeDatabase( SettingsAdminOnly.DatabaseName );
 
-			string strSchema = File.ReadAllText( Path.Combine( PhotoGlobals.Settings.InstallFolder, SCHEMA_FILE ) );
+			string strSchema = File.ReadAllText( Path.Combine( PhotoGlobals.Settings.InstallFolder, "PhotoDB.sql" ) );
 			foreach ( string strStatement in strSchema.Split( ';' ) )
 			{
 				if ( strStatement.Trim() != "" )

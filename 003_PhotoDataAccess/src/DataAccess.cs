@@ -297,7 +297,8 @@ namespace PhotoDataAccess
 			if (!oPhotoInfo.bIsAFolder)
 				WriteMetaData(oPhotoInfo);
 
-			ImageLog.DateAddedToDBG(oPhotoInfo.iImgId);
+			if (!oPhotoInfo.bIsAFolder)
+				ImageLog.DateAddedToDBG(oPhotoInfo.iImgId);
 		}	// end AddImage()
 
 

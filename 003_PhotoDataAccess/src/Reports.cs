@@ -25,34 +25,6 @@ namespace PhotoDataAccess
 		{
 		}
 
-		public DataTable CountByCamera()
-		{
-			return CountBy("imagestdmetadata.camera_model", "Camera", "Photos desc, Camera");
-		}
-
-		public DataTable CountByAuthor()
-		{
-			return CountBy("stdattrs.author", "Author", "Photos desc, Author");
-		}
-
-		public DataTable CountBySubject()
-		{
-			return CountBy("stdattrs.subject", "Subject", "Photos desc, Subject");
-		}
-
-		public DataTable CountByYear()
-		{
-			return CountBy("year(imagestdmetadata.date_taken)", "Year", "Year");
-		}
-
-		/// <summary>
-		/// Months as "01 January" so they sort in calendar order.
-		/// </summary>
-		public DataTable CountByMonth()
-		{
-			return CountBy("date_format(imagestdmetadata.date_taken, '%m %M')", "Month", "Month");
-		}
-
 		/// <summary>
 		/// Every agency row of every photo.
 		/// </summary>
@@ -86,25 +58,10 @@ namespace PhotoDataAccess
 				+ m_strAgencyJoin + "group by agencyimages.agency_id, agencyimages.curr_status order by Agency, Status");
 		}
 
-		public DataTable EarningsByPhotoWithAgencies()
-		{
-			return Breakdown("images.img_loc", "Photo", "agency.agency_name", "Agency");
-		}
-
-		public DataTable EarningsByAgencyWithPhotos()
-		{
-			return Breakdown("agency.agency_name", "Agency", "images.img_loc", "Photo");
-		}
-
-		public DataTable StatusSummaryAndDetail()
-		{
-			return Breakdown("agencystatusdesc.status_desc", "Status", "concat(images.img_loc, ' - ', ifnull(agency.agency_name, '(none)'))", "Photo");
-		}
-
 		/// <summary>
 		/// One row per value of strExpr with its count of photos.
 		/// </summary>
-		private DataTable CountBy(string strExpr, string strName, string strOrder)
+		public DataTable CountBy(string strExpr, string strName, string strOrder)
 		{
 			return Retrieve("select " + None(strExpr) + " as " + strName + ", count(*) as Photos"
 				+ m_strImagesJoin + "group by 1 order by " + strOrder);
@@ -114,7 +71,7 @@ namespace PhotoDataAccess
 		/// Agency rows summed per strOuter value, each followed by its rows per strInner value
 		/// (the detail) and its total; the last row is the grand total.
 		/// </summary>
-		private DataTable Breakdown(string strOuter, string strOuterName, string strInner, string strInnerName)
+		public DataTable Breakdown(string strOuter, string strOuterName, string strInner, string strInnerName)
 		{
 			return Retrieve("select ifnull(g1, '(all)') as " + strOuterName + ", ifnull(g2, '(total)') as " + strInnerName + ", "
 				+ "count(*) as Entries, sum(ttl_qty) as Sold, sum(ttl_amt) as Earnings from ("

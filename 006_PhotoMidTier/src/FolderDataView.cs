@@ -502,6 +502,8 @@ namespace PhotoMidTier
                     if (!ValidityCheck(ref pi))
                             return;
 
+                    // BuildDataQuery escapes each part itself
+                    strGlobalFilter = pi.strGlobalFilter;
                     alFields.Add("Title " + strGlobalFilter);
                     alFields.Add("Author " + strGlobalFilter);
                     alFields.Add("Subject " + strGlobalFilter);
@@ -979,12 +981,12 @@ namespace PhotoMidTier
             {
                 DataRow[] l_dr = m_fullDataSet.Tables["Images"].Select("img_id = " + pi.iImgId);
 
-                l_dr[0]["title"] = PhotoHelpers.SqlHelper.FieldCheck(pi.strTitle);
-                l_dr[0]["description"] = PhotoHelpers.SqlHelper.FieldCheck(pi.strDescription);
-                l_dr[0]["author"] = PhotoHelpers.SqlHelper.FieldCheck(pi.strAuthor);
-                l_dr[0]["subject"] = PhotoHelpers.SqlHelper.FieldCheck(pi.strSubject);
-                l_dr[0]["keywords"] = PhotoHelpers.SqlHelper.FieldCheck(pi.strKeywords);
-                l_dr[0]["notes"] = PhotoHelpers.SqlHelper.FieldCheck(pi.strNotes);
+                l_dr[0]["title"] = pi.strTitle;
+                l_dr[0]["description"] = pi.strDescription;
+                l_dr[0]["author"] = pi.strAuthor;
+                l_dr[0]["subject"] = pi.strSubject;
+                l_dr[0]["keywords"] = pi.strKeywords;
+                l_dr[0]["notes"] = pi.strNotes;
             }
             catch (Exception e)
             {
