@@ -132,7 +132,7 @@ namespace PhotoDB
 			m_tbExif.Text = new MetaDataReader().GetPolyImageMetaData( ref m_pi, m_polyImage );
 			m_polyImage.LoadThumbnail( m_pi.strFullPath, 0, 0 );
 
-			m_labelLog.Text = "Viewed " + ImageLog.RetrieveViewCnt( m_iImgId ) + " times.\r\nLast data update: " + ImageLog.RetrieveLastDataUpdate( m_iImgId );
+			m_labelLog.Text = "Viewed " + m_pi.iViewCnt + " times.\r\nLast data update: " + ImageLog.RetrieveLastDataUpdate( m_iImgId );
 
 			string strBuckets = "";
 			foreach ( object oName in new DataAccess_Buckets().GetImageBucketNames( m_iImgId ) )
