@@ -188,6 +188,39 @@ namespace Tests
 			finally { form.Close(); }
 		}
 
+		/// <summary>
+		/// The page names each selected image's path, title and camera, and no image left out.
+		/// </summary>
+		[Fact]
+		public void FullDataViewPageHoldsTheSelectedImagesData()
+		{
+			MainForm form = Open();
+			try
+			{
+				string strFolder = TestDb.Catalogue( "fdv", 64, 48, Color.Olive, "a.jpg", "b.jpg", "c.jpg" );
+				foreach ( string strName in new string[] { "a", "b" } )
+				{
+					int iId = TestDb.SetData( Path.Combine( strFolder, strName + ".jpg" ), "Title " + strName );
+					TestDb.Sql( "update imagestdmetadata set camera_model = @p1 where img_id = @p0", iId, "FdvCam" + strName );
+				}
+				FolderDataView.Instance().Init();
+				SettingsNonPersistent.CurrFolder = strFolder;
+				FormDriver.Call( form, "ShowCurrFolder" );
+				FormDriver.Select( form, "a.jpg", "b.jpg" );
+				Click( form, "fullDataViewToolStripMenuItem_Click" );
+
+				string strPage = File.ReadAllText( Path.Combine( Path.GetTempPath(), "LorroRia_FDView", "FDView.htm" ) );
+				foreach ( string strName in new string[] { "a", "b" } )
+				{
+					Assert.Contains( Path.Combine( strFolder, strName + ".jpg" ), strPage );
+					Assert.Contains( "Title " + strName, strPage );
+					Assert.Contains( "FdvCam" + strName, strPage );
+				}
+				Assert.DoesNotContain( Path.DirectorySeparatorChar + "c.jpg", strPage );
+			}
+			finally { form.Close(); }
+		}
+
 		[Fact]
 		public void SortAndSizeOfTheThumbnailsAreRemembered()
 		{

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PhotoDataAccess;
 using PhotoHelpers;
@@ -118,6 +120,56 @@ namespace Tests
 			Assert.Equal( DBUtils.LastConnectMsg, strShown );
 			Assert.Equal( strConnect, DBUtils.ConnectionString );
 			Assert.Equal( "photodb", SettingsAdminOnly.DBUserId );
+		}
+
+		/// <summary>
+		/// The website, forum and purchase items open the addresses the website item's tooltip
+		/// names, the user guide opens the page beside the exe, all through xdg-open and the
+		/// environment's browser; a registration key OK'd is kept and shown again.
+		/// </summary>
+		[Fact]
+		public void HelpItemsOpenTheirPagesAndTheKeyIsKept()
+		{
+			MainForm form = FormDriver.Open();
+			ConfigSettings cs = ConfigSettings.Instance();
+			string strThirtyDayKey = cs.GetStrColumn( ConfigSettings.SETTINGS_REG_USER_KEY_ThirtyDayKey, "" );
+			string strOpened = Path.Combine( TestDb.NewFolder( "help" ), "opened.txt" );
+			File.WriteAllText( strOpened + ".sh", "echo \"$1\" >> " + strOpened + "\n" );
+			Environment.SetEnvironmentVariable( "BROWSER", "sh " + strOpened + ".sh" );
+			Environment.SetEnvironmentVariable( "MONO_HELP_VIEWER", "xdg-open" );
+			try
+			{
+				foreach ( string strHandler in new string[] { "dBGalleryWebsiteToolStripMenuItem_Click", "dBGalleryForumToolStripMenuItem_Click",
+					"orderOnlineToolStripMenuItem_Click", "helpUserGuideToolStripMenuItem_Click" } )
+					FormDriver.Call( form, strHandler, NoArgs );
+				string strSite = "http://" + FormDriver.Get<ToolStripMenuItem>( form, "dBGalleryWebsiteToolStripMenuItem" ).ToolTipText.Split( ' ' ).Last();
+				for ( int i = 0; i < 100 && !( File.Exists( strOpened ) && File.ReadAllLines( strOpened ).Length == 4 ); i++ )
+					Thread.Sleep( 100 );
+				Assert.Equal( new string[] { strSite, strSite + "/Forum", strSite + "/Purchase", Path.Combine( Application.StartupPath, "UserGuide.htm" ) }.OrderBy( s => s ),
+					File.ReadAllLines( strOpened ).OrderBy( s => s ) );
+
+				FormDriver.WithDialogs( () => FormDriver.Call( form, "registrationKeyToolStripMenuItem_Click", NoArgs ), f =>
+				{
+					f.Controls.Find( ConfigSettings.SETTINGS_REG_USER_KEY_RegistrationKey, true )[0].Text = "KEY-1234";
+					( (Button)f.AcceptButton ).PerformClick();
+				} );
+				Assert.Equal( "KEY-1234", cs.GetStrColumn( ConfigSettings.SETTINGS_REG_USER_KEY_RegistrationKey, "" ) );
+				string strShown = null;
+				FormDriver.WithDialogs( () => FormDriver.Call( form, "registrationKeyToolStripMenuItem_Click", NoArgs ), f =>
+				{
+					strShown = f.Controls.Find( ConfigSettings.SETTINGS_REG_USER_KEY_RegistrationKey, true )[0].Text;
+					( (Button)f.CancelButton ).PerformClick();
+				} );
+				Assert.Equal( "KEY-1234", strShown );
+				Assert.Equal( strThirtyDayKey, cs.GetStrColumn( ConfigSettings.SETTINGS_REG_USER_KEY_ThirtyDayKey, "" ) );
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable( "BROWSER", null );
+				Environment.SetEnvironmentVariable( "MONO_HELP_VIEWER", null );
+				cs.SetColumnValue( ConfigSettings.SETTINGS_REG_USER_KEY_RegistrationKey, "" );
+				form.Close();
+			}
 		}
 
 		/// <summary>
