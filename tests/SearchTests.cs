@@ -119,6 +119,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DataTab_EntryBoxes_ShowTheirFrameOnLoad()
+		{
+			foreach ( DBGEntryBox box in new DBGEntryBox[] { new DBGEntryBox_Short(), new DBGEntryBox_High(), new DBGEntryBox_Long(), new DBGEntryBox_Big() } )
+			{
+				FormDriver.Call( box, "DBGEntryBox_Load", box, EventArgs.Empty );
+				Assert.Same( FormDriver.Get<Image>( box, "m_imgField" ), FormDriver.Get<PictureBox>( box, "pbPerimeter" ).Image );
+				box.Dispose();
+			}
+		}
+
+		[Fact]
 		public void DataTab_RefusedQuery_ShowsQueryFailureDlgAndChangesNothing()
 		{
 			MainForm form = Open();

@@ -16,9 +16,9 @@ namespace PhotoControls
         /// </summary>
         protected override void DBGEntryBox_Load(object sender, EventArgs e)
         {
-            pbPerimeter.Image = m_imgField;
             m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_3high.png").Replace('\\', '/'));
             m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_3high_blue.png").Replace('\\', '/'));
+            pbPerimeter.Image = m_imgField;
         }
 
     }

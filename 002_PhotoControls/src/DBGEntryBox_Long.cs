@@ -13,9 +13,9 @@ namespace PhotoControls {
         }
 
         protected override void DBGEntryBox_Load(object sender, EventArgs e) {
-            pbPerimeter.Image = m_imgField;
             m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_wide.png").Replace('\\', '/'));
             m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_wide_blue.png").Replace('\\', '/'));
+            pbPerimeter.Image = m_imgField;
         }
     }
 }

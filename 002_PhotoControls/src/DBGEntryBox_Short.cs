@@ -16,9 +16,9 @@ namespace PhotoControls
         /// </summary>
         protected override void DBGEntryBox_Load(object sender, EventArgs e)
         {
-            pbPerimeter.Image = m_imgField;
             m_imgField = Image.FromFile((strStartupPath + "\\buttons\\panther_short.png").Replace('\\', '/'));
             m_imgFieldFocus = Image.FromFile((strStartupPath + "\\buttons\\panther_short_blue.png").Replace('\\', '/'));
+            pbPerimeter.Image = m_imgField;
         }
 
     }
