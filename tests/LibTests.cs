@@ -203,13 +203,35 @@ namespace Tests
 			m_da.AddImage( ref pi, PhotoHelpers.Globals.FOLDERS_STATE_ARCHIVED );
 			m_fdv.Init();
 			PhotoControls.FolderTree tree = FormDriver.Get<PhotoControls.FolderTree>( m_form, "tvFolderTree" );
+			m_fdv.SetFolderFilter( strRoot, true, false );
+			string strFilter = m_fdv.GetCurrFolderFilter();
+			int iShown = m_fdv.m_folderDataView.Count;
 
 			tree.Init();
+
+			Assert.Equal( strFilter, m_fdv.GetCurrFolderFilter() );
+			Assert.Equal( iShown, m_fdv.m_folderDataView.Count );
 
 			TreeNode node = Child( tree.Nodes[0], strRoot );
 			Assert.Equal( Path.GetFileName( strRoot ), node.Text );
 			Assert.Equal( "deep", Child( Child( node, Path.Combine( strRoot, "sub" ) ), Path.Combine( strRoot, "sub", "deep" ) ).Text );
 			Assert.Equal( Path.GetFileName( strOff ), Child( tree.Nodes[1], strOff ).Text );
+
+			// A root added while the tree is scrolled down still goes under the online root
+			using ( Form form = new Form() )
+			{
+				PhotoControls.FolderTree small = new PhotoControls.FolderTree();
+				small.Height = 60;
+				form.Controls.Add( small );
+				form.Show();
+				small.AddOnAndOfflineNodes();
+				for ( int i = 0; i < 10; i++ )
+					small.Nodes[0].Nodes.Add( "n" + i );
+				small.ExpandAll();
+				small.TopNode = small.Nodes[0].Nodes[8];
+				small.AddRootFolder( "added", PhotoHelpers.Globals.FOLDERS_STATE_ONLINE );
+				Assert.Equal( "added", small.Nodes[0].LastNode.Text );
+			}
 		}
 
 		static TreeNode Child( TreeNode parent, string strPath )

@@ -63,7 +63,7 @@ namespace PhotoControls {
                 return;
 
             string currFilter = m_folderDataView.GetCurrFolderFilter();
-            // The data filter is saved here and restored after both roots are filled.
+            // The folder and data filters are saved here and restored after both roots are filled.
             string currDataFilter = m_folderDataView.GetCurrDataFilter();
             
             m_folderDataView.ClearDataFilter();
@@ -92,7 +92,7 @@ namespace PhotoControls {
                 PopulateSubfolders(strFN, offlineNode);
             }
 
-            this.m_folderDataView.RestoreDataFilter(currDataFilter);
+            this.m_folderDataView.RestoreFolderAndDataFilter(currFilter, currDataFilter);
             m_folderDataView.SortBy(
                     m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ThumbsSortByField, ConfigSettings.DEF_ThumbsSortByField) + " " +
                     m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ThumbsSortOrder, ConfigSettings.DEF_ThumbsSortOrder));
@@ -120,7 +120,7 @@ namespace PhotoControls {
             if ( strFolderState.Equals(Globals.FOLDERS_STATE_ARCHIVED) ) {
                 node = Nodes[1];
             } else {//ONLINE
-                node = this.TopNode;
+                node = Nodes[0];
             }
 
             node.Nodes.Add(new TreeNode(strFN));
@@ -232,8 +232,8 @@ namespace PhotoControls {
 
                         } else {
                             // Reached only after FindParentNode matched a parent for an earlier
-                            // row of the same depth. The node gets no ImageKey.
-                            m_foundParentNode.Nodes.Add( img_loc );
+                            // row of the same depth.
+                            m_foundParentNode.Nodes.Add( img_loc ).ImageKey = state;
                         }
                     }//for
         }//AddSubNodes
@@ -293,7 +293,10 @@ namespace PhotoControls {
                 imgs.Images.Add(m_strClosedOnlineImgKey, Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderBlank_24.jpg").Replace('\\', '/')));
                 imgs.Images.Add(m_strClosedOfflineImgKey, Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\Buttons\\FolderOffline_24.jpg").Replace('\\', '/')));
             }
+            ImageList imgsOld = this.ImageList;
             this.ImageList = imgs;
+            if (imgsOld != null)
+                imgsOld.Dispose();
         }
 
     }//treeview class
