@@ -28,7 +28,7 @@ namespace PhotoHelpers
 
         /// <summary>
         /// Decodes the bytes, draws the bevel, and replaces the array with JPEG bytes, so PNG input
-        /// loses its format and transparency. msOut and oBitmap are not disposed here.
+        /// loses its format and transparency. msOut is not disposed here.
         /// </summary>
         static public void BevelImage(ref byte[] baImage)
         {
@@ -43,13 +43,14 @@ namespace PhotoHelpers
                 System.IO.MemoryStream msOut = new System.IO.MemoryStream();
                 oBitmap.Save(msOut, System.Drawing.Imaging.ImageFormat.Jpeg);
                 baImage = msOut.ToArray();
+                oBitmap.Dispose();
             }
         }
 
         /// <summary>
         /// Draws over the image in place. Dark gradients sit along the bottom and right edges,
-        /// reaching 62 px past the 10 px bevel. Light gradients sit at the top-left, from alpha 180
-        /// fading to 0. Example: a 95x75 image gets bottom shading at y=65, sized 95x72.
+        /// over the 10 px bevel and the 62 px above and left of it. Light gradients sit at the
+        /// top-left, from alpha 180 fading to 0. Example: a 95x75 image gets bottom shading at y=3, sized 95x72.
         /// </summary>
         static public void BevelImage(ref Bitmap bitmapNew)
         {
@@ -78,18 +79,20 @@ namespace PhotoHelpers
             right += new Size(62, 0);
 
             // Bottom shading
-            Rectangle rect = new Rectangle(new Point(0, nHeight - bevel), bottom);
+            Rectangle rect = new Rectangle(new Point(0, nHeight - bottom.Height), bottom);
             System.Drawing.Drawing2D.LinearGradientBrush lbrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, ShadingTopStart, ShadingBottomStart, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             // Shrinks the fill by one pixel on each side in the gradient direction; the brush
             // keeps the full rectangle.
             rect.Inflate(0, -1);
             g.FillRectangle(lbrush, rect);
+            lbrush.Dispose();
 
             // Right shading
-            rect = new Rectangle(new Point(nWidth - bevel, 0), right);
+            rect = new Rectangle(new Point(nWidth - right.Width, 0), right);
             lbrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, ShadingTopStart, ShadingBottomStart, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             rect.Inflate(-1, 0);
             g.FillRectangle(lbrush, rect);
+            lbrush.Dispose();
 
             // Restores the 10 px bevel size for the light pass.
             bottom -= new Size(0, 62);	// subtract back to original starting point for bevel top
@@ -99,6 +102,7 @@ namespace PhotoHelpers
             rect = new Rectangle(new Point(0, 0), bottom);
             lbrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, FullBevelBottomStart, FullBevelTopStart, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             g.FillRectangle(lbrush, rect);
+            lbrush.Dispose();
 
             // Right bevel
             rect = new Rectangle(new Point(0, 0), right);
