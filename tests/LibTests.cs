@@ -83,6 +83,29 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// Cancel at a loose file's clash copies no folder after it; a cut of a tree overwrites a
+		/// file of the same name and takes each subfolder with all it holds.
+		/// </summary>
+		[Fact]
+		public void CopyCancelledAtAClash_AndCutOfATree()
+		{
+			string strRoot = Catalogue( "cutsrc", "a.jpg", "trip/day/b.jpg" );
+			string strDest = TestDb.NewFolder( "cutdest" );
+			TestDb.WriteJpeg( strDest, "a.jpg", 40, 30, Color.Red );
+			long lSize = new FileInfo( Path.Combine( strRoot, "a.jpg" ) ).Length;
+			FileMoveCopy fileMoveCopy = new FileMoveCopy();
+			FormDriver.WithDialogs( delegate { fileMoveCopy.CopySelectedFiles( Rows( Path.Combine( strRoot, "a.jpg" ), Path.Combine( strRoot, "trip" ) ), strDest, false, FileDataOperation.Copy ); },
+				delegate( Form f ) { FormDriver.Get<Button>( f, "btnCancel" ).PerformClick(); } );
+			Assert.True( fileMoveCopy.CancelledByUser );
+			Assert.False( Directory.Exists( Path.Combine( strDest, "trip" ) ) );
+
+			fileMoveCopy.RecursiveMoveCopy( strRoot, strDest, FileDataOperation.Move );
+			Assert.Equal( lSize, new FileInfo( Path.Combine( strDest, "a.jpg" ) ).Length );
+			Assert.True( File.Exists( Path.Combine( strDest, "trip", "b.jpg" ) ) );
+			Assert.Equal( new string[0], Directory.GetFileSystemEntries( strRoot ) );
+		}
+
 		[Fact]
 		public void ReSync_BuildFromDisk_FindsOnlyNewFiles()
 		{

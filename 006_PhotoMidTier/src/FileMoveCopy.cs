@@ -31,8 +31,8 @@ namespace PhotoMidTier
         }
         /// <summary>
         /// Loose files are handled first with no source folder, so they land directly in
-        /// strDestFolder. Folders follow, and the folder filter is saved around that step because
-        /// CopyFolders changes it.
+        /// strDestFolder. Folders follow unless the user cancelled, and the folder filter is saved
+        /// around that step because CopyFolders changes it.
         /// </summary>
         public void CopySelectedFiles(
             DataRowView[] dataRows, 
@@ -58,7 +58,7 @@ namespace PhotoMidTier
         {
             foreach (DataRowView dataRow in dataRows)
             {
-                if (Convert.ToBoolean(dataRow["is_a_folder"]))
+                if (Convert.ToBoolean(dataRow["is_a_folder"]) && !m_bCancelledByUser)
                 {
                     string folder = Convert.ToString(dataRow["img_loc"]);
                     m_folderDataView.SetFolderFilter_Like(folder);
@@ -239,7 +239,11 @@ namespace PhotoMidTier
                         {
                             strFilename = FileUtils.StripPath(file.FullName);
                             if (enumFileDataOperation == FileDataOperation.Move)
+                            {
+                                // File.Move throws when the target exists, so it goes first, as Copy overwrites.
+                                File.Delete(FileUtils.EnsureBackslash(strDestDirectory) + strFilename);
                                 File.Move(file.FullName, FileUtils.EnsureBackslash(strDestDirectory) + strFilename);
+                            }
                             else
                                 File.Copy(file.FullName, FileUtils.EnsureBackslash(strDestDirectory) + strFilename, true);
                         }
@@ -254,14 +258,13 @@ namespace PhotoMidTier
                     {
                         FileUtils.CreateFolder(strTargetPath);
                     }
-                    // Subfolder contents are copied even on a cut. Delete() without recursion
-                    // throws IOException if the folder still holds files, and only
-                    // UnauthorizedAccessException is caught here.
+                    // Subfolder contents are copied even on a cut; the cut then deletes the
+                    // source subfolder with all it holds.
                     RecursiveCopyToFlatFolder(di.FullName, strTargetPath);
                     if (enumFileDataOperation == FileDataOperation.Move)
                     {
                         DirectoryInfo dirSrc = new DirectoryInfo(di.FullName);
-                        dirSrc.Delete();
+                        dirSrc.Delete(true);
                     }
                 }
             }
