@@ -164,10 +164,17 @@ namespace Tests
 					}
 				}
 				Assert.Equal( 2, Directory.GetFiles( strOut, "*", SearchOption.AllDirectories ).Length );
+
+				// into a sub-folder of the original's folder, named by the setting
+				Settings( ConfigSettings.SETTINGS_ConvWebImg_LocFolder, "web", ConfigSettings.SETTINGS_ConvWebImg_LocType, 1 );
+				ConvConfig convSub = new ConvConfig();
+				convSub.LoadSettings_WebGalleryImages();
+				new PerformConversion( convSub, null, PhotoHelpers.Globals.g_polyImage ).ConvFolder( strSrc );
+				Assert.True( File.Exists( Path.Combine( strSrc, "web", "a.jpg" ) ) );
 			}
 			finally
 			{
-				Settings( ConfigSettings.SETTINGS_ConvWebImg_LocFolder, ConfigSettings.DEF_ConvWebImg_LocFolder, ConfigSettings.SETTINGS_ConvWebImg_MirrorFolderStruct, ConfigSettings.DEF_ConvWebImg_MirrorFolderStruct,
+				Settings( ConfigSettings.SETTINGS_ConvWebImg_LocType, ConfigSettings.DEF_ConvWebImg_LocType, ConfigSettings.SETTINGS_ConvWebImg_LocFolder, ConfigSettings.DEF_ConvWebImg_LocFolder, ConfigSettings.SETTINGS_ConvWebImg_MirrorFolderStruct, ConfigSettings.DEF_ConvWebImg_MirrorFolderStruct,
 					ConfigSettings.SETTINGS_ConvWebImg_SizeType, ConfigSettings.DEF_ConvWebImg_SizeType, ConfigSettings.SETTINGS_ConvWebImg_CustomWidth, ConfigSettings.DEF_ConvWebImg_CustomWidth,
 					ConfigSettings.SETTINGS_ConvWebImg_CustomHeight, ConfigSettings.DEF_ConvWebImg_CustomHeight, ConfigSettings.SETTINGS_ConvWebImg_OutputFormat, ConfigSettings.DEF_ConvWebImg_OutputFormat );
 			}

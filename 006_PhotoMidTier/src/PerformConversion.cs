@@ -181,8 +181,8 @@ namespace PhotoMidTier
           else 
             strFullFolderName = strSourceFolder + "\\" + strFolder;
 
-          // This replaces the folder name just built from the source folder and the setting.
-          strFullFolderName = FileUtils.AppendFolderNames(strFolder, strSourceFolder);
+          // The same name again, with any separators at the setting's front dropped.
+          strFullFolderName = FileUtils.AppendFolderNames(strSourceFolder, strFolder);
           if (FileUtils.FolderExists(strFullFolderName) == false)
           {
             FileUtils.CreateFolder(strFullFolderName);
