@@ -212,6 +212,9 @@ namespace Tests
 						Assert.InRange( Brightest( bmp, new Rectangle( 190, 140, 20, 20 ) ), bFirst ? 0 : 60, bFirst ? 20 : 100 );
 					}
 				}
+				// a photo's bytes come back marked as the last settings say
+				using ( Bitmap bmp = (Bitmap)Watermarks.AddWatermark( File.ReadAllBytes( TestDb.WriteJpeg( strDir, "b.jpg", 400, 300, Color.Black ) ) ) )
+					Assert.InRange( Brightest( bmp, new Rectangle( 190, 140, 20, 20 ) ), 60, 100 );
 			}
 			finally
 			{

@@ -28,17 +28,18 @@ namespace PhotoMidTier
 			foreach (System.IO.FileInfo fileInfo in fileInfoAr)
 			{
 				image = System.Drawing.Image.FromFile(fileInfo.FullName);
-				AddWatermark(image, fileInfo.FullName);
+				AddWatermark(image, fileInfo.FullName).Dispose();
+				image.Dispose();
 			}
 		}
 		
 		//--------------------------------------------
 		//
 		//--------------------------------------------
-        public static void AddWatermark(byte[] baImage)
+        public static System.Drawing.Image AddWatermark(byte[] baImage)
         {
-			// With no output name the result is built but never saved.
-			AddWatermark(PhotoHelpers.GeneralHelpers.ByteArrayToImage(baImage), "");
+			// With no output name the result is returned, not saved.
+			return AddWatermark(PhotoHelpers.GeneralHelpers.ByteArrayToImage(baImage), "");
 		}
 
 		//--------------------------------------------
@@ -82,6 +83,7 @@ namespace PhotoMidTier
 			SizeF		sizeText		= new SizeF();
 			for (int iLoop = 0; iLoop < 7; iLoop++)
 			{
+				if (fontText != null) fontText.Dispose();
 				fontText = new Font("arial", aiFontSize[iLoop], System.Drawing.FontStyle.Bold);
 				sizeText = graphicsNewImage.MeasureString(strWatermarkText, fontText);
 				if ((UInt16) sizeText.Width <  (UInt16) iImgWidth)
@@ -110,11 +112,11 @@ namespace PhotoMidTier
 			if (!PhotoHelpers.FileUtils.FileExists(strWmFilename))
 				strWmFilename = PhotoGlobals.Settings.InstallFolder + "\\Misc Imgs\\WatermarkFileNotFound.jpg";
 			else
-				imageWm = System.Drawing.Image.FromFile(strWmFilename);
+				imageWm = System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
 
-			// The image is loaded here even when no file was found, in which case the fallback
-			// image is used; this makes sure imageWm is always set.
-			imageWm	= System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
+			// When no file was found the fallback image is loaded here, so imageWm is always set.
+			if (imageWm == null)
+				imageWm	= System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
 			int		iWmWidth	= imageWm.Width;
 			int		iWmHeight	= imageWm.Height;
 
@@ -175,6 +177,12 @@ namespace PhotoMidTier
 			graphicsNewImage.Dispose();
 			graphicsFinalImage.Dispose();
 			if (imageWm != null) imageWm.Dispose();
+			bitmapNewImage.Dispose();
+			fontText.Dispose();
+			brushShadow.Dispose();
+			brushText.Dispose();
+			formatText.Dispose();
+			imageAttributes.Dispose();
 
 			return(imageBase);
 		}
