@@ -123,11 +123,15 @@ namespace Tests
 			Directory.CreateDirectory( strSub );
 			string strA = TestDb.WriteJpeg( strSrc, "a.jpg", 40, 30, Color.Red );
 			string strC = TestDb.WriteJpeg( strSub, "c.jpg", 40, 30, Color.Red );
+			// a folder that keeps a file the catalogue doesn't hold stays, and so does its record
+			string strKeep = Directory.CreateDirectory( Path.Combine( strSrc, "keep", "notes" ) ).FullName;
+			TestDb.WriteJpeg( strKeep, "d.jpg", 40, 30, Color.Red );
+			File.WriteAllText( Path.Combine( strKeep, "notes.txt" ), "" );
 			MainForm form = OpenOn( strSrc );
 			int iIdA = s_dataAccess.RetrieveImgId( strA );
 			new DataAccess_Buckets().AddImgToBucket( 1, iIdA );
 
-			FormDriver.Select( form, "a.jpg", "sub" );
+			FormDriver.Select( form, "a.jpg", "sub", "keep" );
 			FormDriver.WithDialogs( () => FormDriver.Call( form, "menuDelete_Click", null, EventArgs.Empty ), f => f.DialogResult = DialogResult.No );
 			Assert.True( File.Exists( strA ) );
 			Assert.NotEqual( -1, s_dataAccess.RetrieveImgId( strC ) );
@@ -142,6 +146,9 @@ namespace Tests
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strA ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strC ) );
 			Assert.Equal( -1, s_dataAccess.RetrieveImgId( strSub ) );
+			Assert.False( File.Exists( Path.Combine( strKeep, "d.jpg" ) ) );
+			Assert.NotEqual( -1, s_dataAccess.RetrieveFolderId( strKeep ) );
+			Assert.NotEqual( -1, s_dataAccess.RetrieveImgId( Path.GetDirectoryName( strKeep ) ) );
 			Assert.Equal( 0, TestDb.Value( "select count(*) from bucketimages where img_id = @p0", iIdA ) );
 			form.Close();
 		}

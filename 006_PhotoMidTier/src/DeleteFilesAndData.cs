@@ -43,8 +43,8 @@ namespace PhotoMidTier
                     {
                         dataRowDelete[i++] = dataRowDeleteLoop;
                     }
-                    // Disk first, then records. Records go for every row in the set, including
-                    // folders left on disk because they were not empty.
+                    // Disk first, then records. Records go only for folders no longer on disk, so
+                    // folders left because they were not empty keep theirs.
                     this.DeleteFileFolders(dataRowDelete);
                     this.DeleteDataFolders(dataRowDelete);
                     // The view is shared, so its sort and filter are put back.
@@ -97,13 +97,15 @@ namespace PhotoMidTier
             }
         }
         /// <summary>
-        /// One DeleteFolder call per row, passing that row's folder_id and img_id.
+        /// One DeleteFolder call per row whose folder is gone from disk, passing that row's
+        /// folder_id and img_id.
         /// </summary>
         private void DeleteDataFolders(
             DataRowView[] dataRows)
         {
             foreach (DataRowView dataRow in dataRows)
             {
+                if (FileUtils.FolderExists(Convert.ToString(dataRow["img_loc"]))) continue;
                 int folderId = Convert.ToInt32(dataRow["folder_id"]);
                 int imgId = Convert.ToInt32(dataRow["img_id"]);
                 m_dataAccess.DeleteFolder(folderId, imgId);
