@@ -188,8 +188,9 @@ namespace PhotoMidTier
 							}
 						}
 					}
-					catch 
+					catch (Exception excep)
 					{
+						MessageBox.Show(excep.Message);
 					}
 				}
 
