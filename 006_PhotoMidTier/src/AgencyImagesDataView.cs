@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using PhotoDataAccess;
 using PhotoHelpers;
 
@@ -180,16 +181,16 @@ namespace PhotoMidTier
 			}
 			if (bSumRangeAmt && bSumRangeQty)
 			{
-				strHaving += " GROUP BY img_id HAVING (sum(ttl_amt) >= " + agencyImagesInfo.dTtlAmt + " AND " +
-					"sum(ttl_amt) <= " + agencyImagesInfo.dTtlAmtHigh +
+				strHaving += " GROUP BY img_id HAVING (sum(ttl_amt) >= " + agencyImagesInfo.dTtlAmt.ToString(CultureInfo.InvariantCulture) + " AND " +
+					"sum(ttl_amt) <= " + agencyImagesInfo.dTtlAmtHigh.ToString(CultureInfo.InvariantCulture) +
 					") AND (sum(ttl_qty) >= " + agencyImagesInfo.iTtlQty + " AND " +
 					"sum(ttl_qty) <= " + agencyImagesInfo.iTtlQtyHigh +
 					")";
 			}
 			else if (bSumRangeAmt)
 			{
-				strHaving += " GROUP BY img_id HAVING sum(ttl_amt) >= " + agencyImagesInfo.dTtlAmt + " AND " +
-					"sum(ttl_amt) <= " + agencyImagesInfo.dTtlAmtHigh;
+				strHaving += " GROUP BY img_id HAVING sum(ttl_amt) >= " + agencyImagesInfo.dTtlAmt.ToString(CultureInfo.InvariantCulture) + " AND " +
+					"sum(ttl_amt) <= " + agencyImagesInfo.dTtlAmtHigh.ToString(CultureInfo.InvariantCulture);
 			}
 			else if (bSumRangeQty)
 			{

@@ -30,12 +30,12 @@ namespace PhotoMidTier
         }
 
         /// <summary>
-        /// m_iNewFilesFound is never reset, so calling this again on the same instance adds to the
-        /// earlier total.
+        /// The count of new files found by this scan alone.
         /// </summary>
         public int BuildFromDisk(string sFolder)
         {
             alStructure.Clear();
+            m_iNewFilesFound = 0;
             PopulateForFolder(sFolder);
             return m_iNewFilesFound;
         }

@@ -51,12 +51,11 @@ namespace PhotoMidTier
 			if(strFnum != "") photoInfo.f_number = Convert.ToDouble(strFnum);
 			photoInfo.strExposureTime = GetMetaDataValue(ref strInfo,Exif.exposure_Tag);
 			double dNum = 0;
-			// A fraction like "1/250" is read from index 2, so only a "1/" numerator works: 250
-			// gives 1/250 = 0.004 s.
+			// A fraction like "1/250" is numerator over denominator: 1/250 = 0.004 s.
 			if(photoInfo.strExposureTime.IndexOf("/") != -1)
 			{
-				dNum = Convert.ToDouble(photoInfo.strExposureTime.Substring(2,photoInfo.strExposureTime.Length-2));
-				photoInfo.dExposureTime = 1/dNum;
+				dNum = Convert.ToDouble(photoInfo.strExposureTime.Substring(photoInfo.strExposureTime.IndexOf("/") + 1));
+				photoInfo.dExposureTime = Convert.ToDouble(photoInfo.strExposureTime.Substring(0, photoInfo.strExposureTime.IndexOf("/")))/dNum;
 			}
 			else
 			{
