@@ -83,6 +83,29 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// Cancel at a loose file's clash copies no folder after it; a cut of a tree overwrites a
+		/// file of the same name and takes each subfolder with all it holds.
+		/// </summary>
+		[Fact]
+		public void CopyCancelledAtAClash_AndCutOfATree()
+		{
+			string strRoot = Catalogue( "cutsrc", "a.jpg", "trip/day/b.jpg" );
+			string strDest = TestDb.NewFolder( "cutdest" );
+			TestDb.WriteJpeg( strDest, "a.jpg", 40, 30, Color.Red );
+			long lSize = new FileInfo( Path.Combine( strRoot, "a.jpg" ) ).Length;
+			FileMoveCopy fileMoveCopy = new FileMoveCopy();
+			FormDriver.WithDialogs( delegate { fileMoveCopy.CopySelectedFiles( Rows( Path.Combine( strRoot, "a.jpg" ), Path.Combine( strRoot, "trip" ) ), strDest, false, FileDataOperation.Copy ); },
+				delegate( Form f ) { FormDriver.Get<Button>( f, "btnCancel" ).PerformClick(); } );
+			Assert.True( fileMoveCopy.CancelledByUser );
+			Assert.False( Directory.Exists( Path.Combine( strDest, "trip" ) ) );
+
+			fileMoveCopy.RecursiveMoveCopy( strRoot, strDest, FileDataOperation.Move );
+			Assert.Equal( lSize, new FileInfo( Path.Combine( strDest, "a.jpg" ) ).Length );
+			Assert.True( File.Exists( Path.Combine( strDest, "trip", "b.jpg" ) ) );
+			Assert.Equal( new string[0], Directory.GetFileSystemEntries( strRoot ) );
+		}
+
 		[Fact]
 		public void ReSync_BuildFromDisk_FindsOnlyNewFiles()
 		{
@@ -141,10 +164,17 @@ namespace Tests
 					}
 				}
 				Assert.Equal( 2, Directory.GetFiles( strOut, "*", SearchOption.AllDirectories ).Length );
+
+				// into a sub-folder of the original's folder, named by the setting
+				Settings( ConfigSettings.SETTINGS_ConvWebImg_LocFolder, "web", ConfigSettings.SETTINGS_ConvWebImg_LocType, 1 );
+				ConvConfig convSub = new ConvConfig();
+				convSub.LoadSettings_WebGalleryImages();
+				new PerformConversion( convSub, null, PhotoHelpers.Globals.g_polyImage ).ConvFolder( strSrc );
+				Assert.True( File.Exists( Path.Combine( strSrc, "web", "a.jpg" ) ) );
 			}
 			finally
 			{
-				Settings( ConfigSettings.SETTINGS_ConvWebImg_LocFolder, ConfigSettings.DEF_ConvWebImg_LocFolder, ConfigSettings.SETTINGS_ConvWebImg_MirrorFolderStruct, ConfigSettings.DEF_ConvWebImg_MirrorFolderStruct,
+				Settings( ConfigSettings.SETTINGS_ConvWebImg_LocType, ConfigSettings.DEF_ConvWebImg_LocType, ConfigSettings.SETTINGS_ConvWebImg_LocFolder, ConfigSettings.DEF_ConvWebImg_LocFolder, ConfigSettings.SETTINGS_ConvWebImg_MirrorFolderStruct, ConfigSettings.DEF_ConvWebImg_MirrorFolderStruct,
 					ConfigSettings.SETTINGS_ConvWebImg_SizeType, ConfigSettings.DEF_ConvWebImg_SizeType, ConfigSettings.SETTINGS_ConvWebImg_CustomWidth, ConfigSettings.DEF_ConvWebImg_CustomWidth,
 					ConfigSettings.SETTINGS_ConvWebImg_CustomHeight, ConfigSettings.DEF_ConvWebImg_CustomHeight, ConfigSettings.SETTINGS_ConvWebImg_OutputFormat, ConfigSettings.DEF_ConvWebImg_OutputFormat );
 			}
@@ -182,6 +212,9 @@ namespace Tests
 						Assert.InRange( Brightest( bmp, new Rectangle( 190, 140, 20, 20 ) ), bFirst ? 0 : 60, bFirst ? 20 : 100 );
 					}
 				}
+				// a photo's bytes come back marked as the last settings say
+				using ( Bitmap bmp = (Bitmap)Watermarks.AddWatermark( File.ReadAllBytes( TestDb.WriteJpeg( strDir, "b.jpg", 400, 300, Color.Black ) ) ) )
+					Assert.InRange( Brightest( bmp, new Rectangle( 190, 140, 20, 20 ) ), 60, 100 );
 			}
 			finally
 			{
