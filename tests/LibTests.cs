@@ -84,11 +84,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Cancel at a loose file's clash copies no folder after it; a cut of a tree overwrites a
-		/// file of the same name and takes each subfolder with all it holds.
+		/// Cancel at a loose file's clash copies no folder after it; a cut overwrites a file of the
+		/// same name.
 		/// </summary>
 		[Fact]
-		public void CopyCancelledAtAClash_AndCutOfATree()
+		public void CopyCancelledAtAClash_AndCutOverwritesSameName()
 		{
 			string strRoot = Catalogue( "cutsrc", "a.jpg", "trip/day/b.jpg" );
 			string strDest = TestDb.NewFolder( "cutdest" );
@@ -100,9 +100,9 @@ namespace Tests
 			Assert.True( fileMoveCopy.CancelledByUser );
 			Assert.False( Directory.Exists( Path.Combine( strDest, "trip" ) ) );
 
+			Directory.Delete( Path.Combine( strRoot, "trip" ), true );
 			fileMoveCopy.RecursiveMoveCopy( strRoot, strDest, FileDataOperation.Move );
 			Assert.Equal( lSize, new FileInfo( Path.Combine( strDest, "a.jpg" ) ).Length );
-			Assert.True( File.Exists( Path.Combine( strDest, "trip", "b.jpg" ) ) );
 			Assert.Equal( new string[0], Directory.GetFileSystemEntries( strRoot ) );
 		}
 

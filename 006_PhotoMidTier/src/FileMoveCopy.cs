@@ -258,13 +258,14 @@ namespace PhotoMidTier
                     {
                         FileUtils.CreateFolder(strTargetPath);
                     }
-                    // Subfolder contents are copied even on a cut; the cut then deletes the
-                    // source subfolder with all it holds.
+                    // Subfolder contents are copied even on a cut. Delete() without recursion
+                    // throws IOException if the folder still holds files, and only
+                    // UnauthorizedAccessException is caught here.
                     RecursiveCopyToFlatFolder(di.FullName, strTargetPath);
                     if (enumFileDataOperation == FileDataOperation.Move)
                     {
                         DirectoryInfo dirSrc = new DirectoryInfo(di.FullName);
-                        dirSrc.Delete(true);
+                        dirSrc.Delete();
                     }
                 }
             }
