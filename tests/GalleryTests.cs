@@ -22,11 +22,13 @@ namespace Tests
 		ConfigSettings m_cfg = ConfigSettings.Instance();
 
 		/// <summary>
-		/// A new catalogued folder of two red 800x600 JPEGs, shown and selected in the thumbnails.
+		/// A new catalogued folder of two red 800x600 JPEGs, shown and selected in the thumbnails;
+		/// with bSubFolder, its sub-folder "sub" of one more, c.jpg, is selected too.
 		/// </summary>
-		string SelectNewImages()
+		string SelectNewImages( bool bSubFolder = false )
 		{
-			string strRoot = TestDb.Catalogue( "gallery", 800, 600, Color.Red, "a one.jpg", "b.jpg" );
+			string[] astrFiles = { "a one.jpg", "b.jpg", "sub/c.jpg" };
+			string strRoot = TestDb.Catalogue( "gallery", 800, 600, Color.Red, astrFiles.Take( bSubFolder ? 3 : 2 ).ToArray() );
 			// a search another test left set would hide them
 			FolderDataView.Instance().ClearDataFilter();
 			FolderDataView.Instance().SetFolderFilter( strRoot, false, false );
@@ -57,14 +59,22 @@ namespace Tests
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_WM_INCL_IMG, false );
 		}
 
-		[Fact]
-		public void EmailWithCurrentConfig_LeavesMessageWithResizedWatermarkedAttachments()
+		/// <summary>
+		/// Send eMail with the current configuration. Attachments instead of pictures in the body,
+		/// with the photos and a sub-folder selected: every image of both is attached, resized and
+		/// watermarked. Originals included as JPEG: each original is attached, unmarked.
+		/// </summary>
+		[Theory]
+		[InlineData( true, "a one.jpg,b.jpg,c.jpg", 640 )]
+		[InlineData( false, "a one.jpg,b.jpg", 800 )]
+		public void EmailWithCurrentConfig_LeavesMessageWithItsAttachments( bool bAttachmentsInstead, string strNames, int iWidth )
 		{
-			SelectNewImages();
+			SelectNewImages( bAttachmentsInstead );
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailUsingWebmail, false );
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailAdvUseAdvOptions, true );
-			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailAdvAddAsAttachmentsInstead, true );
-			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailAdvIncludeOriginal, false );
+			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailAdvAddAsAttachmentsInstead, bAttachmentsInstead );
+			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailAdvIncludeOriginal, !bAttachmentsInstead );
+			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailAdvIncludeOriginalAsJpg, !bAttachmentsInstead );
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailOriginalSize, false );
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_ConvEmail_StdSizeChosen, 4 );
 			SetWatermarkText( BoxLocation.BottomRight );
@@ -78,28 +88,30 @@ namespace Tests
 			Assert.Single( astrEml );
 			MatchCollection mc = Regex.Matches( File.ReadAllText( astrEml[0] ),
 				"content-disposition: attachment; filename=\"?([^\"\r\n]*?)\"?\r\n\r\n([A-Za-z0-9+/=\r\n]+)", RegexOptions.IgnoreCase );
-			Assert.Equal( "a one.jpg,b.jpg", string.Join( ",", mc.Cast<Match>().Select( m => m.Groups[1].Value ).OrderBy( s => s ) ) );
+			Assert.Equal( strNames, string.Join( ",", mc.Cast<Match>().Select( m => m.Groups[1].Value ).OrderBy( s => s ) ) );
+			int iHeight = iWidth * 3 / 4;
 			foreach ( Match m in mc )
 			{
 				Bitmap bmp = new Bitmap( new MemoryStream( Convert.FromBase64String( m.Groups[2].Value ) ) );
-				Assert.Equal( new Size( 640, 480 ), bmp.Size );
-				Assert.True( Marked( bmp, new Rectangle( 320, 400, 320, 80 ) ) > 20 );
-				Assert.Equal( 0, Marked( bmp, new Rectangle( 0, 0, 320, 240 ) ) );
+				Assert.Equal( new Size( iWidth, iHeight ), bmp.Size );
+				Assert.Equal( bAttachmentsInstead, Marked( bmp, new Rectangle( iWidth / 2, iHeight - 80, iWidth / 2, 80 ) ) > 20 );
+				Assert.Equal( 0, Marked( bmp, new Rectangle( 0, 0, iWidth / 2, iHeight / 2 ) ) );
 			}
 		}
 
 		/// <summary>
 		/// Send eMail (Set Configuration): the dialog stores webmail and 200x150 and its watermark
-		/// dialog the text at the top left; the PDF holds both images, made from copies that
-		/// carry that mark.
+		/// dialog the text at the top left; one PDF holds the two images and the sub-folder's,
+		/// made from copies that carry that mark.
 		/// </summary>
 		[Fact]
 		public void EmailWithConfig_Webmail_WritesPdfOfCopiesMarkedAsConfigured()
 		{
-			SelectNewImages();
+			SelectNewImages( true );
 			m_cfg.SetColumnValue( ConfigSettings.SETTINGS_EmailUsingWebmail, false );
 			SetWatermarkText( BoxLocation.BottomRight );
 			string strPdfFile = "";
+			int iPdfForms = 0;
 			bool bWatermarksSet = false;
 
 			FormDriver.WithDialogs( () => FormDriver.Call( m_form, "menuSendEmailWithConfig_Click", null, EventArgs.Empty ), f =>
@@ -123,7 +135,10 @@ namespace Tests
 				else
 				{
 					if ( f is WebGallery.WebmailCompleteForm )
+					{
+						iPdfForms++;
 						strPdfFile = FormDriver.Get<TextBox>( f, "tbFilename" ).Text.Replace( '\\', '/' );
+					}
 					f.Close();
 				}
 			} );
@@ -131,11 +146,32 @@ namespace Tests
 			string strTemp = Path.GetDirectoryName( strPdfFile );
 			string strPdf = File.ReadAllText( strPdfFile, System.Text.Encoding.GetEncoding( 28591 ) );
 			Assert.StartsWith( "%PDF", strPdf );
-			Assert.Equal( 2, Regex.Matches( strPdf, "/Subtype\\s*/Image" ).Count );
+			Assert.Equal( 1, iPdfForms );
+			Assert.Equal( 3, Regex.Matches( strPdf, "/Subtype\\s*/Image" ).Count );
 			Bitmap bmp = new Bitmap( Path.Combine( strTemp, "b.jpg" ) );
 			Assert.Equal( new Size( 200, 150 ), bmp.Size );
 			Assert.True( Marked( bmp, new Rectangle( 0, 0, 100, 40 ) ) > 20 );
 			Assert.Equal( 0, Marked( bmp, new Rectangle( 100, 75, 100, 75 ) ) );
+		}
+
+		/// <summary>
+		/// Watermark configuration: a new text position and the text box cleared, then the title
+		/// bar's close box: the stored watermark stays as it was.
+		/// </summary>
+		[Fact]
+		public void WatermarkConfig_ClosedByCloseBox_KeepsStoredWatermark()
+		{
+			SetWatermarkText( BoxLocation.BottomRight );
+
+			FormDriver.WithDialogs( () => { using ( Form wm = new SharedForms.WatermarkConfig() ) wm.ShowDialog( m_form ); }, f =>
+			{
+				FormDriver.Get<Button>( f, "btnTextTopLeft" ).PerformClick();
+				FormDriver.Get<CheckBox>( f, "cbText" ).Checked = false;
+				f.Close();
+			} );
+
+			Assert.Equal( (int)BoxLocation.BottomRight, m_cfg.GetIntColumn( ConfigSettings.SETTINGS_WM_TEXT_POS, ConfigSettings.DEF_WM_TEXT_POS ) );
+			Assert.True( m_cfg.GetBoolColumn( ConfigSettings.SETTINGS_WM_INCL_TEXT, ConfigSettings.DEF_WM_INCL_TEXT ) );
 		}
 
 		/// <summary>

@@ -53,8 +53,8 @@ namespace SharedForms
         ConfigSettings m_configSettings = ConfigSettings.Instance();
 		
 		/// <summary>
-		/// This unwatermarked sample is the source for every preview render and is never shown or
-		/// disposed here.
+		/// This unwatermarked sample is the source for every preview render. It is never shown, and
+		/// is disposed with the dialog.
 		/// </summary>
 		private System.Drawing.Image m_imagePreview = 
             System.Drawing.Image.FromFile((Settings.InstallFolder + "\\Misc Imgs\\WatermarkSample.jpg").Replace('\\', '/'));
@@ -304,8 +304,9 @@ namespace SharedForms
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			// The text boxes have no change handler, so typed text is saved only here, by Refresh,
-			// or by any other change.
+			// or by any other change. Any other close writes back the snapshot taken in Load.
 			SaveToConfig();
+			DialogResult = DialogResult.OK;
 			Close();
 		}
 
@@ -315,6 +316,14 @@ namespace SharedForms
 			// taken in Load.
 			RestoreToConfig();
 			Close();
+		}
+
+		private void WatermarkConfig_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			// The close box also closes without OK, so the changes saved as they were made are
+			// undone as on Cancel.
+			if (DialogResult != DialogResult.OK)
+				RestoreToConfig();
 		}
 
 		/// <summary>
@@ -503,6 +512,12 @@ namespace SharedForms
 			if ( disposing && components != null )
 			{
 				components.Dispose();
+			}
+			if ( disposing )
+			{
+				m_imagePreview.Dispose();
+				if (pictureBoxPreview.Image != null)
+					pictureBoxPreview.Image.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -902,6 +917,7 @@ namespace SharedForms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "DBGallery: Watermark Configuration";
             this.Load += new System.EventHandler(this.WatermarkConfig_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WatermarkConfig_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPreview)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);

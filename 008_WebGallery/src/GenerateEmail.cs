@@ -205,6 +205,7 @@ namespace WebGallery
 		int m_iImageHeight = 300;
 		System.Collections.ArrayList straFilesToAttach = new System.Collections.ArrayList();
 		System.Collections.ArrayList straGuidsForAttach = new System.Collections.ArrayList();
+		System.Collections.ArrayList m_alPDFRows = new System.Collections.ArrayList();
 
 		int m_iExifColCntMax = 3;
 		int m_iExifColCnt = 0;
@@ -302,12 +303,12 @@ namespace WebGallery
 					PhotoDataAccess.ConfigSettings.DEF_EmailAdvUseAdvOptions)
 					&& m_configSettings.GetBoolColumn(PhotoDataAccess.ConfigSettings.SETTINGS_EmailAdvIncludeOriginal,
 					PhotoDataAccess.ConfigSettings.DEF_EmailAdvIncludeOriginal)
-					&& !m_configSettings.GetBoolColumn(PhotoDataAccess.ConfigSettings.SETTINGS_EmailAdvIncludeOriginalAsJpg,
+					&& m_configSettings.GetBoolColumn(PhotoDataAccess.ConfigSettings.SETTINGS_EmailAdvIncludeOriginalAsJpg,
 					PhotoDataAccess.ConfigSettings.DEF_EmailAdvIncludeOriginalAsJpg)
 					)
 				{
-					// This runs under the same three conditions as the copy above, so the
-					// attachments folder holds the files it converts.
+					// When originals are sent as JPEG, the copy above is skipped and the copies,
+					// still at their original size here, are converted into the attachments folder.
 					ConvertFilesForAttach( m_strTempEmailFolder, m_strTempEmailFolder + m_strAttachFolder, 0, 0 );
 				}
 				// Source and destination are the same folder, so the copies are resized in place.
@@ -449,10 +450,10 @@ namespace WebGallery
 		private void ExtractDataAndCreateBody()
 		{
 			// Only one output is built: a PDF for webmail, or HTML appended to m_strEmailBody
-			// otherwise.
-			if( m_bUsingWebmail )
-				ExtractPDFWebmailFilesData( m_dataRows );
-			else
+			// otherwise. The PDF is made once, of the selected rows and the selected folders' rows.
+			straFilesToAttach.Clear();
+			m_alPDFRows.AddRange( m_dataRows );
+			if( !m_bUsingWebmail )
 				ExtractFilesData( m_dataRows );
 
 			// SetFolderFilter_Like changes the shared folder view. The current filter is stored
@@ -460,6 +461,8 @@ namespace WebGallery
 			m_folderDataView.StoreCurrFilter();
 			ExtractFoldersData();
 			m_folderDataView.RestoreFilter();
+			if( m_bUsingWebmail )
+				ExtractPDFWebmailFilesData( (System.Data.DataRowView[]) m_alPDFRows.ToArray( typeof( System.Data.DataRowView ) ) );
 		}
 		private void ExtractFoldersData()
 		{
@@ -478,7 +481,7 @@ namespace WebGallery
 						dataRowView[ iIndex++ ] = dr;
 
 					if( m_bUsingWebmail )
-						ExtractPDFWebmailFilesData( dataRowView );
+						m_alPDFRows.AddRange( dataRowView );
 					else
 						ExtractFilesData( dataRowView );
 					// Restores the filter after each folder, so the next folder is filtered from
@@ -490,9 +493,8 @@ namespace WebGallery
 		private void ExtractFilesData( System.Data.DataRowView[] dataRowView )
 		{
 			PhotoHelpers.PhotoInfo file = new PhotoHelpers.PhotoInfo();
-			// The attachment list is cleared on every call. This includes the calls made for each
-			// selected folder.
-			straFilesToAttach.Clear();
+			// The attachment list grows across the calls, including those made for each selected
+			// folder.
 			foreach( System.Data.DataRowView dataRow in dataRowView )
 			{
 				// Folder rows are skipped here. Their contents are handled by ExtractFoldersData.
@@ -862,8 +864,8 @@ namespace WebGallery
 			{
 				System.Console.Write( exp.Message );
 			}
-			// This closes the last row. A partly filled row gets empty cells so every row has
-			// three. With four fields, the second row holds one real cell and two padding cells.
+			// This closes a partly filled last row, with empty cells so every row has three. With
+			// four fields, the second row holds one real cell and two padding cells.
 			if( m_iExifColCnt != m_iExifColCntMax )
 			{
 				if( m_iExifColCnt != 0 )
@@ -872,8 +874,8 @@ namespace WebGallery
 					{
 						strHTML = strHTML + "<td>&nbsp;</td>";
 					}
+					strHTML = strHTML + "</tr>";
 				}
-				strHTML = strHTML + "</tr>";
 			}
 			strHTML = strHTML + "</table>";
 			strHTML = strHTML + "<br>";
@@ -1087,34 +1089,40 @@ namespace WebGallery
 			document.AddAuthor( "DBGallery (www.vendor.example/DBGallery)" );
 			#endregion Set PDF Metadata
 			document.Open();
-			foreach( System.Data.DataRowView dataRow in dataRowView )
+			try
 			{
-				if( System.Convert.ToBoolean( dataRow["is_a_folder"] ) ) continue;
-
-				// Each photo starts a new page, with its data, its camera table and then the
-				// image.
-				document.NewPage();
-				BuildPDFDataPortion( ref document, dataRow );
-				BuildPDFExifPortion( ref document, dataRow );
-				strFilename = PhotoHelpers.FileUtils.EnsureBackslash( Path.GetTempPath() ) + PhotoHelpers.FileUtils.EnsureBackslash(m_strDBGFolder);
-				strFilename += PhotoHelpers.FileUtils.StripPath( System.Convert.ToString( dataRow["img_loc"] ) );
-				// When no converted copy exists, the missing-image icon is placed so the page
-				// still has a picture.
-				if( !PhotoHelpers.FileUtils.FileExists( strFilename ) )
+				foreach( System.Data.DataRowView dataRow in dataRowView )
 				{
-					strFilename = PhotoHelpers.SettingsNonPersistent.IconPath_MissingImage;
+					if( System.Convert.ToBoolean( dataRow["is_a_folder"] ) ) continue;
+
+					// Each photo starts a new page, with its data, its camera table and then the
+					// image.
+					document.NewPage();
+					BuildPDFDataPortion( ref document, dataRow );
+					BuildPDFExifPortion( ref document, dataRow );
+					strFilename = PhotoHelpers.FileUtils.EnsureBackslash( Path.GetTempPath() ) + PhotoHelpers.FileUtils.EnsureBackslash(m_strDBGFolder);
+					strFilename += PhotoHelpers.FileUtils.StripPath( System.Convert.ToString( dataRow["img_loc"] ) );
+					// When no converted copy exists, the missing-image icon is placed so the page
+					// still has a picture.
+					if( !PhotoHelpers.FileUtils.FileExists( strFilename ) )
+					{
+						strFilename = PhotoHelpers.SettingsNonPersistent.IconPath_MissingImage;
+					}
+					#region Append STD sized photo
+					iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance( strFilename );
+					// Photos go into the PDF at half their pixel size. An 800 x 600 copy is placed as
+					// 400 x 300 points, so an 800-wide image fits the default page width.
+					jpg.ScalePercent( 50.0f );
+					document.Add( jpg );
+					#endregion Append STD sized photo
 				}
-				#region Append STD sized photo
-				iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance( strFilename );
-				// Photos go into the PDF at half their pixel size. An 800 x 600 copy is placed as
-				// 400 x 300 points, so an 800-wide image fits the default page width.
-				jpg.ScalePercent( 50.0f );
-				document.Add( jpg );
-				#endregion Append STD sized photo
 			}
-			// Closing the document finishes the PDF file. It must be closed before the file is
-			// handed to the webmail form.
-			document.Close();
+			finally
+			{
+				// Closing the document finishes the PDF file, and releases it when a photo fails.
+				// It must be closed before the file is handed to the webmail form.
+				document.Close();
+			}
 
 			#region launch email tool
 			WebmailCompleteForm webmail = new WebmailCompleteForm( strLocFilename );

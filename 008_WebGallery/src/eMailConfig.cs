@@ -747,6 +747,7 @@ namespace WebGallery
 			// Opened modally over this dialog. Its result does not affect what this dialog stores.
 			WatermarkConfig wmc = new WatermarkConfig();
 			wmc.ShowDialog(this);
+			wmc.Dispose();
 		}
 	}
 }
