@@ -78,7 +78,8 @@ namespace Tests
 
 		/// <summary>
 		/// The Exif logical view lists a camera once however many images it took; the timeline
-		/// lists the day taken and counts the images of its month.
+		/// lists the day taken and counts the images of its month; with no agency rows the agency
+		/// view's top amount is 0.
 		/// </summary>
 		[Fact]
 		public void LogicalViews_DistinctColumnAndDates()
@@ -88,6 +89,12 @@ namespace Tests
 			Assert.Single( views.RetrieveSingleExifColumn( "camera_model" ).Cast<object>(), o => SettingsTests.EXIF_MODEL.Equals( o ) );
 			Assert.Contains( "20070307", views.RetrieveAllDistinctYYYYMMDD().Cast<DataRowView>().Select( drv => Convert.ToString( drv["theDate"] ) ) );
 			Assert.True( views.RetrieveDateCount( "200703" ) >= 2 && views.RetrieveDateCount( "1999" ) == 0 );
+
+			// no agency rows: the agency tree's top amount is 0
+			TestDb.Sql( "rename table agencyimages to agencyimages_kept" );
+			TestDb.Sql( "create table agencyimages like agencyimages_kept" );
+			try { Assert.Equal( 0.0, views.RetrieveMaxAgencyAmt() ); }
+			finally { TestDb.Sql( "drop table agencyimages" ); TestDb.Sql( "rename table agencyimages_kept to agencyimages" ); }
 		}
 
 		/// <summary>

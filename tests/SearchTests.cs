@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PhotoControls;
 using PhotoDataAccess;
@@ -258,6 +260,11 @@ namespace Tests
 			tvAgency.SelectedNode = Node( Node( tvAgency.Nodes, "Agencies" ).Nodes, "SrchAgencyY" );
 			Application.DoEvents();
 			Assert.Equal( "c", Shown( form ) );
+			// an amount range with fractional ends counts c's summed 10 where the decimal sign is a comma
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo( "de-DE" );
+			try { Assert.Equal( 1, new DataAccess_LogicalViews().RetrieveAgencyAmtBetween( 9.5, 10.5 ) ); }
+			finally { Thread.CurrentThread.CurrentCulture = culture; }
 
 			// View-count ranges with no images show only while the setting says so
 			ConfigSettings.Instance().SetColumnValue( ConfigSettings.SETTINGS_BCFG_ShowLogicalViewNoImgs, 0 );

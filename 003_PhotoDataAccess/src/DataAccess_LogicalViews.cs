@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using System.Globalization;
 
 using PhotoHelpers;
 
@@ -144,11 +145,10 @@ namespace PhotoDataAccess
 		{
 			string strSQL;
 
-			// The doubles are turned to text by the current culture. Where the decimal sign is a
-			// comma, "1,5" breaks the SQL.
+			// The doubles are written with a point as the decimal sign, whatever the culture.
 			strSQL = "SELECT img_id FROM AgencyImages "
 					+ "GROUP BY img_id HAVING sum(ttl_amt) >= " 
-					+ dLowAmt + " AND sum(ttl_amt) < " + dHighAmt;
+					+ dLowAmt.ToString(CultureInfo.InvariantCulture) + " AND sum(ttl_amt) < " + dHighAmt.ToString(CultureInfo.InvariantCulture);
 
 			return m_dataAccess.GenericDataViewRetrieval(strSQL, "AgencyImages").Count;
 		}	// end RetrieveAgencyAmtBetween()
