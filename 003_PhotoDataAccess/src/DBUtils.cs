@@ -246,6 +246,7 @@ namespace PhotoDataAccess
                 //  Open the connection
                 //--------------------------------------------------
                 mySqlConn.Open();
+                mySqlConn.Close();
             }
             catch (Exception ex)
             {
@@ -253,17 +254,18 @@ namespace PhotoDataAccess
                 bSuccess = false;
             }
 
-            // A successful test connection is not closed here.
             return bSuccess;
         }
 
         public static string GetServerVersion ()
         {
             // Not opened for termination, so a failed connection here can make ServerVersion
-            // throw; the connection is not closed.
+            // throw.
             MySqlConnection conn = GetSqlConnection(false);
+            string strVersion = conn.ServerVersion;
+            conn.Close();
 
-            return conn.ServerVersion;
+            return strVersion;
         }
 
         /// <summary>

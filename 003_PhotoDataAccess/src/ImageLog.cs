@@ -59,8 +59,8 @@ namespace PhotoDataAccess
 
 
 		/// <summary>
-		/// Reads the count, then writes count+1 in a separate statement, so two calls running at
-		/// once can lose a view. A new row starts at 1.
+		/// The database adds the view to the stored count, so two calls running at once both
+		/// count. A new row starts at 1.
 		/// </summary>
 		public static void IncrementViewLog(int iImgId)
 		{
@@ -71,12 +71,8 @@ namespace PhotoDataAccess
 			// is there a log record?
 			bool bLogRecordExists = LogRecordExists(iImgId);
 
-			// yes there is already one: get iViewCnt
 			int iViewCnt = 0;
-			// Read before the row is written. A failed read gives 0, so the row is set back to 1.
-			if (bLogRecordExists) iViewCnt = RetrieveViewCnt(iImgId);
-		
-			iViewCnt++;		// increment it
+			iViewCnt++;		// a new row's count
 
 			System.DateTime dtNow = System.DateTime.Now;
 
@@ -91,7 +87,7 @@ namespace PhotoDataAccess
 			// now/update the log record
 			if (bLogRecordExists) 
 			{
-				strSQL = "update ImageLog set view_cnt = " + iViewCnt
+				strSQL = "update ImageLog set view_cnt = ifnull(view_cnt, 0) + 1"
 									   + ", last_viewed = '" + strNowToMinuteWithSlashes
 									   + "' where img_id = " + iImgId + ";";
 			}
