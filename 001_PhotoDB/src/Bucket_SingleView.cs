@@ -271,6 +271,11 @@ namespace PhotoDB
             {
                 components.Dispose();
             }
+            // PictureBox and Form don't dispose the images given them, which hold their files.
+            if (disposing && pictureBox1.Image != null)
+                pictureBox1.Image.Dispose();
+            if (disposing && BackgroundImage != null)
+                BackgroundImage.Dispose();
             base.Dispose(disposing);
         }
 

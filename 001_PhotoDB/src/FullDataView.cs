@@ -259,11 +259,16 @@ namespace PhotoDB
             // Save the current filter
             m_folderDataView.StoreCurrFilter();
 
-            // Extract & Create Data for folder contents
-            ExtractFoldersData();
-
-            // Restore the current filter
-            m_folderDataView.RestoreFilter();
+            try
+            {
+                // Extract & Create Data for folder contents
+                ExtractFoldersData();
+            }
+            finally
+            {
+                // Restore the current filter
+                m_folderDataView.RestoreFilter();
+            }
         }
 
         private void ExtractFoldersData()
@@ -385,10 +390,10 @@ namespace PhotoDB
             // Author
             if ( bAuthor == true )
             {
-                if ( strData.Length != 0 )
-                    strData += strSpace3;
-                else if ( strData.Length > iMaxSingleRowWidth )
+                if ( strData.Length > iMaxSingleRowWidth )
                     strData += "<br>";
+                else if ( strData.Length != 0 )
+                    strData += strSpace3;
                 
                 strData = strData + "<font color=" + m_strFieldLabelColor + " size='3'><b>Author: </b></font><font color=" + 
                     m_strFieldDataColor + " size='3'>" + Convert.ToString(dataRow["author"]) + "</font>";

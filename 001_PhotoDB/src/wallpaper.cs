@@ -80,7 +80,8 @@ namespace PhotoDB
         {
             // Wrapping the path in a Uri lets WebClient read a local file or a web address the
             // same way.
-            Stream s = new WebClient().OpenRead(uri.ToString());
+            WebClient wc = new WebClient();
+            Stream s = wc.OpenRead(uri.ToString());
 
             System.Drawing.Image img = System.Drawing.Image.FromStream(s);
             string tempPath = Path.Combine(Path.GetTempPath(), "wallpaper.bmp");
@@ -88,6 +89,9 @@ namespace PhotoDB
             // the file from the previous call. The desktop keeps pointing at this path after the
             // dialog closes.
             img.Save(tempPath, System.Drawing.Imaging.ImageFormat.Bmp);
+            img.Dispose();
+            s.Close();
+            wc.Dispose();
 
             // The style values have to be written before SystemParametersInfo below, because the
             // system reads WallpaperStyle and TileWallpaper when it applies the wallpaper.
@@ -109,6 +113,7 @@ namespace PhotoDB
                 key.SetValue(@"WallpaperStyle", 1.ToString());
                 key.SetValue(@"TileWallpaper", 1.ToString());
             }
+            key.Close();
 
             // SPIF_UPDATEINIFILE keeps the change after logoff, and SPIF_SENDWININICHANGE tells
             // open windows to repaint with it.
