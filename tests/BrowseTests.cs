@@ -189,6 +189,39 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Folders ORed onto the folder filter and taken off again, the filter count over them, and
+		/// folders only under a plain global search.
+		/// </summary>
+		[Fact]
+		public void FolderFilterAppendRemoveCountAndFoldersOnly()
+		{
+			FormDriver.Shared();
+			string strFolder = TestDb.Catalogue( "fdvfilter", 64, 48, Color.Red, "a.jpg", "b.jpg", "sub/c.jpg" ), strSub = Path.Combine( strFolder, "sub" );
+			TestDb.SetData( Path.Combine( strFolder, "a.jpg" ), "Lagoon" );
+			FolderDataView fdv = FolderDataView.Instance();
+			fdv.Init();
+			fdv.ClearDataFilter();
+			fdv.ClearFolderFilter();
+			fdv.AppendFolderFilter( strFolder );
+			fdv.AppendFolderFilter( strSub );
+			Assert.Equal( 3, fdv.GetImageCount() );
+			fdv.RemoveFolderFilter( strSub );
+			Assert.Equal( 2, fdv.GetImageCount() );
+			fdv.AppendFolderFilter( strSub );
+			fdv.RemoveFolderFilter( strFolder );
+			Assert.Equal( 1, fdv.GetImageCount() );
+
+			PhotoInfo pi = new PhotoInfo();
+			pi.strGlobalFilter = "Lagoon";
+			fdv.ClearFolderFilter();
+			fdv.SetDataFilter( pi, false );
+			fdv.FoldersOnly();
+			// a.jpg is the only row titled Lagoon, and no folder is
+			Assert.Equal( 0, fdv.m_folderDataView.Count );
+			fdv.ClearDataFilter();
+		}
+
+		/// <summary>
 		/// The page names each selected image's path, title and camera, and no image left out.
 		/// </summary>
 		[Fact]

@@ -154,12 +154,12 @@ namespace PhotoMidTier
             int iCnt = 0;
             string strStoredFolderFilter = m_strFolderFilter;
 
-            // Example: folder filter "a = 1" becomes "is_a_folder = 0 AND a = 1" for the count
+            // Example: folder filter "a = 1" becomes "is_a_folder = 0 AND (a = 1)" for the count
             // only.
             if (m_strFolderFilter == "")
                 m_strFolderFilter += "is_a_folder = 0";
             else
-                m_strFolderFilter = "is_a_folder = 0" + " AND " + m_strFolderFilter;
+                m_strFolderFilter = "is_a_folder = 0" + " AND (" + m_strFolderFilter + ")";
             SetFilter();
             iCnt = m_folderDataView.Count;
             m_strFolderFilter = strStoredFolderFilter;
@@ -259,21 +259,22 @@ namespace PhotoMidTier
             SetFilter();
         }
         /// <summary>
-        /// Works on the text: it finds strFolder inside the filter and assumes the text just before
-        /// it is FDV_OR. string.Remove returns a new string, and the result here is never assigned,
-        /// so m_strFolderFilter and the view stay as they were.
+        /// Works on the text: it finds the clause AppendFolderFilter added for strFolder and
+        /// removes it with the FDV_OR before it, or, when it comes first, with the FDV_OR after it.
         /// </summary>
         public void RemoveFolderFilter(string strFolder)
         {
-            int iPos = m_strFolderFilter.IndexOf(strFolder);
+            string strClause = " folder_fullpath = '" + SqlHelper.FieldCheck(strFolder) + "'";
+            int iPos = m_strFolderFilter.IndexOf(strClause);
             if (iPos == -1)
                 return;
             if (iPos != 0)
             {
-                m_strFolderFilter.Remove(iPos - FDV_OR.Length, FDV_OR.Length + strFolder.Length);
+                m_strFolderFilter = m_strFolderFilter.Remove(iPos - FDV_OR.Length, FDV_OR.Length + strClause.Length);
             }
             else
-                m_strFolderFilter.Remove(iPos, strFolder.Length);
+                m_strFolderFilter = m_strFolderFilter.Remove(iPos, Math.Min(m_strFolderFilter.Length, strClause.Length + FDV_OR.Length));
+            SetFilter();
         }
         public void SetFlattenedFilter(string strFolder)
         {
@@ -455,10 +456,11 @@ namespace PhotoMidTier
             if (m_strDataFilter.Contains(strFolderQuery))
                 return;
 
-            // if there is already a data filter, join the query with AND
+            // if there is already a data filter, bracket it and join the query with AND
             if (m_strDataFilter.Length != 0)
             {
                 strAndClause = " AND ";
+                m_strDataFilter = "(" + m_strDataFilter + ")";
             }
 
             // append the folders only query
