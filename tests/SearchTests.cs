@@ -94,6 +94,12 @@ namespace Tests
 			Type( form, "tbTitle", "Beach" );
 			Assert.Equal( "a c", Click( form, "btnSetFilter_Click" ) );
 			Assert.Equal( " > Filter is SET <", FormDriver.Get<GroupBox>( form, "gbFilterInfo" ).Text );
+			// a leading NOT excludes; mixed operators keep their typed order, AND before OR
+			Type( form, "tbTitle", "NOT night" );
+			Assert.Equal( "a b", Click( form, "btnSetFilter_Click" ) );
+			Type( form, "tbTitle", "Matterhorn OR Beach AND night" );
+			Assert.Equal( "b c", Click( form, "btnSetFilter_Click" ) );
+			Type( form, "tbTitle", "Beach" );
 
 			// ALL (the default) and ANY between fields
 			Type( form, "tbAuthor", "Bob" );
@@ -126,7 +132,7 @@ namespace Tests
 			Click( form, "btnSetFilter_Click" );
 			string strFilter = FolderDataView.Instance().GetCurrDataFilter();
 
-			foreach ( string strQuery in new[] { "AND Beach", "Beach OR", "Beach (day)" } )
+			foreach ( string strQuery in new[] { "AND Beach", "Beach OR", "Beach NOT", "Beach (day)" } )
 			{
 				Type( form, "tbTitle", strQuery );
 				string strDlg = "";

@@ -635,7 +635,7 @@ namespace PhotoMidTier
 
             if (iCheck > 0)
             {
-                strMsg = "It is invalid to use AND, OR, NOT at the beginning or end of search fields.";
+                strMsg = "It is invalid to use AND, OR at the beginning or AND, OR, NOT at the end of search fields.";
 
                 QueryFailureDlg queryFailureDlg = new QueryFailureDlg(strMsg);
                 queryFailureDlg.ShowDialog();
@@ -664,8 +664,8 @@ namespace PhotoMidTier
         }
 
         /// <summary>
-        /// Returns how many of the four start or end checks match; any value above zero fails.
-        /// "NOT" is not checked, so a field may start with it.
+        /// Returns how many of the five start or end checks match; any value above zero fails.
+        /// "NOT" is checked at the end only, so a field may start with it.
         /// </summary>
         private int FieldStartsAndEndsCorrectly(string strFieldData)
         {
@@ -678,6 +678,7 @@ namespace PhotoMidTier
                 iRetVal += Convert.ToInt32(strFieldData.StartsWith("OR"));
                 iRetVal += Convert.ToInt32(strFieldData.EndsWith("AND"));
                 iRetVal += Convert.ToInt32(strFieldData.EndsWith("OR"));
+                iRetVal += Convert.ToInt32(strFieldData.EndsWith("NOT"));
             }
 
             return iRetVal;
@@ -762,12 +763,11 @@ namespace PhotoMidTier
                     // Find the segments
                     //
                     int j = 0;
-                    // Parts are pulled out grouped by operator (all ANDs, then ORs, then NOTs),
-                    // not in the order they were typed. With mixed operators the final order, and
-                    // so the meaning, can change.
+                    // Parts are pulled out at the earliest operator each time, so they keep the
+                    // order they were typed in; the first pass takes them all.
                     for (; j < m_straOps.Length; j++)
                     {
-                        for (int iCurrPos = 0; (iCurrPos = strTitle.IndexOf(m_straOps[j])) != -1; )
+                        for (int iCurrPos = 0; (iCurrPos = FindNextAON(strTitle, 0, m_straOps)) != 99999; )
                         {
                             int newPos = 0;
                             // Searching from iCurrPos + 1 skips the operator just found. 99999
@@ -851,6 +851,9 @@ namespace PhotoMidTier
                 // standing on its own.
                 if (strOp == "NOT")
                     strOp = "AND NOT";
+                // The first part of a group has no operator before it, so a NOT typed first
+                // opens the group instead.
+                string strFirstNot = strOp == "AND NOT" ? "NOT " : "";
 
                 strData = strAlData.Substring(iSecondSpace, strAlData.Length - iSecondSpace);
                 strData = strData.Trim();
@@ -859,12 +862,12 @@ namespace PhotoMidTier
                 if (strCurrFilterType != strOldFilterType)
                 {
                     strOldFilterType = strCurrFilterType;
-                    strFullTitle += ")" + strAndOrVsOr + "(" + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
+                    strFullTitle += ")" + strAndOrVsOr + "(" + strFirstNot + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
                 }
                 else
                 {
                     if (i == 0)
-                        strFullTitle += "(" + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
+                        strFullTitle += "(" + strFirstNot + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
                     else
                         strFullTitle += " " + strOp + " " + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
                 }
