@@ -220,6 +220,7 @@ namespace Tests
 			// c has rows with both agencies
 			Select( lbAgency, "SrchAgencyX" );
 			Assert.Equal( "a c", Click( form, "btnSetFilter_Agency_Click" ) );
+			Assert.DoesNotContain( ",)", FolderDataView.Instance().GetCurrDataFilter() );
 			Click( form, "tabAgencySearch_Enter" );
 			Assert.Empty( lbAgency.SelectedItems );
 			Select( FormDriver.Get<ListBox>( form, "lbAgencyStatus" ), "SrchSold" );

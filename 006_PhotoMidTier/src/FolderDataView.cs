@@ -424,11 +424,11 @@ namespace PhotoMidTier
                     strImgId = Convert.ToString(currRow["img_id"]);
                     if (strImgId != strCurrId)
                     {
-                        m_strDataFilter += strImgId;
-                        // iMaxEls counts rows, not distinct ids, so when repeats are skipped the
-                        // last id can still be followed by a comma.
-                        if (++iCount < iMaxEls)
+                        // The comma goes before every id but the first, so skipped repeats leave
+                        // none after the last.
+                        if (iCount++ > 0)
                             m_strDataFilter += ",";
+                        m_strDataFilter += strImgId;
                         strCurrId = strImgId;
                     }
                 }
