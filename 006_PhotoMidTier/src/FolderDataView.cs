@@ -79,24 +79,20 @@ namespace PhotoMidTier
         }
 
 		/// <summary>
-		/// Any failure is swallowed, leaving m_folderDataView null; SetFilter then does nothing,
-		/// but SortBy and the counts would throw.
+		/// A failure reaches the caller, not a null view that SortBy and the counts would throw on
+		/// later.
 		/// </summary>
 		public void Init()
 		{
-			try
-			{
-				FolderStructure globalStructure= new FolderStructure();
-				m_fullDataSet = globalStructure.BuildFromDB();
-				m_folderDataView = new DataView(m_fullDataSet.Tables["Images"]);
-				// Sort is set only when there are rows; SetFilter sets it again on every filter
-				// change anyway.
-				if (m_folderDataView.Count > 0)
-					m_folderDataView.Sort = m_strSort;
+			FolderStructure globalStructure= new FolderStructure();
+			m_fullDataSet = globalStructure.BuildFromDB();
+			m_folderDataView = new DataView(m_fullDataSet.Tables["Images"]);
+			// Sort is set only when there are rows; SetFilter sets it again on every filter
+			// change anyway.
+			if (m_folderDataView.Count > 0)
+				m_folderDataView.Sort = m_strSort;
         
-				m_aii.Init();
-			}
-			catch {}
+			m_aii.Init();
 		}
 
         public void StoreCurrFilter()
