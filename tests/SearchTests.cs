@@ -96,6 +96,12 @@ namespace Tests
 			Type( form, "tbTitle", "Beach" );
 			Assert.Equal( "a c", Click( form, "btnSetFilter_Click" ) );
 			Assert.Equal( " > Filter is SET <", FormDriver.Get<GroupBox>( form, "gbFilterInfo" ).Text );
+			// a leading NOT excludes; mixed operators keep their typed order, AND before OR
+			Type( form, "tbTitle", "NOT night" );
+			Assert.Equal( "a b", Click( form, "btnSetFilter_Click" ) );
+			Type( form, "tbTitle", "Matterhorn OR Beach AND night" );
+			Assert.Equal( "b c", Click( form, "btnSetFilter_Click" ) );
+			Type( form, "tbTitle", "Beach" );
 
 			// ALL (the default) and ANY between fields
 			Type( form, "tbAuthor", "Bob" );
@@ -139,7 +145,7 @@ namespace Tests
 			Click( form, "btnSetFilter_Click" );
 			string strFilter = FolderDataView.Instance().GetCurrDataFilter();
 
-			foreach ( string strQuery in new[] { "AND Beach", "Beach OR", "Beach (day)" } )
+			foreach ( string strQuery in new[] { "AND Beach", "Beach OR", "Beach NOT", "Beach (day)" } )
 			{
 				Type( form, "tbTitle", strQuery );
 				string strDlg = "";
@@ -227,6 +233,7 @@ namespace Tests
 			// c has rows with both agencies
 			Select( lbAgency, "SrchAgencyX" );
 			Assert.Equal( "a c", Click( form, "btnSetFilter_Agency_Click" ) );
+			Assert.DoesNotContain( ",)", FolderDataView.Instance().GetCurrDataFilter() );
 			Click( form, "tabAgencySearch_Enter" );
 			Assert.Empty( lbAgency.SelectedItems );
 			Select( FormDriver.Get<ListBox>( form, "lbAgencyStatus" ), "SrchSold" );

@@ -79,24 +79,20 @@ namespace PhotoMidTier
         }
 
 		/// <summary>
-		/// Any failure is swallowed, leaving m_folderDataView null; SetFilter then does nothing,
-		/// but SortBy and the counts would throw.
+		/// A failure reaches the caller, not a null view that SortBy and the counts would throw on
+		/// later.
 		/// </summary>
 		public void Init()
 		{
-			try
-			{
-				FolderStructure globalStructure= new FolderStructure();
-				m_fullDataSet = globalStructure.BuildFromDB();
-				m_folderDataView = new DataView(m_fullDataSet.Tables["Images"]);
-				// Sort is set only when there are rows; SetFilter sets it again on every filter
-				// change anyway.
-				if (m_folderDataView.Count > 0)
-					m_folderDataView.Sort = m_strSort;
+			FolderStructure globalStructure= new FolderStructure();
+			m_fullDataSet = globalStructure.BuildFromDB();
+			m_folderDataView = new DataView(m_fullDataSet.Tables["Images"]);
+			// Sort is set only when there are rows; SetFilter sets it again on every filter
+			// change anyway.
+			if (m_folderDataView.Count > 0)
+				m_folderDataView.Sort = m_strSort;
         
-				m_aii.Init();
-			}
-			catch {}
+			m_aii.Init();
 		}
 
         public void StoreCurrFilter()
@@ -154,12 +150,12 @@ namespace PhotoMidTier
             int iCnt = 0;
             string strStoredFolderFilter = m_strFolderFilter;
 
-            // Example: folder filter "a = 1" becomes "is_a_folder = 0 AND a = 1" for the count
+            // Example: folder filter "a = 1" becomes "is_a_folder = 0 AND (a = 1)" for the count
             // only.
             if (m_strFolderFilter == "")
                 m_strFolderFilter += "is_a_folder = 0";
             else
-                m_strFolderFilter = "is_a_folder = 0" + " AND " + m_strFolderFilter;
+                m_strFolderFilter = "is_a_folder = 0" + " AND (" + m_strFolderFilter + ")";
             SetFilter();
             iCnt = m_folderDataView.Count;
             m_strFolderFilter = strStoredFolderFilter;
@@ -259,21 +255,22 @@ namespace PhotoMidTier
             SetFilter();
         }
         /// <summary>
-        /// Works on the text: it finds strFolder inside the filter and assumes the text just before
-        /// it is FDV_OR. string.Remove returns a new string, and the result here is never assigned,
-        /// so m_strFolderFilter and the view stay as they were.
+        /// Works on the text: it finds the clause AppendFolderFilter added for strFolder and
+        /// removes it with the FDV_OR before it, or, when it comes first, with the FDV_OR after it.
         /// </summary>
         public void RemoveFolderFilter(string strFolder)
         {
-            int iPos = m_strFolderFilter.IndexOf(strFolder);
+            string strClause = " folder_fullpath = '" + SqlHelper.FieldCheck(strFolder) + "'";
+            int iPos = m_strFolderFilter.IndexOf(strClause);
             if (iPos == -1)
                 return;
             if (iPos != 0)
             {
-                m_strFolderFilter.Remove(iPos - FDV_OR.Length, FDV_OR.Length + strFolder.Length);
+                m_strFolderFilter = m_strFolderFilter.Remove(iPos - FDV_OR.Length, FDV_OR.Length + strClause.Length);
             }
             else
-                m_strFolderFilter.Remove(iPos, strFolder.Length);
+                m_strFolderFilter = m_strFolderFilter.Remove(iPos, Math.Min(m_strFolderFilter.Length, strClause.Length + FDV_OR.Length));
+            SetFilter();
         }
         public void SetFlattenedFilter(string strFolder)
         {
@@ -423,11 +420,11 @@ namespace PhotoMidTier
                     strImgId = Convert.ToString(currRow["img_id"]);
                     if (strImgId != strCurrId)
                     {
-                        m_strDataFilter += strImgId;
-                        // iMaxEls counts rows, not distinct ids, so when repeats are skipped the
-                        // last id can still be followed by a comma.
-                        if (++iCount < iMaxEls)
+                        // The comma goes before every id but the first, so skipped repeats leave
+                        // none after the last.
+                        if (iCount++ > 0)
                             m_strDataFilter += ",";
+                        m_strDataFilter += strImgId;
                         strCurrId = strImgId;
                     }
                 }
@@ -455,10 +452,11 @@ namespace PhotoMidTier
             if (m_strDataFilter.Contains(strFolderQuery))
                 return;
 
-            // if there is already a data filter, join the query with AND
+            // if there is already a data filter, bracket it and join the query with AND
             if (m_strDataFilter.Length != 0)
             {
                 strAndClause = " AND ";
+                m_strDataFilter = "(" + m_strDataFilter + ")";
             }
 
             // append the folders only query
@@ -633,7 +631,7 @@ namespace PhotoMidTier
 
             if (iCheck > 0)
             {
-                strMsg = "It is invalid to use AND, OR, NOT at the beginning or end of search fields.";
+                strMsg = "It is invalid to use AND, OR at the beginning or AND, OR, NOT at the end of search fields.";
 
                 QueryFailureDlg queryFailureDlg = new QueryFailureDlg(strMsg);
                 queryFailureDlg.ShowDialog();
@@ -662,8 +660,8 @@ namespace PhotoMidTier
         }
 
         /// <summary>
-        /// Returns how many of the four start or end checks match; any value above zero fails.
-        /// "NOT" is not checked, so a field may start with it.
+        /// Returns how many of the five start or end checks match; any value above zero fails.
+        /// "NOT" is checked at the end only, so a field may start with it.
         /// </summary>
         private int FieldStartsAndEndsCorrectly(string strFieldData)
         {
@@ -676,6 +674,7 @@ namespace PhotoMidTier
                 iRetVal += Convert.ToInt32(strFieldData.StartsWith("OR"));
                 iRetVal += Convert.ToInt32(strFieldData.EndsWith("AND"));
                 iRetVal += Convert.ToInt32(strFieldData.EndsWith("OR"));
+                iRetVal += Convert.ToInt32(strFieldData.EndsWith("NOT"));
             }
 
             return iRetVal;
@@ -760,12 +759,11 @@ namespace PhotoMidTier
                     // Find the segments
                     //
                     int j = 0;
-                    // Parts are pulled out grouped by operator (all ANDs, then ORs, then NOTs),
-                    // not in the order they were typed. With mixed operators the final order, and
-                    // so the meaning, can change.
+                    // Parts are pulled out at the earliest operator each time, so they keep the
+                    // order they were typed in; the first pass takes them all.
                     for (; j < m_straOps.Length; j++)
                     {
-                        for (int iCurrPos = 0; (iCurrPos = strTitle.IndexOf(m_straOps[j])) != -1; )
+                        for (int iCurrPos = 0; (iCurrPos = FindNextAON(strTitle, 0, m_straOps)) != 99999; )
                         {
                             int newPos = 0;
                             // Searching from iCurrPos + 1 skips the operator just found. 99999
@@ -849,6 +847,9 @@ namespace PhotoMidTier
                 // standing on its own.
                 if (strOp == "NOT")
                     strOp = "AND NOT";
+                // The first part of a group has no operator before it, so a NOT typed first
+                // opens the group instead.
+                string strFirstNot = strOp == "AND NOT" ? "NOT " : "";
 
                 strData = strAlData.Substring(iSecondSpace, strAlData.Length - iSecondSpace);
                 strData = strData.Trim();
@@ -857,12 +858,12 @@ namespace PhotoMidTier
                 if (strCurrFilterType != strOldFilterType)
                 {
                     strOldFilterType = strCurrFilterType;
-                    strFullTitle += ")" + strAndOrVsOr + "(" + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
+                    strFullTitle += ")" + strAndOrVsOr + "(" + strFirstNot + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
                 }
                 else
                 {
                     if (i == 0)
-                        strFullTitle += "(" + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
+                        strFullTitle += "(" + strFirstNot + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
                     else
                         strFullTitle += " " + strOp + " " + strCurrFilterType + " like '%" + SqlHelper.FieldCheck(strData) + "%'";
                 }
