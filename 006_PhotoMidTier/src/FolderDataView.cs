@@ -79,20 +79,24 @@ namespace PhotoMidTier
         }
 
 		/// <summary>
-		/// A failure reaches the caller, not a null view that SortBy and the counts would throw on
-		/// later.
+		/// Any failure is swallowed, leaving m_folderDataView null; SetFilter then does nothing,
+		/// but SortBy and the counts would throw.
 		/// </summary>
 		public void Init()
 		{
-			FolderStructure globalStructure= new FolderStructure();
-			m_fullDataSet = globalStructure.BuildFromDB();
-			m_folderDataView = new DataView(m_fullDataSet.Tables["Images"]);
-			// Sort is set only when there are rows; SetFilter sets it again on every filter
-			// change anyway.
-			if (m_folderDataView.Count > 0)
-				m_folderDataView.Sort = m_strSort;
+			try
+			{
+				FolderStructure globalStructure= new FolderStructure();
+				m_fullDataSet = globalStructure.BuildFromDB();
+				m_folderDataView = new DataView(m_fullDataSet.Tables["Images"]);
+				// Sort is set only when there are rows; SetFilter sets it again on every filter
+				// change anyway.
+				if (m_folderDataView.Count > 0)
+					m_folderDataView.Sort = m_strSort;
         
-			m_aii.Init();
+				m_aii.Init();
+			}
+			catch {}
 		}
 
         public void StoreCurrFilter()
