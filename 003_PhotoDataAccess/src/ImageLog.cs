@@ -71,8 +71,7 @@ namespace PhotoDataAccess
 			// is there a log record?
 			bool bLogRecordExists = LogRecordExists(iImgId);
 
-			int iViewCnt = 0;
-			iViewCnt++;		// a new row's count
+			int iViewCnt = 1;		// a new row's count
 
 			System.DateTime dtNow = System.DateTime.Now;
 

@@ -250,8 +250,15 @@ namespace PhotoMidTier
             string strOrString = "";
             if (m_strFolderFilter.Length > 0)
                 strOrString = FDV_OR;
-            m_strFolderFilter += strOrString + " folder_fullpath = '" + SqlHelper.FieldCheck(strFolder) + "'";
+            m_strFolderFilter += strOrString + FolderClause(strFolder);
             SetFilter();
+        }
+        /// <summary>
+        /// The clause AppendFolderFilter adds for strFolder, and RemoveFolderFilter looks for.
+        /// </summary>
+        private string FolderClause(string strFolder)
+        {
+            return " folder_fullpath = '" + SqlHelper.FieldCheck(strFolder) + "'";
         }
         public void ShowRootFoldersOnly()
         {
@@ -264,7 +271,7 @@ namespace PhotoMidTier
         /// </summary>
         public void RemoveFolderFilter(string strFolder)
         {
-            string strClause = " folder_fullpath = '" + SqlHelper.FieldCheck(strFolder) + "'";
+            string strClause = FolderClause(strFolder);
             int iPos = m_strFolderFilter.IndexOf(strClause);
             if (iPos == -1)
                 return;

@@ -452,8 +452,9 @@ namespace WebGallery
 			// Only one output is built: a PDF for webmail, or HTML appended to m_strEmailBody
 			// otherwise. The PDF is made once, of the selected rows and the selected folders' rows.
 			straFilesToAttach.Clear();
-			m_alPDFRows.AddRange( m_dataRows );
-			if( !m_bUsingWebmail )
+			if( m_bUsingWebmail )
+				m_alPDFRows.AddRange( m_dataRows );
+			else
 				ExtractFilesData( m_dataRows );
 
 			// SetFolderFilter_Like changes the shared folder view. The current filter is stored
