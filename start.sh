@@ -3,7 +3,7 @@
 # pointing at the local account, then the program under Mono (on Xvfb when there is no display).
 cd "$(dirname "$0")"
 .ci/mariadb.sh || exit 1
-exe=001_PhotoDB/bin/Debug/net48
+exe=PhotoDB/bin/Debug/net48
 [ -f "$exe/PhotoDB.exe" ] || dotnet build PhotoDB.slnx -nologo -v q || exit 1
 # The settings file is named after the section PhotoGlobals.Settings writes.
 ini="$exe/$(grep -o 'strSectionName = "[^"]*"' 004_PhotoGlobals/src/PhotoGlobals/Settings.cs | cut -d'"' -f2).ini"
