@@ -21,7 +21,7 @@ namespace PhotoHelpers
         static string m_strFolderIconsLocation = "\\FolderIcons\\";
 
         static bool m_bFlattened = false;
-        static int m_iViewType = 0;
+        static int m_iViewType = (int)enumViewTypes.Thumbs;
         static string m_strCurrFolder = "";
         static bool m_bShowDescInView = true;
         static bool m_bAutoShowSelectedImg = true;
