@@ -155,7 +155,7 @@ namespace SharedForms
 
 			// The selected text position is kept only as a ControlText back colour. GetTextPos and
 			// SaveToConfig depend on exactly one button having it. The default case covers
-			// BOTTOM_RIGHT and any unknown value.
+			// BottomRight and any unknown value.
 			switch( (BoxLocation) m_configSettings.GetIntColumn(
                 ConfigSettings.SETTINGS_WM_TEXT_POS, 
                 ConfigSettings.DEF_WM_TEXT_POS) )
@@ -208,7 +208,7 @@ namespace SharedForms
 			BoxLocation iRetVal;
 
 			// The first highlighted button wins. If none is highlighted, the result is
-			// BOTTOM_RIGHT.
+			// BottomRight.
 			if(btnTextTopLeft.BackColor == System.Drawing.SystemColors.ControlText)
 				iRetVal = BoxLocation.TopLeft;
 			else if(btnTextTopCenter.BackColor == System.Drawing.SystemColors.ControlText)
@@ -276,7 +276,7 @@ namespace SharedForms
 		{
 			BoxLocation iRetVal;
 			
-			// The first checked button wins. If none is checked, the result is BOTTOM_RIGHT.
+			// The first checked button wins. If none is checked, the result is BottomRight.
 			if(rbImgTopLeft.Checked)
 				iRetVal = BoxLocation.TopLeft;
 			else if(rbImgTopCenter.Checked)
