@@ -380,7 +380,7 @@ namespace SharedForms
             }
         }
 
-		private void ClearTextPosBtn(System.Windows.Forms.Button btn)
+		private void SelectTextPosBtn(System.Windows.Forms.Button btn)
 		{
 			btn.BackColor = System.Drawing.SystemColors.ControlText;
 
@@ -395,47 +395,47 @@ namespace SharedForms
 
 		private void btnTextTopLeft_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextTopLeft);
+			SelectTextPosBtn(btnTextTopLeft);
 		}
 
 		private void btnTextTopCenter_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextTopCenter);
+			SelectTextPosBtn(btnTextTopCenter);
 		}
 
 		private void btnTextTopRight_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextTopRight);
+			SelectTextPosBtn(btnTextTopRight);
 		}
 
 		private void btnTextCenterLeft_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextCenterLeft);
+			SelectTextPosBtn(btnTextCenterLeft);
 		}
 
 		private void btnTextCenter_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextCenter);
+			SelectTextPosBtn(btnTextCenter);
 		}
 
 		private void btnTextCenterRight_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextCenterRight);
+			SelectTextPosBtn(btnTextCenterRight);
 		}
 
 		private void btnTextBottomLeft_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextBottomLeft);
+			SelectTextPosBtn(btnTextBottomLeft);
 		}
 
 		private void btnTextBottomCenter_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextBottomCenter);
+			SelectTextPosBtn(btnTextBottomCenter);
 		}
 
 		private void btnTextBottomRight_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextBottomRight);
+			SelectTextPosBtn(btnTextBottomRight);
 		}
 
 		/// <summary>
