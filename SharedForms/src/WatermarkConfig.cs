@@ -155,7 +155,7 @@ namespace SharedForms
 
 			// The selected text position is kept only as a ControlText back colour. GetTextPos and
 			// SaveToConfig depend on exactly one button having it. The default case covers
-			// BOTTOM_RIGHT and any unknown value.
+			// BottomRight and any unknown value.
 			switch( (BoxLocation) m_configSettings.GetIntColumn(
                 ConfigSettings.SETTINGS_WM_TEXT_POS, 
                 ConfigSettings.DEF_WM_TEXT_POS) )
@@ -208,7 +208,7 @@ namespace SharedForms
 			BoxLocation iRetVal;
 
 			// The first highlighted button wins. If none is highlighted, the result is
-			// BOTTOM_RIGHT.
+			// BottomRight.
 			if(btnTextTopLeft.BackColor == System.Drawing.SystemColors.ControlText)
 				iRetVal = BoxLocation.TopLeft;
 			else if(btnTextTopCenter.BackColor == System.Drawing.SystemColors.ControlText)
@@ -276,7 +276,7 @@ namespace SharedForms
 		{
 			BoxLocation iRetVal;
 			
-			// The first checked button wins. If none is checked, the result is BOTTOM_RIGHT.
+			// The first checked button wins. If none is checked, the result is BottomRight.
 			if(rbImgTopLeft.Checked)
 				iRetVal = BoxLocation.TopLeft;
 			else if(rbImgTopCenter.Checked)
@@ -380,7 +380,7 @@ namespace SharedForms
             }
         }
 
-		private void ClearTextPosBtn(System.Windows.Forms.Button btn)
+		private void SelectTextPosBtn(System.Windows.Forms.Button btn)
 		{
 			btn.BackColor = System.Drawing.SystemColors.ControlText;
 
@@ -395,47 +395,47 @@ namespace SharedForms
 
 		private void btnTextTopLeft_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextTopLeft);
+			SelectTextPosBtn(btnTextTopLeft);
 		}
 
 		private void btnTextTopCenter_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextTopCenter);
+			SelectTextPosBtn(btnTextTopCenter);
 		}
 
 		private void btnTextTopRight_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextTopRight);
+			SelectTextPosBtn(btnTextTopRight);
 		}
 
 		private void btnTextCenterLeft_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextCenterLeft);
+			SelectTextPosBtn(btnTextCenterLeft);
 		}
 
 		private void btnTextCenter_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextCenter);
+			SelectTextPosBtn(btnTextCenter);
 		}
 
 		private void btnTextCenterRight_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextCenterRight);
+			SelectTextPosBtn(btnTextCenterRight);
 		}
 
 		private void btnTextBottomLeft_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextBottomLeft);
+			SelectTextPosBtn(btnTextBottomLeft);
 		}
 
 		private void btnTextBottomCenter_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextBottomCenter);
+			SelectTextPosBtn(btnTextBottomCenter);
 		}
 
 		private void btnTextBottomRight_Click(object sender, System.EventArgs e)
 		{
-			ClearTextPosBtn(btnTextBottomRight);
+			SelectTextPosBtn(btnTextBottomRight);
 		}
 
 		/// <summary>
