@@ -49,7 +49,7 @@ namespace PhotoDB
 
         private void Bucket_SingleView_Load(object sender, EventArgs e)
         {
-            this.BackgroundImage = (Image)Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\buttons\\QuickView_Background-noborder.jpg").Replace('\\', '/'));
+            this.BackgroundImage = Image.FromFile((PhotoGlobals.Settings.InstallFolder + "\\buttons\\QuickView_Background-noborder.jpg").Replace('\\', '/'));
             menuOpenBucket.Text = "&Open " + WndColl.MainForm.m_strBucketUIName;
             LoadFormData();
         }
