@@ -229,7 +229,7 @@ namespace PhotoDB
                 configSettings.iCustomWidth = iWidth;
                 // These codes are passed through to ConvConfig unchanged. Changing them changes
                 // how PerformConversion sizes and places the output.
-                configSettings.iSizeType = 2;
+                configSettings.iSizeType = (int)ConvSizeType.Custom;
                 configSettings.iJpgQty = 80;
                 configSettings.iLocType = 3;
                 // Without mirroring, every converted file goes straight into strLocFolder. That
