@@ -402,7 +402,7 @@ namespace WebGallery
 			// These writes change the stored email conversion settings. They must come before
 			// LoadSettings_eMailGallery, which reads them back into the converter.
 			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_LocFolder, strDestFolder );
-			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, 0 );
+			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, (int)PhotoHelpers.ConvSizeType.NoChange );
 
 			try
 			{
@@ -425,11 +425,11 @@ namespace WebGallery
 			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_LocFolder, strDestFolder );
 			if( m_configSettings.GetBoolColumn( PhotoDataAccess.ConfigSettings.SETTINGS_EmailOriginalSize, PhotoDataAccess.ConfigSettings.DEF_EmailOriginalSize ) )
 			{
-				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, 0 );
+				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, (int)PhotoHelpers.ConvSizeType.NoChange );
 			}
 			else
 			{	// custom size
-				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, 2 );
+				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, (int)PhotoHelpers.ConvSizeType.Custom );
 				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_CustomWidth, iWidth );
 				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_CustomHeight, iHeight );
 			}
