@@ -356,12 +356,12 @@ namespace WebGallery
 			switch( m_configSettings.GetIntColumn( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_StdSizeChosen, 
 				PhotoDataAccess.ConfigSettings.DEF_ConvEmail_StdSizeChosen ) )
 			{
-				case 6: m_iImageWidth = 200;  m_iImageHeight = 150;   break;
-				case 5: m_iImageWidth = 400;  m_iImageHeight = 300;   break;
-				case 4: m_iImageWidth = 640;  m_iImageHeight = 480;   break;
-				case 3: m_iImageWidth = 800;  m_iImageHeight = 600;   break;
-				case 2: m_iImageWidth = 1024; m_iImageHeight = 768;   break;
-				case 0: m_iImageWidth = 2048; m_iImageHeight = 1536;  break;
+				case (int)PhotoHelpers.ConvStdSizes.Size200x150: m_iImageWidth = 200;  m_iImageHeight = 150;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size400x300: m_iImageWidth = 400;  m_iImageHeight = 300;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size640x480: m_iImageWidth = 640;  m_iImageHeight = 480;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size800x600: m_iImageWidth = 800;  m_iImageHeight = 600;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size1024x768: m_iImageWidth = 1024; m_iImageHeight = 768;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size2048x1536: m_iImageWidth = 2048; m_iImageHeight = 1536;  break;
 			}
 		}
 		private bool CreateTempFolder()

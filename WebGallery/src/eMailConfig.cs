@@ -569,17 +569,17 @@ namespace WebGallery
 			{
 				// Codes 6, 5, 4, 3, 2 and 0 map to the sizes from smallest to largest, and 1 has
 				// no button. Any other stored code falls back to 400 x 300.
-				if(nStdSizeChosen == 6)
+				if(nStdSizeChosen == (int)PhotoHelpers.ConvStdSizes.Size200x150)
 					rb200x150.Checked = true;
-				else if(nStdSizeChosen == 5)
+				else if(nStdSizeChosen == (int)PhotoHelpers.ConvStdSizes.Size400x300)
 					rb400x300.Checked = true;
-				else if(nStdSizeChosen == 4)
+				else if(nStdSizeChosen == (int)PhotoHelpers.ConvStdSizes.Size640x480)
 					rb640x480.Checked = true;
-				else if(nStdSizeChosen == 3)
+				else if(nStdSizeChosen == (int)PhotoHelpers.ConvStdSizes.Size800x600)
 					rb800x600.Checked = true;
-				else if(nStdSizeChosen == 2)
+				else if(nStdSizeChosen == (int)PhotoHelpers.ConvStdSizes.Size1024x768)
 					rb1024x768.Checked = true;
-				else if(nStdSizeChosen == 0)
+				else if(nStdSizeChosen == (int)PhotoHelpers.ConvStdSizes.Size2048x1536)
 					rb2048x1536.Checked = true;
 				else
 					rb400x300.Checked = true;
@@ -655,17 +655,17 @@ namespace WebGallery
 				// is what gets stored.
 				int nSizeChosen = -1;
 				if(rb200x150.Checked)
-					nSizeChosen = 6;
+					nSizeChosen = (int)PhotoHelpers.ConvStdSizes.Size200x150;
 				else if(rb400x300.Checked)
-					nSizeChosen = 5;
+					nSizeChosen = (int)PhotoHelpers.ConvStdSizes.Size400x300;
 				else if(rb640x480.Checked)
-					nSizeChosen = 4;
+					nSizeChosen = (int)PhotoHelpers.ConvStdSizes.Size640x480;
 				else if(rb800x600.Checked)
-					nSizeChosen = 3;
+					nSizeChosen = (int)PhotoHelpers.ConvStdSizes.Size800x600;
 				else if(rb1024x768.Checked)
-					nSizeChosen = 2;
+					nSizeChosen = (int)PhotoHelpers.ConvStdSizes.Size1024x768;
 				else if(rb2048x1536.Checked)
-					nSizeChosen = 0;	// Don't leave it as -1.
+					nSizeChosen = (int)PhotoHelpers.ConvStdSizes.Size2048x1536;	// Don't leave it as -1.
 				m_configSettings.SetColumnValue(PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_StdSizeChosen, nSizeChosen);
 			}
 
