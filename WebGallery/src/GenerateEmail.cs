@@ -1044,14 +1044,14 @@ namespace WebGallery
 			strPhotoFilename = PhotoHelpers.FileUtils.EnsureBackslash( 
 				m_strTempEmailFolder ) + PhotoHelpers.FileUtils.StripPath( strPhotoFilename );
 
-			string strJunk = "\r\n------=" + strMainGuid + "\r\n" +
+			string strAttachHdr = "\r\n------=" + strMainGuid + "\r\n" +
 				"Content-Type: image/jpeg; name=\"" + PhotoHelpers.FileUtils.StripPath( strPhotoFilename ) + "\"\r\n" +
 				"Content-Transfer-Encoding: base64\r\n" +
 				"Content-ID: <" + strAttachGuid + ".DBGallery>\r\n" +
 				"X-Attachment-Id: 0.1\r\n" +
 				"Content-Disposition: inline; filename=\"" + PhotoHelpers.FileUtils.StripPath( strPhotoFilename ) + "\"\r\n" +
 				"\r\n";
-			sw.Write( strJunk );
+			sw.Write( strAttachHdr );
 			sw.Close();
 
 			// first read the photo in buffered chunks
