@@ -211,8 +211,8 @@ namespace WebGallery
 		int m_iExifColCnt = 0;
 		int m_iExifRowCnt = 0;
 
-		iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.HELVETICA, 8, iTextSharp.text.Font.BOLD);
-		iTextSharp.text.Font fontB = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.TIMES, 10, iTextSharp.text.Font.ITALIC);
+		iTextSharp.text.Font fontData = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.HELVETICA, 8, iTextSharp.text.Font.BOLD);
+		iTextSharp.text.Font fontLabel = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.TIMES, 10, iTextSharp.text.Font.ITALIC);
 		PhotoMidTier.FolderDataView m_folderDataView = PhotoMidTier.FolderDataView.Instance();
 		string m_strEmailBody = "";
 		bool m_bUsingWebmail = false;
@@ -659,8 +659,8 @@ namespace WebGallery
 
 		private int AddPDFField( ref Paragraph p, ref string strTitle, ref string strData )
 		{
-			p.Add( new Chunk( strTitle, fontB ) );
-			p.Add( new Chunk( strData, font ) );
+			p.Add( new Chunk( strTitle, fontLabel ) );
+			p.Add( new Chunk( strData, fontData ) );
 			// Returns the number of characters added, title plus data. The caller uses it only to
 			// tell whether anything precedes the next field.
 			return strTitle.Length + strData.Length;
@@ -804,8 +804,8 @@ namespace WebGallery
 		private void PDFAddColumn( ref iTextSharp.text.Table table, string strColLabel, string strData )
 		{
 			Phrase data = new Phrase();
-			data.Add( new Chunk( strColLabel + ": ", fontB ) );
-			data.Add( new Chunk( strData, font ) );
+			data.Add( new Chunk( strColLabel + ": ", fontLabel ) );
+			data.Add( new Chunk( strData, fontData ) );
 			table.AddCell( data );
 		}
 
