@@ -211,8 +211,8 @@ namespace WebGallery
 		int m_iExifColCnt = 0;
 		int m_iExifRowCnt = 0;
 
-		iTextSharp.text.Font font = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.HELVETICA, 8, iTextSharp.text.Font.BOLD);
-		iTextSharp.text.Font fontB = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.TIMES, 10, iTextSharp.text.Font.ITALIC);
+		iTextSharp.text.Font fontData = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.HELVETICA, 8, iTextSharp.text.Font.BOLD);
+		iTextSharp.text.Font fontLabel = iTextSharp.text.FontFactory.GetFont(iTextSharp.text.FontFactory.TIMES, 10, iTextSharp.text.Font.ITALIC);
 		PhotoMidTier.FolderDataView m_folderDataView = PhotoMidTier.FolderDataView.Instance();
 		string m_strEmailBody = "";
 		bool m_bUsingWebmail = false;
@@ -356,12 +356,12 @@ namespace WebGallery
 			switch( m_configSettings.GetIntColumn( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_StdSizeChosen, 
 				PhotoDataAccess.ConfigSettings.DEF_ConvEmail_StdSizeChosen ) )
 			{
-				case 6: m_iImageWidth = 200;  m_iImageHeight = 150;   break;
-				case 5: m_iImageWidth = 400;  m_iImageHeight = 300;   break;
-				case 4: m_iImageWidth = 640;  m_iImageHeight = 480;   break;
-				case 3: m_iImageWidth = 800;  m_iImageHeight = 600;   break;
-				case 2: m_iImageWidth = 1024; m_iImageHeight = 768;   break;
-				case 0: m_iImageWidth = 2048; m_iImageHeight = 1536;  break;
+				case (int)PhotoHelpers.ConvStdSizes.Size200x150: m_iImageWidth = 200;  m_iImageHeight = 150;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size400x300: m_iImageWidth = 400;  m_iImageHeight = 300;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size640x480: m_iImageWidth = 640;  m_iImageHeight = 480;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size800x600: m_iImageWidth = 800;  m_iImageHeight = 600;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size1024x768: m_iImageWidth = 1024; m_iImageHeight = 768;   break;
+				case (int)PhotoHelpers.ConvStdSizes.Size2048x1536: m_iImageWidth = 2048; m_iImageHeight = 1536;  break;
 			}
 		}
 		private bool CreateTempFolder()
@@ -402,7 +402,7 @@ namespace WebGallery
 			// These writes change the stored email conversion settings. They must come before
 			// LoadSettings_eMailGallery, which reads them back into the converter.
 			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_LocFolder, strDestFolder );
-			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, 0 );
+			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, (int)PhotoHelpers.ConvSizeType.NoChange );
 
 			try
 			{
@@ -425,11 +425,11 @@ namespace WebGallery
 			m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_LocFolder, strDestFolder );
 			if( m_configSettings.GetBoolColumn( PhotoDataAccess.ConfigSettings.SETTINGS_EmailOriginalSize, PhotoDataAccess.ConfigSettings.DEF_EmailOriginalSize ) )
 			{
-				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, 0 );
+				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, (int)PhotoHelpers.ConvSizeType.NoChange );
 			}
 			else
 			{	// custom size
-				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, 2 );
+				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_SizeType, (int)PhotoHelpers.ConvSizeType.Custom );
 				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_CustomWidth, iWidth );
 				m_configSettings.SetColumnValue( PhotoDataAccess.ConfigSettings.SETTINGS_ConvEmail_CustomHeight, iHeight );
 			}
@@ -659,8 +659,8 @@ namespace WebGallery
 
 		private int AddPDFField( ref Paragraph p, ref string strTitle, ref string strData )
 		{
-			p.Add( new Chunk( strTitle, fontB ) );
-			p.Add( new Chunk( strData, font ) );
+			p.Add( new Chunk( strTitle, fontLabel ) );
+			p.Add( new Chunk( strData, fontData ) );
 			// Returns the number of characters added, title plus data. The caller uses it only to
 			// tell whether anything precedes the next field.
 			return strTitle.Length + strData.Length;
@@ -804,8 +804,8 @@ namespace WebGallery
 		private void PDFAddColumn( ref iTextSharp.text.Table table, string strColLabel, string strData )
 		{
 			Phrase data = new Phrase();
-			data.Add( new Chunk( strColLabel + ": ", fontB ) );
-			data.Add( new Chunk( strData, font ) );
+			data.Add( new Chunk( strColLabel + ": ", fontLabel ) );
+			data.Add( new Chunk( strData, fontData ) );
 			table.AddCell( data );
 		}
 
@@ -1044,14 +1044,14 @@ namespace WebGallery
 			strPhotoFilename = PhotoHelpers.FileUtils.EnsureBackslash( 
 				m_strTempEmailFolder ) + PhotoHelpers.FileUtils.StripPath( strPhotoFilename );
 
-			string strJunk = "\r\n------=" + strMainGuid + "\r\n" +
+			string strAttachHdr = "\r\n------=" + strMainGuid + "\r\n" +
 				"Content-Type: image/jpeg; name=\"" + PhotoHelpers.FileUtils.StripPath( strPhotoFilename ) + "\"\r\n" +
 				"Content-Transfer-Encoding: base64\r\n" +
 				"Content-ID: <" + strAttachGuid + ".DBGallery>\r\n" +
 				"X-Attachment-Id: 0.1\r\n" +
 				"Content-Disposition: inline; filename=\"" + PhotoHelpers.FileUtils.StripPath( strPhotoFilename ) + "\"\r\n" +
 				"\r\n";
-			sw.Write( strJunk );
+			sw.Write( strAttachHdr );
 			sw.Close();
 
 			// first read the photo in buffered chunks
