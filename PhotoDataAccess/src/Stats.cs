@@ -36,7 +36,7 @@ namespace PhotoDataAccess
 	
 		}
 
-		public Int32 NoDataEntered()
+		public Int32 DataEntered()
 		{
 			return RetrieveAnInt("select count(*) from ImageLog where last_data_update is NOT null;"); 
 		}

@@ -9,9 +9,9 @@ namespace PhotoMidTier
 		{		
 			PhotoDataAccess.Stats myStats = new PhotoDataAccess.Stats();
 			iTotalImgs = myStats.TotalImgs();
-			// NoDataEntered() is subtracted from the total, so iNoDataEntered holds total minus
-			// that count, and iDidEnterData gives back NoDataEntered() itself.
-			iNoDataEntered = iTotalImgs - myStats.NoDataEntered();
+			// DataEntered() is subtracted from the total, so iNoDataEntered holds total minus
+			// that count, and iDidEnterData gives back DataEntered() itself.
+			iNoDataEntered = iTotalImgs - myStats.DataEntered();
 			// With 100 images and 40 viewed, NeverViewed is 60 and WereViewed 40.
 			iNeverViewed = iTotalImgs - myStats.BeenViewed();
 			iDidEnterData = iTotalImgs - iNoDataEntered;
