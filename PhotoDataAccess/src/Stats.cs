@@ -59,18 +59,18 @@ namespace PhotoDataAccess
 		/// </summary>
 		public Int32 OnAndOffline(bool bOnline)
 		{
-			String df = PhotoHelpers.Globals.FOLDERS_STATE_ONLINE;
+			String strImgState = PhotoHelpers.Globals.FOLDERS_STATE_ONLINE;
 
 			if(!bOnline)
 			{
-				df = PhotoHelpers.Globals.FOLDERS_STATE_ARCHIVED;
+				strImgState = PhotoHelpers.Globals.FOLDERS_STATE_ARCHIVED;
 			}
 
-			String s = "Select count(*) from Images where img_state = '"
-				+ df 
+			String strSelect = "Select count(*) from Images where img_state = '"
+				+ strImgState 
 				+ "' and is_a_folder = 0;";
 				
-			return  RetrieveAnInt(s);
+			return  RetrieveAnInt(strSelect);
 
 		}
 		//-------------------
