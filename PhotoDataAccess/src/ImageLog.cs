@@ -25,7 +25,7 @@ namespace PhotoDataAccess
 
 			// The parts are not zero-padded, so 9:05:03 on March 7 becomes "2007-3-7 9:5:3". MySQL
 			// still reads that as a datetime.
-			string strNowToMinuteWithSlashes = 
+			string strNowToSecond = 
 					  dtNow.Year
 				+ "-" + dtNow.Month
 				+ "-" + dtNow.Day
@@ -35,7 +35,7 @@ namespace PhotoDataAccess
 
 			// The column order is img_id, date added, view count, last viewed, last data update.
 			string strSQL = "insert into ImageLog values(" 
-				+ iImgId + ", '" + strNowToMinuteWithSlashes + "', 0, null, null);";
+				+ iImgId + ", '" + strNowToSecond + "', 0, null, null);";
 
 			strSQL = oSqlHelper.CommandCheck(strSQL);
 
@@ -75,7 +75,7 @@ namespace PhotoDataAccess
 
 			System.DateTime dtNow = System.DateTime.Now;
 
-			string strNowToMinuteWithSlashes = 
+			string strNowToSecond = 
 					  dtNow.Year
 				+ "-" + dtNow.Month
 				+ "-" + dtNow.Day
@@ -87,7 +87,7 @@ namespace PhotoDataAccess
 			if (bLogRecordExists) 
 			{
 				strSQL = "update ImageLog set view_cnt = ifnull(view_cnt, 0) + 1"
-									   + ", last_viewed = '" + strNowToMinuteWithSlashes
+									   + ", last_viewed = '" + strNowToSecond
 									   + "' where img_id = " + iImgId + ";";
 			}
 			else 
@@ -96,7 +96,7 @@ namespace PhotoDataAccess
 				strSQL = "insert into ImageLog "
 										+ "values( " + iImgId + ", null, " 
 													 + iViewCnt +", '"
-													 + strNowToMinuteWithSlashes + "', null);";
+													 + strNowToSecond + "', null);";
 			} // end if 
 			
 			strSQL = oSqlHelper.CommandCheck(strSQL);
@@ -186,7 +186,7 @@ namespace PhotoDataAccess
 
 			System.DateTime dtNow = System.DateTime.Now;
 
-			string strNowToMinuteWithSlashes = 
+			string strNowToSecond = 
 					  dtNow.Year
 					+ "-" + dtNow.Month
 					+ "-" + dtNow.Day
@@ -197,7 +197,7 @@ namespace PhotoDataAccess
 			// now/update the log record
 			if (bLogRecordExists)
 			{
-				strSQL = "update ImageLog set last_data_update = '" + strNowToMinuteWithSlashes
+				strSQL = "update ImageLog set last_data_update = '" + strNowToSecond
 											   + "' where img_id = " + iImgId + ";";
 			}
 			else 
@@ -205,7 +205,7 @@ namespace PhotoDataAccess
 				// A new row made here has no date added and a null view count.
 				strSQL = "insert into ImageLog "
 						+ "values( " + iImgId + ", null, null, null, '" 
-									 + strNowToMinuteWithSlashes + "');";
+									 + strNowToSecond + "');";
 			} // end if 
 			
 			strSQL = oSqlHelper.CommandCheck(strSQL);
