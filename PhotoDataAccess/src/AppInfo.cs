@@ -142,7 +142,7 @@ namespace PhotoDataAccess
         }
 		catch(Exception e)
 		{
-			string t = e.Message;
+			string strMsg = e.Message;
 		}
 		finally
 		{

@@ -110,7 +110,7 @@ namespace PhotoDataAccess
 			}
 			catch(Exception theException)
 			{
-				string strBogus = theException.Message;
+				string strMsg = theException.Message;
 				// Errors are swallowed, and the caller cannot tell whether the view was counted.
 				return;
 			}
@@ -152,7 +152,7 @@ namespace PhotoDataAccess
 			}
 			catch(Exception theException)
 			{
-				string strAmateurHour = theException.Message;
+				string strMsg = theException.Message;
 				return 0;
 			}
 			finally
@@ -259,7 +259,7 @@ namespace PhotoDataAccess
 			}
 			catch(Exception theException)
 			{
-				string strAmateurHour = theException.Message;
+				string strMsg = theException.Message;
 				return "";
 			}
 			finally
@@ -302,7 +302,7 @@ namespace PhotoDataAccess
 			}
 			catch(Exception theException)
 			{
-				string strAmateurHour = theException.Message;
+				string strMsg = theException.Message;
 				return false;
 			}
 			finally
