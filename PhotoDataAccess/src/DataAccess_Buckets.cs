@@ -121,9 +121,9 @@ namespace PhotoDataAccess
 
 			// Returns the new auto key as a string. Convert.ToInt32 throws if that string is not a
 			// number.
-			string strIdOnBalance = m_dataAccess.GenericAddRowWithNewKey(strSQL);
+			string strNewId = m_dataAccess.GenericAddRowWithNewKey(strSQL);
 
-			return Convert.ToInt32(strIdOnBalance);
+			return Convert.ToInt32(strNewId);
 		}	// AddBucket()
 
 
@@ -208,9 +208,9 @@ namespace PhotoDataAccess
 										+ SqlHelper.FieldCheck(strNotes) + "','"
 										+ SqlHelper.FieldCheck(strIconLocation) + "')";
 
-			string strIdOnBalance = m_dataAccess.GenericAddRowWithNewKey(strSQL);
+			string strNewId = m_dataAccess.GenericAddRowWithNewKey(strSQL);
 	
-			return Convert.ToInt32(strIdOnBalance);
+			return Convert.ToInt32(strNewId);
 	
 		}	// end AddGroup()
 	
