@@ -91,8 +91,8 @@ namespace PhotoMidTier
             string strSourcePath = "";
             string strSourceName = "";
             string strTarget = "";
-            // The overwrite choice runs across all rows of this call. OC_No_All still prompts on
-            // the first clash; flattening starts at Yes_All, so clashes overwrite without asking.
+            // The overwrite choice runs across all rows of this call. NoToAll still prompts on
+            // the first clash; flattening starts at YesToAll, so clashes overwrite without asking.
             enumOverrideChoice enumChoice = enumOverrideChoice.NoToAll;
             if (bFlatten) enumChoice = enumOverrideChoice.YesToAll;
             foreach (DataRowView dataRow in dataRowView)
@@ -139,7 +139,7 @@ namespace PhotoMidTier
                                 // no mirrored folder structure - every file goes in same folder, regardless of original source.
                                 strTarget = FileUtils.EnsureBackslash(strDestFolder) + strSourceName;
                             }
-                            // Under Yes_All the check is skipped, so bFileExists stays false and
+                            // Under YesToAll the check is skipped, so bFileExists stays false and
                             // the target is overwritten.
                             bool bFileExists = false;
                             if (enumChoice != enumOverrideChoice.YesToAll)

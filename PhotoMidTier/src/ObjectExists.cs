@@ -129,7 +129,7 @@ namespace PhotoMidTier
 		#endregion
 		private System.ComponentModel.IContainer components = null;
 		/// <summary>
-		/// Starts as OC_No_All, so closing the window without pressing a button reads as "no to
+		/// Starts as NoToAll, so closing the window without pressing a button reads as "no to
 		/// all".
 		/// </summary>
 		private PhotoHelpers.enumOverrideChoice m_enumChoice = PhotoHelpers.enumOverrideChoice.NoToAll;
