@@ -951,19 +951,19 @@ namespace PhotoMidTier
         //
         private void SetFilter()
         {
-            string strStrFilter;
+            string strFilter;
 
             if (m_strFolderFilter == "")
             {
-                strStrFilter = m_strDataFilter;
+                strFilter = m_strDataFilter;
             }
             else if (m_strDataFilter == "")
             {
-                strStrFilter = m_strFolderFilter;
+                strFilter = m_strFolderFilter;
             }
             else
             {
-                strStrFilter = "((" + m_strFolderFilter + ") and is_a_folder = 1) or ((" + m_strDataFilter + ") and (" + m_strFolderFilter + "))";
+                strFilter = "((" + m_strFolderFilter + ") and is_a_folder = 1) or ((" + m_strDataFilter + ") and (" + m_strFolderFilter + "))";
             }
 
             if (m_folderDataView != null)
@@ -972,7 +972,7 @@ namespace PhotoMidTier
                 {
                     // A malformed expression is written to the console and the previous RowFilter
                     // is left in place.
-                    m_folderDataView.RowFilter = strStrFilter;
+                    m_folderDataView.RowFilter = strFilter;
                     m_folderDataView.Sort = m_strSort;
                 }
                 catch (Exception e)
