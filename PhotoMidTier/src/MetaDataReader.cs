@@ -50,12 +50,12 @@ namespace PhotoMidTier
 			string strFnum = GetMetaDataValue(ref strInfo,Exif.f_number_Tag);
 			if(strFnum != "") photoInfo.f_number = Convert.ToDouble(strFnum);
 			photoInfo.strExposureTime = GetMetaDataValue(ref strInfo,Exif.exposure_Tag);
-			double dNum = 0;
+			double dDen = 0;
 			// A fraction like "1/250" is numerator over denominator: 1/250 = 0.004 s.
 			if(photoInfo.strExposureTime.IndexOf("/") != -1)
 			{
-				dNum = Convert.ToDouble(photoInfo.strExposureTime.Substring(photoInfo.strExposureTime.IndexOf("/") + 1));
-				photoInfo.dExposureTime = Convert.ToDouble(photoInfo.strExposureTime.Substring(0, photoInfo.strExposureTime.IndexOf("/")))/dNum;
+				dDen = Convert.ToDouble(photoInfo.strExposureTime.Substring(photoInfo.strExposureTime.IndexOf("/") + 1));
+				photoInfo.dExposureTime = Convert.ToDouble(photoInfo.strExposureTime.Substring(0, photoInfo.strExposureTime.IndexOf("/")))/dDen;
 			}
 			else
 			{
