@@ -897,7 +897,7 @@ namespace PhotoMidTier
         /// Returns the index of the earliest AND, OR or NOT at or after iStartAt, or 99999 if there
         /// is none. The array parameter is not used.
         /// </summary>
-        private int FindNextAON(string str, int iStartAt, string[] m_straOps)
+        private int FindNextAON(string str, int iStartAt, string[] straOps)
         {
             int iAndCheck = str.IndexOf("AND", iStartAt);
             int iOrCheck = str.IndexOf("OR", iStartAt);

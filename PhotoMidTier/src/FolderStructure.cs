@@ -176,7 +176,7 @@ namespace PhotoMidTier
         //
 
         // Metadata (Appending)
-        public bool AppendData(ArrayList m_alImgIds, PhotoInfo piNew)
+        public bool AppendData(ArrayList alImgIds, PhotoInfo piNew)
         {
             PhotoInfo photoInfo = null;
             // One object is reused for every id; RetrieveImageData has to overwrite each field, or
@@ -188,7 +188,7 @@ namespace PhotoMidTier
             // The first failure stops the loop; images already processed keep their appended data.
             try
             {
-                foreach (int iImgId in m_alImgIds)
+                foreach (int iImgId in alImgIds)
                 {
                     // Get the current values for this image id
                     newPhotoInfo.iImgId = iImgId;
