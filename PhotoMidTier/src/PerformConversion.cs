@@ -287,60 +287,60 @@ namespace PhotoMidTier
     /// </summary>
     private bool GetHeightWidth(ref int iHeight, ref int iWidth)
     {
-	    switch (m_convConfig.iSizeType)
+	    switch ((ConvSizeType) m_convConfig.iSizeType)
 	    {
-	      case 0:    //no change
+	      case ConvSizeType.NoChange:    //no change
 	      {
           break;
         }
-			  case 1:   //standard size
+			  case ConvSizeType.Std:   //standard size
 	      {
           // An unlisted choice leaves the loaded size in place, so no resize follows.
-          switch (m_convConfig.iStdSizeChosen)
+          switch ((ConvStdSizes) m_convConfig.iStdSizeChosen)
           {
-		        case 0:
+		        case ConvStdSizes.Size2048x1536:
 		        {
 			        // 5x7
 			        iWidth = 2048;
 			        iHeight = 1536;
               break;
 		        }
-		        case 1:
+		        case ConvStdSizes.Size1280x1024:
 		        {
 			        // 8x10
 	            iWidth = 1280;
 			        iHeight = 1024;
 			        break;
 		        }
-	          case 2:
+	          case ConvStdSizes.Size1024x768:
 		        {
 			        // 11x14
 			        iWidth = 1024;
 			        iHeight = 768;
 			        break;
 		        }
-	          case 3:
+	          case ConvStdSizes.Size800x600:
 		        {
 			        // 16x20
 			        iWidth = 800;
 			        iHeight = 600;
 			        break;
 		        }
-	          case 4:
+	          case ConvStdSizes.Size640x480:
 	          {
 				      // 20x24
 				      iWidth = 640;
 				      iHeight = 480;
 				      break;
 	          }
-	          case 5:
+	          case ConvStdSizes.Size400x300:
 		        {
 			        // 22x34
 			        iWidth = 400;
 			        iHeight = 300;
 			        break;
 		        }
-	          case 6:
+	          case ConvStdSizes.Size200x150:
 		        {
 			        // Gallery thumbnail
 			        iWidth = 200;
@@ -350,7 +350,7 @@ namespace PhotoMidTier
           }
 	        break;
 	      }
-	      case 2:    //custom size
+	      case ConvSizeType.Custom:    //custom size
 	      {
 	        iHeight = m_convConfig.iCustomHeight;
           iWidth = m_convConfig.iCustomWidth;
