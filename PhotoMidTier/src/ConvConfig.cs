@@ -19,12 +19,12 @@ namespace PhotoMidTier
 		public string strLocFolder = "";
 		public int iLocType = 0;
 		public bool bMirrorFolderStruct = false;
-		public int iSizeType = 1;
+		public int iSizeType = (int) ConvSizeType.Std;
 		/// <summary>
 		/// Index into the standard-size table in PerformConversion.GetHeightWidth; 6 selects the
 		/// 200x150 gallery thumbnail.
 		/// </summary>
-		public int iStdSizeChosen = 6;
+		public int iStdSizeChosen = (int) ConvStdSizes.Size200x150;
 		public int iCustomWidth = 800;
 		public int iCustomHeight = 600;
 		/// <summary>
