@@ -224,9 +224,9 @@ namespace PhotoMidTier
 
 			// The position values are grouped by tens: below 10 is top, 10 to 19 is middle, and
 			// anything else is bottom.
-			if ((int) enumImgWmPos < 10)		// top
+			if (enumImgWmPos < BoxLocation.CenterLeft)		// top
 				iYPosImg = 10;              
-			else if ((int) enumImgWmPos < 20)	// middle
+			else if (enumImgWmPos < BoxLocation.BottomLeft)	// middle
 				iYPosImg = phHeight/2 - wmHeight/2;
 			else					// bottom
 				iYPosImg = (phHeight - 10 - wmHeight);
