@@ -78,7 +78,7 @@ namespace PhotoMidTier
 
         // Any non-zero mode counts as client/server; the stored path then uses the network root in
         // place of the drive letter.
-        if (m_configSettings.GetIntColumn (ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+        if (m_configSettings.GetIntColumn (ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
         {
             photoInfo.strFullPath = FileUtils.DriveLetterToNetworkRoot (photoInfo.strFullPath, m_configSettings.GetStrColumn (ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
         }

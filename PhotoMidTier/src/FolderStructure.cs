@@ -91,7 +91,7 @@ namespace PhotoMidTier
                         metaDataHarvester.GetPolyImageMetaData(ref photoInfo, Globals.g_polyImage);
 
                         // Get the correct filename if in client/server mode and the server is not a local machine
-                        if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+                        if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
                         {
                             photoInfo.strFullPath = FileUtils.DriveLetterToNetworkRoot(photoInfo.strFullPath, m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
                         }
@@ -109,7 +109,7 @@ namespace PhotoMidTier
                     photoInfo.bIsAFolder = true;
 
                     // Get the correct filename if in client/server mode and the server is not a local machine
-                    if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+                    if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
                     {
                         photoInfo.strFullPath = FileUtils.DriveLetterToNetworkRoot(photoInfo.strFullPath, m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
                     }
@@ -135,7 +135,7 @@ namespace PhotoMidTier
         public bool AddRootFolder(string strPath, string strState)
         {
             // Get the correct filename if in client/server mode and the server is not a local machine
-            if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+            if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
             {
                 strPath = FileUtils.DriveLetterToNetworkRoot(strPath, m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
             }

@@ -25,7 +25,7 @@ namespace PhotoMidTier
             string strArchFolder = FileUtils.EnsureBackslash (Settings.InstallFolder);
 
             // In client/server mode the local drive of the install folder is swapped for the configured network root.
-            if (m_configSettings.GetIntColumn (ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+            if (m_configSettings.GetIntColumn (ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
             {
                 // X:\PhotoTools\Offline => TServer\MyPics\Offline
 
