@@ -91,7 +91,7 @@ namespace PhotoMidTier
                         metaDataHarvester.GetPolyImageMetaData(ref photoInfo, Globals.g_polyImage);
 
                         // Get the correct filename if in client/server mode and the server is not a local machine
-                        if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+                        if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
                         {
                             photoInfo.strFullPath = FileUtils.DriveLetterToNetworkRoot(photoInfo.strFullPath, m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
                         }
@@ -109,7 +109,7 @@ namespace PhotoMidTier
                     photoInfo.bIsAFolder = true;
 
                     // Get the correct filename if in client/server mode and the server is not a local machine
-                    if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+                    if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
                     {
                         photoInfo.strFullPath = FileUtils.DriveLetterToNetworkRoot(photoInfo.strFullPath, m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
                     }
@@ -135,7 +135,7 @@ namespace PhotoMidTier
         public bool AddRootFolder(string strPath, string strState)
         {
             // Get the correct filename if in client/server mode and the server is not a local machine
-            if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != 0)
+            if (m_configSettings.GetIntColumn(ConfigSettings.SETTINGS_ClientServerMode, ConfigSettings.DEF_ClientServerMode) != (int) enumClientServerMode.Local)
             {
                 strPath = FileUtils.DriveLetterToNetworkRoot(strPath, m_configSettings.GetStrColumn(ConfigSettings.SETTINGS_ServerAndShareName, ConfigSettings.DEF_ServerAndShareName));
             }
@@ -176,7 +176,7 @@ namespace PhotoMidTier
         //
 
         // Metadata (Appending)
-        public bool AppendData(ArrayList m_alImgIds, PhotoInfo piNew)
+        public bool AppendData(ArrayList alImgIds, PhotoInfo piNew)
         {
             PhotoInfo photoInfo = null;
             // One object is reused for every id; RetrieveImageData has to overwrite each field, or
@@ -188,7 +188,7 @@ namespace PhotoMidTier
             // The first failure stops the loop; images already processed keep their appended data.
             try
             {
-                foreach (int iImgId in m_alImgIds)
+                foreach (int iImgId in alImgIds)
                 {
                     // Get the current values for this image id
                     newPhotoInfo.iImgId = iImgId;
