@@ -111,12 +111,9 @@ namespace PhotoMidTier
 			System.Drawing.Image	imageWm	= null;
 			if (!PhotoHelpers.FileUtils.FileExists(strWmFilename))
 				strWmFilename = PhotoGlobals.Settings.InstallFolder + "\\Misc Imgs\\WatermarkFileNotFound.jpg";
-			else
-				imageWm = System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
 
-			// When no file was found the fallback image is loaded here, so imageWm is always set.
-			if (imageWm == null)
-				imageWm	= System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
+			// The file, or the fallback image when no file was found, is loaded once here.
+			imageWm	= System.Drawing.Image.FromFile(strWmFilename.Replace('\\', '/'));
 			int		iWmWidth	= imageWm.Width;
 			int		iWmHeight	= imageWm.Height;
 
